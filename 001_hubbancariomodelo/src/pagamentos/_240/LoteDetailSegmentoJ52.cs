@@ -1,0 +1,18 @@
+using hubbancariomodelo.pagamentos._240;
+using hubbancariotipos;
+using hubbancariomodelo.pagamentos.build;
+
+namespace hubbancariomodelo.pagamentos._240
+{
+    /// <summary>
+    /// Only segment J references this type. Sending checks it with a Validar call rather than
+    /// assembling it.
+    /// </summary>
+    public interface LoteDetailSegmentoJ52
+    {
+        // Campo 4: Código do Lote
+        string CodigoDoLote { get; set; }
+        // Campo 7: Número do registro
+        string NumeroDoRegistro { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using hubbancariomodelo.pagamentos._240;
+using hubbancariotipos;
+using hubbancariomodelo.pagamentos.build;
+
+namespace hubbancariomodelo.pagamentos._240
+{
+    /// <summary>
+    /// Sending checks segment W with a Validar call rather than assembling it.
+    /// </summary>
+    public interface LoteDetailSegmentoW
+    {
+        // Campo 4: Código do Lote
+        string CodigoDoLote { get; set; }
+        // Campo 7: Número do registro
+        string NumeroDoRegistro { get; set; }
+
+        /// <summary>
+        /// Typed as object, so readers must cast it before use.
+        /// </summary>
+        object _loteDetailSegmentoW1 { get; set; }
+    }
+}

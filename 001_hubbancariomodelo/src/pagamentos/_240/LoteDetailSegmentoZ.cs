@@ -1,0 +1,17 @@
+using hubbancariomodelo.pagamentos._240;
+using hubbancariotipos;
+using hubbancariomodelo.pagamentos.build;
+
+namespace hubbancariomodelo.pagamentos._240
+{
+    /// <summary>
+    /// Sending checks segment Z with a Validar call rather than assembling it.
+    /// </summary>
+    public interface LoteDetailSegmentoZ
+    {
+        // Campo 4: Código do Lote
+        string CodigoDoLote { get; set; }
+        // Campo 7: Número do registro
+        string NumeroDoRegistro { get; set; }
+    }
+}

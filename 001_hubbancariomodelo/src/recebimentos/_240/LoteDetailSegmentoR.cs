@@ -1,0 +1,13 @@
+namespace hubbancariomodelo.recebimentos._240
+{
+    /// <summary>
+    /// Sending checks segment R with a Validar call rather than assembling it.
+    /// </summary>
+    public interface LoteDetailSegmentoR
+    {
+        // Campo 4: Código do Lote
+        string CodigoDoLote { get; set; }
+        // Campo 7: Número do registro
+        string NumeroDoRegistro { get; set; }
+    }
+}

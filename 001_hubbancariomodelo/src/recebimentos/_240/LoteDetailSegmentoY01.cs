@@ -1,0 +1,13 @@
+namespace hubbancariomodelo.recebimentos._240
+{
+    /// <summary>
+    /// Sending checks segment Y-01 with a Validar call.
+    /// </summary>
+    public interface LoteDetailSegmentoY01
+    {
+        // Campo 4: Código do Lote
+        string CodigoDoLote { get; set; }
+        // Campo 7: Número do registro
+        string NumeroDoRegistro { get; set; }
+    }
+}

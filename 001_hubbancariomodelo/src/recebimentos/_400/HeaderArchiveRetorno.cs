@@ -1,0 +1,12 @@
+using hubbancariomodelo.recebimentos._400;
+
+namespace hubbancariomodelo.recebimentos._400
+{
+    /// <summary>
+    /// Declares no members, so an instance carries no header data.
+    /// </summary>
+    public class HeaderArchiveRetorno
+    {
+       
+    }
+}

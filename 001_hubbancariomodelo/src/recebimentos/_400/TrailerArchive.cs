@@ -1,0 +1,11 @@
+using hubbancariomodelo.recebimentos._400;
+
+namespace hubbancariomodelo.recebimentos._400
+{
+    /// <summary>
+    /// Declares no members, so an instance carries no trailer data.
+    /// </summary>
+    public class TrailerArchive
+    {
+    }
+}

@@ -1,0 +1,46 @@
+namespace hubbancariotipos {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3062.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class BeltaroEnviarRecebimentosEnvioTituloInstrucao {
+        
+        private string codigoField;
+        
+        private string qtdeDiasField;
+        
+        private string dataField;
+        
+        public string Codigo {
+            get {
+                return this.codigoField;
+            }
+            set {
+                this.codigoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+        public string QtdeDias {
+            get {
+                return this.qtdeDiasField;
+            }
+            set {
+                this.qtdeDiasField = value;
+            }
+        }
+        
+        public string Data {
+            get {
+                return this.dataField;
+            }
+            set {
+                this.dataField = value;
+            }
+        }
+    }
+}
