@@ -250,6 +250,14 @@ namespace hubbancariocomum
         }
 
         /// <summary>
+        /// A text of quantidade copies of caractere: (' ', 3) gives "   ".
+        /// </summary>
+        public static string RepeteCaractereString(char caractere, int quantidade)
+        {
+            return new string(caractere, quantidade);
+        }
+
+        /// <summary>
         /// Keeps only the characters that parse as a single int digit, 0-9, and drops everything
         /// else. Example: "12.345-6" gives "123456". Empty input gives "".
         /// </summary>

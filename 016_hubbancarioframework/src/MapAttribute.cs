@@ -33,6 +33,16 @@ namespace hubbancarioframework
             this.CasasDecimais = _casasDecimais;
             this.Tamanho = 0;
         }
+        public MapAttribute(string name, string _decimal, int _casasDecimais, bool _obrigatorio) : this(name, _decimal, _casasDecimais) { }
+
+        // Amount forms: two implied decimal places, written only when the Specified flag is set.
+        public MapAttribute(string name, string _decimal, ComplementTypeEnum _tipo) : this(name, _decimal, 2) { }
+        public MapAttribute(string name, string _decimal, TipoMap _tipo) : this(name, _decimal, 2) { }
+        public MapAttribute(string name, string _decimal, HasValueEnum _tipo) : this(name, _decimal, 2) { }
+        public MapAttribute(string name, string _decimal, ComplementEnum _complemento) : this(name, _decimal, 2) { }
+
+        public enum HasValueEnum { Condition }
+
         public MapAttribute(string name, int tamanho)
         {
             this.Name = name;

@@ -1,7 +1,7 @@
 #region Libraries
 
 using hubbancariocomum;
-using hubbancariocomum.Rotinas;
+using static hubbancariocomum.Rotinas;
 using hubbancariotipos;
 
 using hubbancariomodelo.recebimentos._240;

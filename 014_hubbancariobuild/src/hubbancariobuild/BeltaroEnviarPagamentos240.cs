@@ -381,7 +381,7 @@ namespace hubbancariobuild
 
                 foreach (var item in envio.Titulos)
                 {
-                    if (sFormaLancamentoAtual != item.FormaLancamento)
+                    if (sFormaLancamentoAtual != item.FormaLancamento.PadLeft(2, '0'))
                     {
                         if (sFormaLancamentoAtual != null)
                         {

@@ -1,0 +1,9 @@
+namespace hubbancariomodelo.recebimentos._400
+{
+    /// <summary>
+    /// Declares no members, like HeaderArchiveRetorno.
+    /// </summary>
+    public class Sacador
+    {
+    }
+}
