@@ -15,7 +15,6 @@ namespace hubbancariocomum
             erros = "";
 
             XmlValidatingReader rd = new XmlValidatingReader(xml.OuterXml, XmlNodeType.Document, null);
-            rd.XmlResolver = null;
 
             XmlSchemaCollection sc = new XmlSchemaCollection();
             sc.Add(xsdNamespace, xsdFilename);

@@ -31,8 +31,8 @@ namespace hubbancariows
             string retorno = "Metodo nao implementado";
             lock (objLock)
             {
-                Uri uri = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase));
-                string localPath = uri.LocalPath;
+                Uri uri = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
               
                 hubbancariocomum.Log.Open();
@@ -71,8 +71,8 @@ namespace hubbancariows
             string retorno = "Metodo nao implementado";
             lock (objLock)
             {
-                Uri uri = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase));
-                string localPath = uri.LocalPath;
+                Uri uri = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
                 hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroConsultarPagamentos ENVIO\r\n" + envio);
@@ -106,8 +106,8 @@ namespace hubbancariows
             string retorno = "Metodo nao implementado";
             lock (objLock)
             {
-                Uri uri = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase));
-                string localPath = uri.LocalPath;
+                Uri uri = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
                 hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroEnviarRecebimentos ENVIO\r\n" + envio);
@@ -143,8 +143,8 @@ namespace hubbancariows
             string retorno = "Metodo nao implementado";
             lock (objLock)
             {
-                Uri uri = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase));
-                string localPath = uri.LocalPath;
+                Uri uri = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
                 hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroConsultarRecebimentos ENVIO\r\n" + envio);
@@ -180,8 +180,8 @@ namespace hubbancariows
             string retorno = "Metodo nao implementado";
             lock (objLock)
             {
-                Uri uri = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase));
-                string localPath = uri.LocalPath;
+                Uri uri = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
                 hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroConsultarExtrato ENVIO\r\n" + envio);
