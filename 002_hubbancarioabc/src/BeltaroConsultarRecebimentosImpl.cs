@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using hubbancariotipos;
-using hubbancariomodelo.geral;
-using hubbancariomodelo.atributos;
 using hubbancariomodelo.recebimentos._240;
 using hubbancariocomum;
 using hubbancario_abc.modelo.recebimentos._240;

@@ -1,7 +1,4 @@
-using hubbancario_abc.resources;
-using hubbancario_abc.util;
 using hubbancariomodelo.recebimentos._240;
-using hubbancariomodelo.recebimentos.nota;
 using hubbancarioframework;
 using System;
 
@@ -33,13 +30,13 @@ namespace hubbancario_abc.modelo.recebimentos._240
         /// A fixed letter that tells a P line apart from the other detail segments in the same
         /// batch.
         /// </summary>
-        [PropertyData(14, 1, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(14, 1, ComplementEnum.Brancos)]
         public string Segmento { get { return "P"; } }
 
         /// <summary>
         /// Returns an empty string, so this column is made entirely of padding.
         /// </summary>
-        [PropertyData(15, 1, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(15, 1, ComplementEnum.Brancos)]
         public string Brancos0 { get { return string.Empty; } }
 
         /// <summary>
@@ -52,10 +49,10 @@ namespace hubbancario_abc.modelo.recebimentos._240
         public string CodigoMovimentoRemessa { get => _CodigoMovimentoRemessa; set => _CodigoMovimentoRemessa = value; }
 
         /// <summary>
-        /// Fills 20 columns, from 18 through 37, padded with zeros on the left.
+        /// Fills 20 columns, from 18 through 37, padded with blanks on the right.
         /// </summary>
         private string _CodigoConvenio;
-        [PropertyData(18, 20, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(18, 20, ComplementEnum.Brancos)]
         [Map("Cedente.CodigoConvenio")]
         public string CodigoConvenio { get => _CodigoConvenio; set => _CodigoConvenio = value; }
 
@@ -132,7 +129,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         public string DistribuicaoBoleto { get => _DistribuicaoBoleto; set => _DistribuicaoBoleto = value; }
 
         private string _NumeroDocumento;
-        [PropertyData(63, 15, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(63, 15, ComplementEnum.Brancos)]
         [Map("NumeroDocumento")]
         public string NumeroDocumento { get => _NumeroDocumento; set => _NumeroDocumento = value; }
 
@@ -157,7 +154,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
 
         private string _DVAgenciaCobradora;
         [Map("DACAgenciaCobradora")]
-        [PropertyData(106, 1, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(106, 1, ComplementEnum.Brancos)]
         public string DVAgenciaCobradora { get => _DVAgenciaCobradora; set => _DVAgenciaCobradora = value; }
 
         private string _EspecieTitulo;
@@ -167,7 +164,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
 
         private string _AceiteDocumento;
         [Map("AceiteDocumento")]
-        [PropertyData(109, 1, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(109, 1, ComplementEnum.Brancos)]
         public string AceiteDocumento { get => _AceiteDocumento; set => _AceiteDocumento = value; }
 
         private string _DataEmissaoTitulo;
@@ -218,10 +215,10 @@ namespace hubbancario_abc.modelo.recebimentos._240
         public string ValorAbatimento { get => _ValorAbatimento; set => _ValorAbatimento = value; }
 
         /// <summary>
-        /// Fills 25 columns, from 196 through 220, padded with zeros on the left.
+        /// Fills 25 columns, from 196 through 220, padded with blanks on the right.
         /// </summary>
         private string _SeuNumero;
-        [PropertyData(196, 25, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(196, 25, ComplementEnum.Brancos)]
         [Map("SeuNumero")]
         public string SeuNumero { get => _SeuNumero; set => _SeuNumero = value; }
 
@@ -260,7 +257,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         /// <summary>
         /// Column 240 is the last column, so this field closes the 240-column line.
         /// </summary>
-        [PropertyData(240, 1, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(240, 1, ComplementEnum.Brancos)]
         public string AutorizacaoPagtoParcial { get { return "1"; } }
 
         private LoteDetailSegmentoQ loteDetailSegmentoQ;

@@ -1,6 +1,4 @@
-using hubbancario_abc.util;
 using hubbancariomodelo.recebimentos._240;
-using hubbancariomodelo.recebimentos.nota;
 using hubbancarioframework;
 using hubbancariotipos;
 
@@ -27,10 +25,10 @@ namespace hubbancario_abc.modelo.recebimentos._240
         [PropertyData(9, 5, ComplementEnum.Nenhum)]
         public string NumeroDoRegistro { get => _NumeroDoRegistro; set => _NumeroDoRegistro = value; }
 
-        [PropertyData(14, 1, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(14, 1, ComplementEnum.Brancos)]
         public string Segmento { get { return "Q"; } }
 
-        [PropertyData(15, 1, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(15, 1, ComplementEnum.Brancos)]
         public string Brancos0 { get { return string.Empty; } }
         
         private string _CodigoMovimentoRemessa;
@@ -54,7 +52,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         /// the left under that rule.
         /// </summary>
         [Map("Sacado.Nome")]
-        [PropertyData(34, 40, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(34, 40, ComplementEnum.Brancos)]
         public string NomeSacado { get => _NomeSacado; set => _NomeSacado = value; }
 
         /// <summary>
@@ -62,11 +60,11 @@ namespace hubbancario_abc.modelo.recebimentos._240
         /// assigned directly.
         /// </summary>
         private string _Endereco;
-        [PropertyData(74, 40, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(74, 40, ComplementEnum.Brancos)]
         public string Endereco { get => _Endereco; set => _Endereco = value; }
 
         private string _Bairro;
-        [PropertyData(114, 15, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(114, 15, ComplementEnum.Brancos)]
         [Map("Sacado.Endereco.Bairro")]
         public string Bairro { get => _Bairro; set => _Bairro = value; }
 
@@ -77,12 +75,12 @@ namespace hubbancario_abc.modelo.recebimentos._240
 
         private string _Cidade;
         [Map("Sacado.Endereco.Cidade")]
-        [PropertyData(137, 15, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(137, 15, ComplementEnum.Brancos)]
         public string Cidade { get => _Cidade; set => _Cidade = value; }
 
         private string _UF;
         [Map("Sacado.Endereco.Estado")]
-        [PropertyData(152, 2, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(152, 2, ComplementEnum.Brancos)]
         public string UF { get => _UF; set => _UF = value; }
 
         /// <summary>
@@ -98,7 +96,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         public string NumeroInscricaoAvalista { get => _NumeroInscricaoAvalista; set => _NumeroInscricaoAvalista = value; }
 
         private string _NomeAvalista;
-        [PropertyData(170, 40, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(170, 40, ComplementEnum.Brancos)]
         public string NomeAvalista { get => _NomeAvalista; set => _NomeAvalista = value; }
 
         /// <summary>
@@ -113,10 +111,10 @@ namespace hubbancario_abc.modelo.recebimentos._240
         /// empty string, so these 28 columns are made entirely of padding and bring the line to 240
         /// columns.
         /// </summary>
-        [PropertyData(213, 20, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(213, 20, ComplementEnum.Brancos)]
         public string Brancos1 { get { return string.Empty; } }
 
-        [PropertyData(233, 8, ComplementEnum.ZerosEsquerda)]
+        [PropertyData(233, 8, ComplementEnum.Brancos)]
         public string Brancos2 { get { return string.Empty; } }
     }
 }
