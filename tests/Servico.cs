@@ -1,5 +1,7 @@
+using System.IO;
 using System.Net;
 using System.Text;
+using System.Xml.Serialization;
 using hubbancariows;
 using Xunit;
 
@@ -20,6 +22,21 @@ namespace hubbancario.Tests
         public static IntegradorHubBancario Novo()
         {
             return new IntegradorHubBancario();
+        }
+
+        public static T Resposta<T>(string xml)
+        {
+            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
+        }
+
+        public static string[] Linhas(byte[] arquivo)
+        {
+            return Encoding.UTF8.GetString(arquivo).Split('\n');
+        }
+
+        public static string Dados(string nome)
+        {
+            return File.ReadAllText(Path.Combine("data", nome));
         }
 
         public static string Registros()

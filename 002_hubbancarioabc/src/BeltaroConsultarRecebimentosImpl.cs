@@ -104,11 +104,10 @@ namespace hubbancario_abc
                 int cont = 0;
                 int inicio = 0;
 
-                // Each pass tests the whole trimmed field rather than one pair, so a non-blank
-                // field always gives cont = 5, and both arrays get five slots.
+                // Each pass tests one pair, so the arrays get one slot per code present.
                 while (inicio < 10)
                 {
-                    if (!loteDetailSegmentoT.MotivoRejeicaoComando.Trim().Equals(""))
+                    if (!loteDetailSegmentoT.MotivoRejeicaoComando.Substring(inicio, 2).Trim().Equals(""))
                     {
                         ++cont;
                     }
@@ -123,13 +122,13 @@ namespace hubbancario_abc
                     int x = 0;
                     inicio = 0;
 
-                    // The field is read as five 2-character codes at offsets 0, 2, 4, 6 and 8. It
-                    // must be at least 10 characters long, or Substring throws.
+                    // The field is read untrimmed as five 2-character codes at offsets 0, 2, 4, 6
+                    // and 8; blank pairs are skipped.
                     while (inicio < 10)
                     {
                         codigo = loteDetailSegmentoT.MotivoRejeicaoComando.Substring(inicio, 2);
 
-                        if (!codigo.Equals(""))
+                        if (!codigo.Trim().Equals(""))
                         {
                             // The title-level description comes only from the first code and uses
                             // the group chosen from the movement code.
@@ -141,9 +140,9 @@ namespace hubbancario_abc
                             titulo.Rejeicoes[x] = new BeltaroConsultarRecebimentosRespostaTituloRejeicao();
 
                             titulo.Rejeicoes[x].Codigo = codigo;
-                            // Each rejection entry is described from group A, whatever tipo was
-                            // chosen.
-                            titulo.Rejeicoes[x].Descricao = Rotinas.RetornaNotasTecnicas("MotivoRejeicaoComando", "A", codigo, "hubbancario_notas.json");
+                            // Each rejection entry is described from the group chosen from the
+                            // movement code, like the title-level description.
+                            titulo.Rejeicoes[x].Descricao = Rotinas.RetornaNotasTecnicas("MotivoRejeicaoComando", tipo, codigo, "hubbancario_notas.json");
 
                             x = x + 1;
                         }
@@ -163,7 +162,7 @@ namespace hubbancario_abc
                     {
                         codigo = loteDetailSegmentoT.MotivoRejeicaoComando.Substring(inicio, 2);
 
-                        if (!codigo.Equals(""))
+                        if (!codigo.Trim().Equals(""))
                         {
                             titulo.Ocorrencias[x] = new BeltaroConsultarRecebimentosRespostaTituloOcorrencia();
 

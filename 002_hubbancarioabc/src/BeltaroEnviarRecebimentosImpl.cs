@@ -235,9 +235,9 @@ namespace hubbancario_abc
             //Mensagens
             if (titulo.Mensagens != null)
             {
-                // Message 0 is copied into segment R only when the title carries at least two
-                // messages and message 0 is not blank.
-                if (titulo.Mensagens.Length > 1)
+                // Message 0 is copied into segment R when the title carries a message and
+                // message 0 is not blank.
+                if (titulo.Mensagens.Length > 0)
                 {
                     if (!titulo.Mensagens[0].Trim().Equals(""))
                         informacaoSacado = titulo.Mensagens[0];

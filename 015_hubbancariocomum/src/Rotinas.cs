@@ -659,10 +659,10 @@ namespace hubbancariocomum
                     if (linha.Trim().Length < tamanho)
                     {
                         // Lines whose trimmed text is shorter than tamanho are padded with spaces
-                        // on the left to tamanho. If the untrimmed line is longer than tamanho, it
+                        // on the right to tamanho. If the untrimmed line is longer than tamanho, it
                         // is cut to its first tamanho characters. Lines whose trimmed text already
                         // reaches tamanho are kept as they are.
-                        linha = linha.PadLeft(tamanho, ' ').Substring(0, tamanho);
+                        linha = linha.PadRight(tamanho, ' ').Substring(0, tamanho);
                     }
                     listaRetorno.Add(linha);
                 }              
@@ -678,7 +678,7 @@ namespace hubbancariocomum
                     //quem chamou a funcao com caracteres espaço em branco
                     if (linha.Trim().Length < tamanho)
                     {
-                        linha = linha.PadLeft(tamanho, ' ').Substring(0, tamanho);
+                        linha = linha.PadRight(tamanho, ' ').Substring(0, tamanho);
                     }
                         listaRetorno.Add(linha);
                 }

@@ -125,7 +125,7 @@ namespace hubbancarioframework
                 object convertido;
                 string texto = Convert.ToString(valor, CultureInfo.InvariantCulture).Trim();
                 if (tipo == typeof(decimal) && casasDecimais > 0 && texto.All(char.IsDigit))
-                    convertido = decimal.Parse(texto, CultureInfo.InvariantCulture) / (decimal)Math.Pow(10, casasDecimais);
+                    convertido = decimal.Parse(texto, CultureInfo.InvariantCulture) * (decimal)Math.Pow(10, -casasDecimais);
                 else
                     convertido = Convert.ChangeType(tipo == typeof(decimal) ? texto.Replace(',', '.') : texto, tipo, CultureInfo.InvariantCulture);
                 propriedade.SetValue(destino, convertido, null);

@@ -392,13 +392,11 @@ namespace hubbancariobuild
                     System.IO.StreamReader sr = new System.IO.StreamReader(m);
                     while ((linha = sr.ReadLine()) != null)
                     {
-                        // The length test uses the trimmed text, but the padding is applied to the
-                        // untrimmed line. PadLeft adds spaces on the left. For example, a
-                        // 200-character line becomes 40 spaces plus the original text, which moves
-                        // every field 40 columns to the right. A line whose trimmed text is 240
-                        // characters or longer is kept whole, even if it is longer than 240.
+                        // The length test uses the trimmed text, and a shorter line gets blanks on
+                        // the right up to 240, so every field stays in its columns. A line whose
+                        // trimmed text is 240 characters or longer is kept whole.
                         if (linha.Trim().Length < 240)
-                            linha = linha.PadLeft(240).Substring(0, 240);
+                            linha = linha.PadRight(240).Substring(0, 240);
                         lineList.Add(linha);
                     }
                 }
@@ -412,7 +410,7 @@ namespace hubbancariobuild
                         var theLine = line;
                         linha = theLine;
                         if (linha.Trim().Length < 240)
-                            linha = theLine.PadLeft(240).Substring(0, 240);
+                            linha = theLine.PadRight(240).Substring(0, 240);
                         lineList.Add(linha);
                     }
                 }

@@ -148,12 +148,11 @@ namespace hubbancariobuild
                         while ((line = streamReader.ReadLine()) != null)
                         {
                             // A line is padded only when its trimmed length is under 240, so
-                            // longer lines are kept unchanged. PadLeft adds spaces in front. For
-                            // example, a 238-character line gets 2 leading spaces and its content
-                            // moves 2 columns right.
+                            // longer lines are kept unchanged. PadRight adds blanks at the end,
+                            // so every field stays in its columns.
                             if (line.Trim().Length < 240)
                             {
-                                line = line.PadLeft(240, ' ').Substring(0, 240);
+                                line = line.PadRight(240, ' ').Substring(0, 240);
                             }
 
                             lines.Add(line);
@@ -169,7 +168,7 @@ namespace hubbancariobuild
                         line = _row;
                         if (line.Trim().Length < 240)
                         {
-                            line = line.PadLeft(240, ' ').Substring(0, 240);
+                            line = line.PadRight(240, ' ').Substring(0, 240);
                         }
 
                         lines.Add(line);

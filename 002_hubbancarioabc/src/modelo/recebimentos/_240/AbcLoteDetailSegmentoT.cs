@@ -271,7 +271,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         /// <summary>
         /// Rejection reason of 10 characters at positions 214 to 223, padded with blanks.
         /// </summary>
-        [PropertyData(214, 10, ComplementEnum.Brancos)]
+        [PropertyData(214, 10, ComplementEnum.Brancos, false)]
         [MapAttribute("MotivoRejeicaoComando")]
         public string MotivoRejeicaoComando
         {
