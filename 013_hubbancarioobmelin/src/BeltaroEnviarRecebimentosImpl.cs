@@ -136,7 +136,7 @@ namespace hubbancario_obmelin
 			}
 			segmentop.TipoDesconto1 = titulo.Descontos[0].TipoDesconto;
 			segmentop.Data1oDesconto = titulo.Descontos[0].DataDesconto;
-			segmentop.Valor1oDesconto = titulo.Descontos[0].ValorDesconto.ToString();
+			segmentop.Valor1oDesconto = hubbancariocomum.Rotinas.TrataCasasDecimais(titulo.Descontos[0].ValorDesconto, 2, 0);
 			titulo.Descontos[0].ValorDescontoSpecified = true;
 		}
 
@@ -174,7 +174,7 @@ namespace hubbancario_obmelin
 				}
 				segmentor.Cod2Desconto = titulo.Descontos[1].TipoDesconto;
 				segmentor.Data2Desconto = titulo.Descontos[1].DataDesconto;
-				segmentor.Valor2Desconto = titulo.Descontos[1].ValorDesconto.ToString();
+				segmentor.Valor2Desconto = hubbancariocomum.Rotinas.TrataCasasDecimais(titulo.Descontos[1].ValorDesconto, 2, 0);
 			}
 			else
 			{
@@ -200,7 +200,7 @@ namespace hubbancario_obmelin
 				}
 				segmentor.Cod3Desconto = titulo.Descontos[2].TipoDesconto;
 				segmentor.Data3Desconto = titulo.Descontos[2].DataDesconto;
-				segmentor.Valor3Desconto = titulo.Descontos[2].ValorDesconto.ToString();
+				segmentor.Valor3Desconto = hubbancariocomum.Rotinas.TrataCasasDecimais(titulo.Descontos[2].ValorDesconto, 2, 0);
 			}
 			else
 			{

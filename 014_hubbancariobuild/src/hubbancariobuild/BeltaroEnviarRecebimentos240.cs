@@ -292,6 +292,11 @@ namespace hubbancariobuild
 
                                     _impressao = TransferMapValue.TransferValueObject<LoteDetailSegmentoS3>(envioObj, pLoteDetailSegmentoS3);
                                 }
+
+                                // The S12/S3 hooks are not in the interface: a plugin that has one fills the print data there.
+                                System.Reflection.MethodInfo validar = _impressao == null ? null : obj.GetType().GetMethod(_impressao is LoteDetailSegmentoS3 ? "LoteDetailSegmentoS3Validar" : "LoteDetailSegmentoS12Validar");
+                                if (validar != null && !(bool)validar.Invoke(obj, new object[] { envio, envioObj, _impressao }))
+                                    _impressao = null;
                             }
                             #endregion
 

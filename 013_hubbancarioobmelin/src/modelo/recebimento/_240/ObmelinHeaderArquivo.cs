@@ -1,9 +1,7 @@
 using System;
 using hubbancariomodelo.recebimentos._240;
-using hubbancariomodelo.phiutilidades;
 using hubbancariomodelo.recebimentos;
 using hubbancariotipos;
-using hubbancariotipos.Util;
 using hubbancarioframework;
 
 namespace hubbancario_obmelin.modelo.recebimento._240

@@ -1,5 +1,4 @@
 using hubbancarioframework;
-using hubbancariocomum.enumeradores;
 using hubbancariomodelo;
 using hubbancariomodelo.recebimentos._240;
 using hubbancariotipos;

@@ -2,8 +2,6 @@ using hubbancariomodelo.recebimentos._240;
 using hubbancariotipos;
 using System;
 using hubbancarioframework;
-using hubbancariocomum.enumeradores;
-using hubbancariomodelo.enumeradores;
 
 namespace hubbancario_obmelin.modelo.recebimento._240
 {
@@ -194,7 +192,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
         ///   086-100 VALOR NOMINAL DO TÍTULO
         /// </summary>
         [Map("ValorDocumento")]
-        [PropertyData(86, 15, ComplementEnum.Direita, TipoCampo.Double)]
+        [PropertyData(86, 15, ComplementEnum.Zeros, TipoCampo.Double)]
         public string ValorDoTitulo { get; set; }
 
         /// <summary>
@@ -249,7 +247,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
         /// <summary>
         ///   127-141 JUROS MORA POR DIA/TAXA
         /// </summary>
-        [PropertyData(127, 15, ComplementEnum.Direita, TipoCampo.Double)]
+        [PropertyData(127, 15, ComplementEnum.Zeros, TipoCampo.Double)]
         [Map("ValorMoraJuros")]
         public string JurosDe1Dia { get; set; }
 
@@ -268,20 +266,20 @@ namespace hubbancario_obmelin.modelo.recebimento._240
         /// <summary>
         ///   151-165 VALOR/PERCENTUAL A SER CONCEDIDO
         /// </summary>
-        [PropertyData(151, 15, ComplementEnum.Direita, TipoCampo.Double)]
+        [PropertyData(151, 15, ComplementEnum.Zeros, TipoCampo.Double)]
         public string Valor1oDesconto { get; set; }
 
         /// <summary>
         ///   166-180 VALOR DO IOF A SER RECOLHIDO
         /// </summary>
-        [PropertyData(166, 15, ComplementEnum.Direita, TipoCampo.Double)]
+        [PropertyData(166, 15, ComplementEnum.Zeros, TipoCampo.Double)]
         [Map("ValorIOF")]
         public string ValorIOF { get; set; }
 
         /// <summary>
         ///   181-195 VALOR DO ABATIMENTO
         /// </summary>
-        [PropertyData(181, 15, ComplementEnum.Direita, TipoCampo.Double)]
+        [PropertyData(181, 15, ComplementEnum.Zeros, TipoCampo.Double)]
         [Map("ValorAbatimento")]
         public string ValorAbatimento { get; set; }
 

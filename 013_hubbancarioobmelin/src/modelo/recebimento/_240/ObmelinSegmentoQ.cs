@@ -16,7 +16,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// Fixed value written into every line. Zero padding keeps it at exactly three characters.
 		/// </summary>
 		[PropertyData(1, 3, ComplementEnum.Zeros)]
-		public override string CodigoDoBanco
+		public string CodigoDoBanco
 		{
 			get { return "085"; }
 		}
@@ -26,14 +26,14 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// batch number. Zero padding turns "1" into "0001".
 		/// </summary>
 		[PropertyData(4, 4, ComplementEnum.Zeros)]
-		public override string CodigoDoLote
+		public string CodigoDoLote
 		{
 			get { return this._CodigoDoLote; }
 			set { this._CodigoDoLote = value; }
 		}
 
 		[PropertyData(8, 1, ComplementEnum.Zeros)]
-		public override string TipoDeRegistro
+		public string TipoDeRegistro
 		{
 			get { return "3"; }
 		}
@@ -44,7 +44,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// </summary>
 		private string _NumeroDoRegistro;
 		[PropertyData(9, 5, ComplementEnum.Zeros)]
-		public override string NumeroDoRegistro
+		public string NumeroDoRegistro
 		{
 			get { return this._NumeroDoRegistro; }
 			set { this._NumeroDoRegistro = value; }
@@ -55,7 +55,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// from the other segments.
 		/// </summary>
 		[PropertyData(14, 1, ComplementEnum.Left)]
-		public override string Segmento
+		public string Segmento
 		{
 			get { return "Q"; }
 		}
@@ -64,7 +64,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// An empty value padded with ComplementEnum.Left fills the position with a blank.
 		/// </summary>
 		[PropertyData(15, 1, ComplementEnum.Left)]
-		public override string Brancos1
+		public string Brancos1
 		{
 			get { return string.Empty; }
 		}
@@ -73,7 +73,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		[Map("TipoOcorrencia")]
 		[PropertyData(16, 2, ComplementEnum.Zeros)]
-		public override string CodMovimento
+		public string CodMovimento
 		{
 			get { return this._CodMovimento; }
 			set { this._CodMovimento = value; }
@@ -83,7 +83,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		[Map("Sacado.TipoInscricao")]
 		[PropertyData(18, 1, ComplementEnum.Zeros)]
-		public override string TipoInscricaoPagador
+		public string TipoInscricaoPagador
 		{
 			get { return this._TipoInscricaoPagador; }
 			set { this._TipoInscricaoPagador = value; }
@@ -97,7 +97,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		[PropertyData(19, 15, ComplementEnum.Zeros)]
 		[Map("Sacado.NumeroCPFCGC")]
-		public override string NumeroInscricaoPagador
+		public string NumeroInscricaoPagador
 		{
 			get { return this._NumeroInscricaoPagador; }
 			set { this._NumeroInscricaoPagador = value; }
@@ -106,7 +106,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _NomePagador;
 		[Map("Sacado.Nome")]
 		[PropertyData(34, 40, ComplementEnum.Left)]
-		public override string NomePagador
+		public string NomePagador
 		{
 			get { return this._NomePagador; }
 			set { this._NomePagador = value; }
@@ -118,7 +118,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// </summary>
 		private string _Logradouro;
 		[PropertyData(74, 40, ComplementEnum.Left)]
-		public override string Logradouro
+		public string Logradouro
 		{
 			get { return this._Logradouro; }
 			set { this._Logradouro = value; }
@@ -127,7 +127,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Bairro;
 		[PropertyData(114, 15, ComplementEnum.Left)]
 		[Map("Sacado.Endereco.Bairro")]
-		public override string Bairro
+		public string Bairro
 		{
 			get { return this._Bairro; }
 			set { this._Bairro = value; }
@@ -140,7 +140,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _CEP;
 		[PropertyData(129, 8, ComplementEnum.Zeros)]
 		[Map("Sacado.Endereco.CEP")]
-		public override string CEP
+		public string CEP
 		{
 			get { return this._CEP; }
 			set { this._CEP = value; }
@@ -149,7 +149,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Cidade;
 		[PropertyData(137, 15, ComplementEnum.Left)]
 		[Map("Sacado.Endereco.Cidade")]
-		public override string Cidade
+		public string Cidade
 		{
 			get { return this._Cidade; }
 			set { this._Cidade = value; }
@@ -158,7 +158,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _UF;
 		[PropertyData(152, 2, ComplementEnum.Left)]
 		[Map("Sacado.Endereco.Estado")]
-		public override string UF
+		public string UF
 		{
 			get { return this._UF; }
 			set { this._UF = value; }
@@ -171,7 +171,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _TipoInscricaoSacadorAvalista;
 		[PropertyData(154, 1, ComplementEnum.Zeros)]
 		[Map("Avalista.TipoInscricao")]
-		public override string TipoInscricaoSacadorAvalista
+		public string TipoInscricaoSacadorAvalista
 		{
 			get { return this._TipoInscricaoSacadorAvalista; }
 			set { this._TipoInscricaoSacadorAvalista = value; }
@@ -180,7 +180,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _NumeroInscricaoSacadorAvalista;
 		[PropertyData(155, 15, ComplementEnum.Zeros)]
 		[Map("Avalista.NumeroCPFCGC")]
-		public override string NumeroInscricaoSacadorAvalista
+		public string NumeroInscricaoSacadorAvalista
 		{
 			get { return this._NumeroInscricaoSacadorAvalista; }
 			set { this._NumeroInscricaoSacadorAvalista = value; }
@@ -189,7 +189,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _NomeSacadorAvalista;
 		[PropertyData(170, 40, ComplementEnum.Left)]
 		[Map("Avalista.Nome")]
-		public override string NomeSacadorAvalista
+		public string NomeSacadorAvalista
 		{
 			get { return this._NomeSacadorAvalista; }
 			set { this._NomeSacadorAvalista = value; }
@@ -198,7 +198,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _BancoCorresp;
 		[PropertyData(210, 3, ComplementEnum.Zeros)]
 		[Map("BancoCorresp")]
-		public override string BancoCorresp
+		public string BancoCorresp
 		{
 			get { return this._BancoCorresp; }
 			set { this._BancoCorresp = value; }
@@ -207,7 +207,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _NossoNumeroCorresp;
 		[PropertyData(213, 20, ComplementEnum.Left)]
 		[Map("NossoNumeroCorresp")]
-		public override string NossoNumeroCorresp
+		public string NossoNumeroCorresp
 		{
 			get { return this._NossoNumeroCorresp; }
 			set { this._NossoNumeroCorresp = value; }
@@ -217,7 +217,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// Trailing filler that completes the 240-character line.
 		/// </summary>
 		[PropertyData(233, 8, ComplementEnum.Left)]
-		public override string Brancos4
+		public string Brancos4
 		{
 			get { return string.Empty; }
 		}

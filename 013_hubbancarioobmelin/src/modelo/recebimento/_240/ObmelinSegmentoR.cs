@@ -17,7 +17,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _ValorMulta;
 
 		[PropertyData(1, 3, ComplementEnum.Zeros)]
-		public override string CodigoDoBanco
+		public string CodigoDoBanco
 		{
 			get { return "085"; }
 		}
@@ -25,34 +25,34 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _CodigoDoLote;
 
 		[PropertyData(4, 4, ComplementEnum.Zeros)]
-		public override string CodigoDoLote
+		public string CodigoDoLote
 		{
 			get { return this._CodigoDoLote; }
 			set { this._CodigoDoLote = value; }
 		}
 
 		[PropertyData(8, 1, ComplementEnum.Zeros)]
-		public override string TipoDeRegistro
+		public string TipoDeRegistro
 		{
 			get { return "3"; }
 		}
 
 		private string _NumeroDoRegistro;
 		[PropertyData(9, 5, ComplementEnum.Zeros)]
-		public override string NumeroDoRegistro
+		public string NumeroDoRegistro
 		{
 			get { return this._NumeroDoRegistro; }
 			set { this._NumeroDoRegistro = value; }
 		}
 
 		[PropertyData(14, 1, ComplementEnum.Left)]
-		public override string Segmento
+		public string Segmento
 		{
 			get { return "R"; }
 		}
 
 		[PropertyData(15, 1, ComplementEnum.Left)]
-		public override string Brancos1
+		public string Brancos1
 		{
 			get { return string.Empty; }
 		}
@@ -61,7 +61,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		[PropertyData(16, 2, ComplementEnum.Zeros)]
 		[Map("TipoOcorrencia")]
-		public override string CodMovimento
+		public string CodMovimento
 		{
 			get { return this._CodMovimento; }
 			set { this._CodMovimento = value; }
@@ -74,7 +74,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Cod2Desconto;
 
 		[PropertyData(18, 1, ComplementEnum.Zeros)]
-		public override string Cod2Desconto
+		public string Cod2Desconto
 		{
 			get { return this._Cod2Desconto; }
 			set { this._Cod2Desconto = value; }
@@ -83,7 +83,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Data2Desconto;
 
 		[PropertyData(19, 8, ComplementEnum.Zeros)]
-		public override string Data2Desconto
+		public string Data2Desconto
 		{
 			get { return this._Data2Desconto; }
 			set { this._Data2Desconto = value; }
@@ -96,7 +96,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// zero-padded positions.
 		/// </summary>
 		[PropertyData(27, 15, ComplementEnum.Zeros, "Double")]
-		public override string Valor2Desconto
+		public string Valor2Desconto
 		{
 			get { return this._Valor2Desconto; }
 			set { this._Valor2Desconto = value; }
@@ -105,7 +105,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Cod3Desconto;
 
 		[PropertyData(42, 1, ComplementEnum.Zeros)]
-		public override string Cod3Desconto
+		public string Cod3Desconto
 		{
 			get { return this._Cod3Desconto; }
 			set { this._Cod3Desconto = value; }
@@ -114,7 +114,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Data3Desconto;
 
 		[PropertyData(43, 8, ComplementEnum.Zeros)]
-		public override string Data3Desconto
+		public string Data3Desconto
 		{
 			get { return this._Data3Desconto; }
 			set { this._Data3Desconto = value; }
@@ -123,7 +123,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Valor3Desconto;
 
 		[PropertyData(51, 15, ComplementEnum.Zeros, "Double")]
-		public override string Valor3Desconto
+		public string Valor3Desconto
 		{
 			get { return this._Valor3Desconto; }
 			set { this._Valor3Desconto = value; }
@@ -132,7 +132,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _CodigoMulta;
 		[Map("Multa")]
 		[PropertyData(66, 1, ComplementEnum.Zeros)]
-		public override string CodigoMulta
+		public string CodigoMulta
 		{
 			get { return this._CodigoMulta; }
 			set { this._CodigoMulta = value; }
@@ -141,7 +141,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _DataMulta;
 		[Map("DataMulta")]
 		[PropertyData(67, 8, ComplementEnum.Zeros)]
-		public override string DataMulta
+		public string DataMulta
 		{
 			get { return this._DataMulta; }
 			set { this._DataMulta = value; }
@@ -153,7 +153,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// </summary>
 		private string _PercMulta;
 		[Map("PercMulta")]
-		public override string PercMulta
+		public string PercMulta
 		{
 			get { return this._PercMulta; }
 			set { this._PercMulta = value; }
@@ -162,7 +162,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		[Map("ValorMulta")]
 		[PropertyData(75, 15, ComplementEnum.Zeros, "Double")]
-		public override string ValorMulta
+		public string ValorMulta
 		{
 			// CodigoMulta "1" writes the stored amount, while any other code writes PercMulta in
 			// the same 15 positions. With no code set, the field is empty and comes out as zero
@@ -180,7 +180,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		}
 
 		[PropertyData(90, 10, ComplementEnum.Left)]
-		public override string Brancos2
+		public string Brancos2
 		{
 			get { return string.Empty; }
 		}
@@ -188,7 +188,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Mensagem3;
 
 		[PropertyData(100, 40, ComplementEnum.Left)]
-		public override string Mensagem3
+		public string Mensagem3
 		{
 			get { return this._Mensagem3; }
 			set { this._Mensagem3 = value; }
@@ -197,14 +197,14 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _Mensagem4;
 
 		[PropertyData(140, 40, ComplementEnum.Left)]
-		public override string Mensagem4
+		public string Mensagem4
 		{
 			get { return this._Mensagem4; }
 			set { this._Mensagem4 = value; }
 		}
 
 		[PropertyData(180, 20, ComplementEnum.Left)]
-		public override string Brancos3
+		public string Brancos3
 		{
 			get { return string.Empty; }
 		}
@@ -213,7 +213,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// Padding "0" to 8 zeros writes "00000000" regardless of input.
 		/// </summary>
 		[PropertyData(200, 8, ComplementEnum.Zeros)]
-		public override string CodOcorSacado
+		public string CodOcorSacado
 		{
 			get { return "0"; }
 		}
@@ -226,7 +226,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// </summary>
 		[Map("Sacado.ContaBancaria.Banco.Codigo")]
 		[PropertyData(208, 3, ComplementEnum.Zeros)]
-        public override string CodigoBanco
+        public string CodigoBanco
         {
 			get { return this._CodigoBanco; }
 			set { this._CodigoBanco = value; }
@@ -236,7 +236,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		[Map("Sacado.ContaBancaria.CodigoAgencia")]
 		[PropertyData(211, 5, ComplementEnum.Zeros)]
-		public override string CodigoAgencia
+		public string CodigoAgencia
 		{
 			get { return this._CodigoAgencia; }
 			set { this._CodigoAgencia = value; }
@@ -245,7 +245,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _DigitoAgencia;
 		[Map("Sacado.ContaBancaria.DigitoAgencia")]
 		[PropertyData(216, 1, ComplementEnum.Left)]
-		public override string DigitoAgencia
+		public string DigitoAgencia
 		{
 			get { return this._DigitoAgencia; }
 			set { this._DigitoAgencia = value; }
@@ -254,7 +254,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _NumeroConta;
 		[Map("Sacado.ContaBancaria.NumeroConta")]
 		[PropertyData(217, 12, ComplementEnum.Zeros)]
-		public override string NumeroConta
+		public string NumeroConta
 		{
 			get { return this._NumeroConta; }
 			set { this._NumeroConta = value; }
@@ -263,7 +263,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _DigitoConta;
 		[Map("Sacado.ContaBancaria.DigitoConta")]
 		[PropertyData(229, 1, ComplementEnum.Left)]
-		public override string DigitoConta
+		public string DigitoConta
 		{
 			get { return this._DigitoConta; }
 			set { this._DigitoConta = value; }
@@ -272,7 +272,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _DigitoAgenciaConta;
 		[PropertyData(230, 1, ComplementEnum.Left)]
 		[Map("Sacado.ContaBancaria.DigitoAgenciaConta")]
-		public override string DigitoAgenciaConta
+		public string DigitoAgenciaConta
 		{
 			get { return this._DigitoAgenciaConta; }
 			set { this._DigitoAgenciaConta = value; }
@@ -281,7 +281,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _EnderecamentoAvisoDebitoAutomatico;
 		[Map("EnderecamentoAvisoDebitoAutomatico")]
 		[PropertyData(231, 1, ComplementEnum.Zeros)]
-		public override string EnderecamentoAvisoDebitoAutomatico
+		public string EnderecamentoAvisoDebitoAutomatico
 		{
 			get { return this._EnderecamentoAvisoDebitoAutomatico; }
 			set { this._EnderecamentoAvisoDebitoAutomatico = value; }
@@ -291,7 +291,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// Closes the line at position 240 (232 + 9 - 1).
 		/// </summary>
 		[PropertyData(232, 9, ComplementEnum.Left)]
-		public override string Brancos4
+		public string Brancos4
 		{
 			get { return string.Empty; }
 		}

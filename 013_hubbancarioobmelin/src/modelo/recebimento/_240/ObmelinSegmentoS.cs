@@ -20,28 +20,28 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		}
 
 		[PropertyData(1, 3, ComplementEnum.Zeros)]
-		public override string CodigoDoBanco
+		public string CodigoDoBanco
 		{
 			get { return "085"; }
 		}
 
 		private string _CodigoDoLote;
 		[PropertyData(4, 4, ComplementEnum.Zeros)]
-		public override string CodigoDoLote
+		public string CodigoDoLote
 		{
 			get { return this._CodigoDoLote; }
 			set { this._CodigoDoLote = value; }
 		}
 
 		[PropertyData(8, 1, ComplementEnum.Zeros)]
-		public override string TipoDeRegistro
+		public string TipoDeRegistro
 		{
 			get { return "3"; }
 		}
 
 		private string _NumeroDoRegistro;
 		[PropertyData(9, 5, ComplementEnum.Zeros)]
-		public override string NumeroDoRegistro
+		public string NumeroDoRegistro
 		{
 			get { return this._NumeroDoRegistro; }
 			set { this._NumeroDoRegistro = value; }
@@ -52,13 +52,13 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// class writes only the common prefix.
 		/// </summary>
 		[PropertyData(14, 1, ComplementEnum.Left)]
-		public override string Segmento
+		public string Segmento
 		{
 			get { return "S"; }
 		}
 
 		[PropertyData(15, 1, ComplementEnum.Left)]
-		public override string Brancos1
+		public string Brancos1
 		{
 			get { return string.Empty; }
 		}
@@ -66,7 +66,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _CodMovimento;
 		[Map("TipoOcorrencia")]
 		[PropertyData(16, 2, ComplementEnum.Zeros)]
-		public override string CodMovimento
+		public string CodMovimento
 		{
 			get { return this._CodMovimento; }
 			set { this._CodMovimento = value; }
@@ -77,7 +77,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// Not a positioned field, because it has no PropertyData. Callers replace the placeholder
 		/// with an S12 or S3 layout object.
 		/// </summary>
-		public override object DadosImpressao
+		public object DadosImpressao
 		{
 			get { return this._DadosImpressao; }
 			set { this._DadosImpressao = value; }

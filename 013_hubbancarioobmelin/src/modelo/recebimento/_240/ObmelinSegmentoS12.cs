@@ -13,7 +13,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _TipoImpressao;
 		[Map("CondicaoEmissaoPapeletaCobranca")]
 		[PropertyData(18, 1, ComplementEnum.Zeros)]
-		public override string TipoImpressao
+		public string TipoImpressao
 		{
 			get { return this._TipoImpressao; }
 			set { this._TipoImpressao = value; }
@@ -23,7 +23,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// "0" zero padded to two positions produces "00".
 		/// </summary>
 		[PropertyData(19, 2, ComplementEnum.Zeros)]
-		public override string Zeros
+		public string Zeros
 		{
 			get { return "0"; }
 		}
@@ -35,20 +35,20 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// </summary>
 		[Map("MensagemBoleto")]
 		[PropertyData(21, 140, ComplementEnum.Left)]
-		public override string Mensagem
+		public string Mensagem
 		{
 			get { return this._Mensagem; }
 			set { this._Mensagem = value; }
 		}
 
 		[PropertyData(161, 2, ComplementEnum.Zeros)]
-		public override string Zeros1
+		public string Zeros1
 		{
 			get { return "0"; }
 		}
 
 		[PropertyData(163, 78, ComplementEnum.Left)]
-		public override string Brancos0
+		public string Brancos0
 		{
 			get { return string.Empty; }
 		}

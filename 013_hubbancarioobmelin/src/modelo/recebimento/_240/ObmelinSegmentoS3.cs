@@ -13,7 +13,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		private string _TipoImpressao;
 		[Map("CondicaoEmissaoPapeletaCobranca")]
 		[PropertyData(18, 1, ComplementEnum.Zeros)]
-		public override string TipoImpressao
+		public string TipoImpressao
 		{
 			get { return this._TipoImpressao; }
 			set { this._TipoImpressao = value; }
@@ -25,7 +25,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// </summary>
 		private string _Informacao5;
 		[PropertyData(19, 40, ComplementEnum.Left)]
-		public override string Informacao5
+		public string Informacao5
 		{
 			get { return this._Informacao5; }
 			set { this._Informacao5 = value; }
@@ -33,7 +33,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		private string _Informacao6;
 		[PropertyData(59, 40, ComplementEnum.Left)]
-		public override string Informacao6
+		public string Informacao6
 		{
 			get { return this._Informacao6; }
 			set { this._Informacao6 = value; }
@@ -41,7 +41,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		private string _Informacao7;
 		[PropertyData(99, 40, ComplementEnum.Left)]
-		public override string Informacao7
+		public string Informacao7
 		{
 			get { return this._Informacao7; }
 			set { this._Informacao7 = value; }
@@ -49,7 +49,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		private string _Informacao8;
 		[PropertyData(139, 40, ComplementEnum.Left)]
-		public override string Informacao8
+		public string Informacao8
 		{
 			get { return this._Informacao8; }
 			set { this._Informacao8 = value; }
@@ -57,7 +57,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 
 		private string _Informacao9;
 		[PropertyData(179, 40, ComplementEnum.Left)]
-		public override string Informacao9
+		public string Informacao9
 		{
 			get { return this._Informacao9; }
 			set { this._Informacao9 = value; }
@@ -68,7 +68,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
 		/// 219 + 22 - 1 = 240, which completes the record.
 		/// </summary>
 		[PropertyData(219, 22, ComplementEnum.Left)]
-		public override string Brancos0
+		public string Brancos0
 		{
 			get { return string.Empty; }
 		}
