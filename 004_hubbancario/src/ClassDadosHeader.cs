@@ -1,5 +1,5 @@
-using hubbancario.comum;
-using hubbancario.tipos;
+using hubbancariocomum;
+using hubbancariotipos;
 
 namespace hubbancario {
     /// <summary>
