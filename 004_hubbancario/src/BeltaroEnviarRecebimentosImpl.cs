@@ -244,7 +244,7 @@ namespace hubbancario
                     DataMoraJuros = envio.Titulos[i].DataMoraJuros.PadLeft(8, '0').Substring(0, 8);
                 if (envio.Titulos[i].ValorMoraJuros != 0)
                     ValorMoraJuros = Rotinas.TrataCasasDecimais(envio.Titulos[i].ValorMoraJuros, 2, 15);
-                if (envio.Titulos[i].Descontos != null)
+                if (envio.Titulos[i].Descontos != null && envio.Titulos[i].Descontos.Length > 0)
                 {
                     if (envio.Titulos[i].Descontos[0] != null)
                     {
@@ -319,6 +319,7 @@ namespace hubbancario
                     NumeroContrato + // 191
                     "1"; // 195
                 arq.AppendLine(registro);
+                qtdRegistroLote++;
                 qtdTotalRegistrosLote++;
                 qtdRegistrosArquivo++;
 
@@ -493,6 +494,7 @@ namespace hubbancario
                 }
                 if (imprimir == true)
                 {
+                    qtdRegistroLote++;
                     qtdTotalRegistrosLote++;
                     qtdRegistrosArquivo++;
                     Log.WriteLine("Gravando Segmento R...");

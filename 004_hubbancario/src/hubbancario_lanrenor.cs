@@ -236,7 +236,7 @@ namespace hubbancario
                             tt.ContaBancaria = ttx;
                             tit.Avalista = tt;
                             tit.NossoNumero = linha.Substring(37, 19);
-                            tit.DigitoVerificadorNossoNumero = linha.Substring(57, 1);
+                            tit.DigitoVerificadorNossoNumero = linha.Substring(56, 1);
                             tit.Carteira = linha.Substring(57,1);
                             tit.NumeroDocumento = linha.Substring(58, 15);
                             tit.DataVencimento = linha.Substring(73, 8);
@@ -299,9 +299,9 @@ namespace hubbancario
 
                     }
 
-                    if (linha.Substring(0, 8) == "04799999")
+                    if (linha.Substring(7, 1) == "5")
                     {
-                        // Only the aviso number is taken from the trailer, and the record counts
+                        // Only the aviso number is taken from the batch trailer, and the record counts
                         // are not checked against what was parsed.
                         BeltaroConsultarRecebimentosResposta.NumeroAviso = linha.Substring(115, 8);
                     }
