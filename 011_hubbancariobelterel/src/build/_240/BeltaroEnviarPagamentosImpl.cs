@@ -50,8 +50,15 @@ namespace hubbancario_belterel.build._240
             }
         }
 
+        /// <summary>
+        /// The batch header is mapped from the envio, which has no service type or launch form;
+        /// both come from the batch's first title.
+        /// </summary>
         public void HeaderLoteMontagem(BeltaroEnviarPagamentosEnvio envio, BeltaroEnviarPagamentosEnvioTitulo titulo, HeaderLote _HeaderLote)
         {
+            BelterelHeaderLote headerLote = (BelterelHeaderLote)_HeaderLote;
+            headerLote.TipoServico = titulo.TipoServico;
+            headerLote.FormaLancamento = titulo.FormaLancamento;
         }
 
         public void TrailerLoteMontagem(BeltaroEnviarPagamentosEnvio envio, BeltaroEnviarPagamentosEnvioTitulo titulo, TrailerLote _TrailerLote)

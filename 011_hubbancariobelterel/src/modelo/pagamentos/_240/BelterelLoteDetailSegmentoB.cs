@@ -1,6 +1,5 @@
 namespace hubbancario_belterel.modelo.pagamentos._240
 {
-    using hubbancariotipos.tiposenum;
     using System;
     using System.Xml.Serialization;
     using hubbancarioframework;
@@ -18,7 +17,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// so it has no setter and no Map.
         /// </summary>
         [PropertyData(1, 3, ComplementEnum.CaracterESquerda)]
-        public override string CodigoDoBanco
+        public string CodigoDoBanco
         {
             get
             {
@@ -28,7 +27,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
 
         private string codigoDoLote;
         [PropertyData(4, 4, ComplementEnum.CaracterESquerda)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get
             {
@@ -45,7 +44,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// line apart from the other detail segments in the same lot.
         /// </summary>
         [PropertyData(8, 1, ComplementEnum.CaracterESquerda)]
-        public override string TipoDeRegistro
+        public string TipoDeRegistro
         {
             get
             {
@@ -59,7 +58,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// if the pad character is zero; values wider than 5 do not fit the layout.
         /// </summary>
         [PropertyData(9, 5, ComplementEnum.CaracterESquerda)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get
             {
@@ -72,7 +71,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(14, 1, ComplementEnum.CaracterADireita)]
-        public override string CodigoDoSegmento
+        public string CodigoDoSegmento
         {
             get
             {
@@ -85,7 +84,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// 15 to 17.
         /// </summary>
         [PropertyData(15, 3, ComplementEnum.CaracterADireita)]
-        public override string Brancos1
+        public string Brancos1
         {
             get
             {
@@ -96,7 +95,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string tipoInscricao;
         [Map("Favorecido.TipoInscricao")]
         [PropertyData(18, 1, ComplementEnum.CaracterESquerda)]
-        public override string TipoInscricao
+        public string TipoInscricao
         {
             get
             {
@@ -115,7 +114,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [Map("Favorecido.Inscricao")]
         [PropertyData(19, 14, ComplementEnum.CaracterESquerda)]
-        public override string NumeroInscricao
+        public string NumeroInscricao
         {
             get
             {
@@ -134,7 +133,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [Map("Favorecido.Endereco.Rua")]
         [PropertyData(33, 30, ComplementEnum.CaracterADireita)]
-        public override string Endereco
+        public string Endereco
         {
             get
             {
@@ -149,7 +148,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string numero;
         [Map("Favorecido.Endereco.Numero")]
         [PropertyData(63, 5, ComplementEnum.CaracterESquerda)]
-        public override string Numero
+        public string Numero
         {
             get
             {
@@ -164,7 +163,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string complemento;
         [Map("Favorecido.Endereco.Complemento")]
         [PropertyData(68, 15, ComplementEnum.CaracterADireita)]
-        public override string Complemento
+        public string Complemento
         {
             get
             {
@@ -179,7 +178,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string bairro;
         [Map("Favorecido.Endereco.Bairro")]
         [PropertyData(83, 15, ComplementEnum.CaracterADireita)]
-        public override string Bairro
+        public string Bairro
         {
             get
             {
@@ -194,7 +193,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string cidade;
         [Map("Favorecido.Endereco.Cidade")]
         [PropertyData(98, 20, ComplementEnum.CaracterADireita)]
-        public override string Cidade
+        public string Cidade
         {
             get
             {
@@ -213,7 +212,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [Map("Favorecido.Endereco.CEP")]
         [PropertyData(118, 8, ComplementEnum.CaracterESquerda)]
-        public override string CEP
+        public string CEP
         {
             get
             {
@@ -228,7 +227,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string estado;
         [Map("Favorecido.Endereco.Estado")]
         [PropertyData(126, 2, ComplementEnum.CaracterADireita)]
-        public override string Estado
+        public string Estado
         {
             get
             {
@@ -246,7 +245,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// take no source data.
         /// </summary>
         [PropertyData(128, 8, ComplementEnum.CaracterESquerda)]
-        public override string DataVencimento
+        public string DataVencimento
         {
             get
             {
@@ -259,7 +258,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// after the previous one (151, 166, 181, 196).
         /// </summary>
         [PropertyData(136,15, ComplementEnum.CaracterESquerda)]
-        public override string ValorDocumento
+        public string ValorDocumento
         {
             get
             {
@@ -268,7 +267,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(151, 15, ComplementEnum.CaracterESquerda)]
-        public override string ValorAbtimento
+        public string ValorAbtimento
         {
             get
             {
@@ -277,7 +276,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(166, 15, ComplementEnum.CaracterESquerda)]
-        public override string ValorDesconto
+        public string ValorDesconto
         {
             get
             {
@@ -286,7 +285,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(181, 15, ComplementEnum.CaracterESquerda)]
-        public override string ValorMora
+        public string ValorMora
         {
             get
             {
@@ -295,7 +294,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(196, 15, ComplementEnum.CaracterESquerda)]
-        public override string ValorMulta
+        public string ValorMulta
         {
             get
             {
@@ -311,7 +310,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [Map("TituloNoBanco")]
         [PropertyData(211, 15, ComplementEnum.CaracterADireita)]
-        public override string TituloNoBanco
+        public string TituloNoBanco
         {
             get
             {
@@ -324,7 +323,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(226, 1, ComplementEnum.CaracterESquerda)]
-        public override string AvisoFavorecido
+        public string AvisoFavorecido
         {
             get
             {
@@ -333,7 +332,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(227, 6, ComplementEnum.CaracterESquerda)]
-        public override string UsoSIAPE
+        public string UsoSIAPE
         {
             get
             {
@@ -347,7 +346,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [Map("CodigoISPB")]
         [PropertyData(233, 8, ComplementEnum.CaracterESquerda)]
-        public override string CodigoISPB
+        public string CodigoISPB
         {
             get
             {

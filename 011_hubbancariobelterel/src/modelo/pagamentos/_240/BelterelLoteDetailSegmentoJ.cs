@@ -1,7 +1,6 @@
 namespace hubbancario_belterel.modelo.pagamentos._240
 {
     using hubbancariomodelo.pagamentos._240;
-    using hubbancariotipos.tiposenum;
     using System;
     using System.Xml.Serialization;
     using hubbancarioframework;
@@ -14,7 +13,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
     public class BelterelLoteDetailSegmentoJ : LoteDetailSegmentoJ
     {
         [PropertyData(1, 3, ComplementEnum.CaracterESquerda)]
-        public override string CodigoDoBanco
+        public string CodigoDoBanco
         {
             get
             {
@@ -24,7 +23,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
 
         private string codigoDoLote;
         [PropertyData(4, 4, ComplementEnum.CaracterESquerda)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get
             {
@@ -37,7 +36,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(8, 1, ComplementEnum.CaracterESquerda)]
-        public override string TipoDeRegistro
+        public string TipoDeRegistro
         {
             get
             {
@@ -47,7 +46,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
 
         private string numeroDoRegistro;
         [PropertyData(9, 5, ComplementEnum.CaracterESquerda)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get
             {
@@ -60,7 +59,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(14, 1, ComplementEnum.CaracterADireita)]
-        public override string Segmento
+        public string Segmento
         {
             get
             {
@@ -75,7 +74,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [PropertyData(15, 1, ComplementEnum.CaracterESquerda)]
         [Map("TipoMovimento")]
-        public override string TipoDeMovimento
+        public string TipoDeMovimento
         {
             get
             {
@@ -90,7 +89,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string codigoInstrucaoMovimento;
         [Map("CodigoInstrucaoMovimento")]
         [PropertyData(16, 2, ComplementEnum.CaracterESquerda)]
-        public override string CodigoInstrucaoMovimento
+        public string CodigoInstrucaoMovimento
         {
             get
             {
@@ -109,7 +108,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [PropertyData(18, 44, ComplementEnum.CaracterESquerda)]
         [Map("CodigoBarras")]
-        public override string CodigoBarras
+        public string CodigoBarras
         {
             get
             {
@@ -124,7 +123,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string nomeDoFavorecido;
         [Map("NomeFavorecido")]
         [PropertyData(62, 30, ComplementEnum.CaracterADireita)]
-        public override string NomeDoFavorecido
+        public string NomeDoFavorecido
         {
             get
             {
@@ -139,7 +138,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string dataVencimento;
         [PropertyData(92, 8, ComplementEnum.CaracterESquerda)]
         [Map("DataVencimento")]
-        public override string DataVencimento
+        public string DataVencimento
         {
             get
             {
@@ -159,7 +158,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [Map("ValorTitulo", "ValorTituloSpecified", 2)]
         [PropertyData(100, 15, ComplementEnum.CaracterESquerda, "Double")]
-        public override string ValorTitulo
+        public string ValorTitulo
         {
             get
             {
@@ -174,7 +173,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string valorDesconto;
         [PropertyData(115, 15, ComplementEnum.CaracterESquerda, "Double")]
         [Map("ValorDesconto", "ValorDescontoSpecified", 2)]
-        public override string ValorDesconto
+        public string ValorDesconto
         {
             get
             {
@@ -193,7 +192,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [PropertyData(130, 15, ComplementEnum.CaracterESquerda, "Double")]
         [Map("ValorMora", "ValorMoraSpecified", 2)]
-        public override string ValorMora
+        public string ValorMora
         {
             get
             {
@@ -208,7 +207,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string dataPagamento;
         [PropertyData(145, 8, ComplementEnum.CaracterESquerda)]
         [Map("DataPagamento")]
-        public override string DataPagamento
+        public string DataPagamento
         {
             get
             {
@@ -223,7 +222,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string valorPagamento;
         [PropertyData(153, 15, ComplementEnum.CaracterESquerda, "Double")]
         [Map("ValorPagamento", "ValorPagamentoSpecified", 2)]
-        public override string ValorPagamento
+        public string ValorPagamento
         {
             get
             {
@@ -242,7 +241,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [PropertyData(168, 15, ComplementEnum.CaracterESquerda)]
         [Map("QuantidadeMoeda")]
-        public override string QuantidadeMoeda
+        public string QuantidadeMoeda
         {
             get
             {
@@ -261,7 +260,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [PropertyData(183, 20, ComplementEnum.CaracterADireita)]
         [Map("TituloNaEmpresa")]
-        public override string SeuNumero
+        public string SeuNumero
         {
             get
             {
@@ -276,7 +275,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string nossoNumero;
         [PropertyData(203, 20, ComplementEnum.CaracterADireita)]
         [Map("TituloNoBanco")]
-        public override string NossoNumero
+        public string NossoNumero
         {
             get
             {
@@ -291,7 +290,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string codigoMoeda;
         [PropertyData(223, 2, ComplementEnum.CaracterESquerda)]
         [Map("CodigoMoeda")]
-        public override string CodigoMoeda
+        public string CodigoMoeda
         {
             get
             {
@@ -308,7 +307,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// Ocorrencia at columns 231 to 240.
         /// </summary>
         [PropertyData(225, 6, ComplementEnum.CaracterADireita)]
-        public override string Brancos1
+        public string Brancos1
         {
             get
             {
@@ -322,7 +321,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [PropertyData(231, 10, ComplementEnum.CaracterADireita)]
         [Map("Ocorrencia")]
-        public override string Ocorrencia
+        public string Ocorrencia
         {
             get
             {
@@ -339,7 +338,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// Linked J52 supplement for this payment, carried alongside the J line; it has its own
         /// column layout.
         /// </summary>
-        public override LoteDetailSegmentoJ52 _loteDetailSegmentoJ52
+        public LoteDetailSegmentoJ52 _loteDetailSegmentoJ52
         {
             get
             {
@@ -352,7 +351,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         private LoteDetailSegmentoB loteDetailSegmentoB;
-        public override LoteDetailSegmentoB _loteDetailSegmentoB
+        public LoteDetailSegmentoB _loteDetailSegmentoB
         {
             get
             {
@@ -365,7 +364,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         private LoteDetailSegmentoC loteDetailSegmentoC;
-        public override LoteDetailSegmentoC _loteDetailSegmentoC
+        public LoteDetailSegmentoC _loteDetailSegmentoC
         {
             get
             {
@@ -378,7 +377,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         private LoteDetailSegmentoZ loteDetailSegmentoZ;
-        public override LoteDetailSegmentoZ _loteDetailSegmentoZ
+        public LoteDetailSegmentoZ _loteDetailSegmentoZ
         {
             get
             {

@@ -1,6 +1,5 @@
 namespace hubbancario_belterel.modelo.pagamentos._240
 {
-    using hubbancariotipos.tiposenum;
     using System;
     using System.Xml.Serialization;
     using hubbancarioframework;
@@ -14,7 +13,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
     public class BelterelLoteDetailSegmentoJ52 : LoteDetailSegmentoJ52
     {
         [PropertyData(1, 3, ComplementEnum.CaracterESquerda)]
-        public override string CodigoDoBanco
+        public string CodigoDoBanco
         {
             get
             {
@@ -24,7 +23,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
 
         private string codigoDoLote;
         [PropertyData(4, 4, ComplementEnum.CaracterESquerda)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get
             {
@@ -37,7 +36,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(8, 1, ComplementEnum.CaracterESquerda)]
-        public override string TipoDeRegistro
+        public string TipoDeRegistro
         {
             get
             {
@@ -47,7 +46,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
 
         private string numeroDoRegistro;
         [PropertyData(9, 5, ComplementEnum.CaracterESquerda)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get
             {
@@ -60,7 +59,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         [PropertyData(14, 1, ComplementEnum.CaracterADireita)]
-        public override string Segmento
+        public string Segmento
         {
             get
             {
@@ -72,7 +71,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// Single filler column; in segment J the same column holds the movement type.
         /// </summary>
         [PropertyData(15, 1, ComplementEnum.CaracterADireita)]
-        public override string Brancos1
+        public string Brancos1
         {
             get
             {
@@ -83,7 +82,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string codigoMovimentoRemessa;
         [Map("CodigoMovimentoRemessa")]
         [PropertyData(16, 2, ComplementEnum.CaracterESquerda)]
-        public override string CodigoMovimentoRemessa
+        public string CodigoMovimentoRemessa
         {
             get
             {
@@ -99,7 +98,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// Constant record code "52", which tells this supplement apart from a main segment J line.
         /// </summary>
         [PropertyData(18, 2, ComplementEnum.CaracterESquerda)]
-        public override string CodigoRegistro
+        public string CodigoRegistro
         {
             get
             {
@@ -108,14 +107,9 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         }
 
         private string tipoInscricaoPagador;
-        /// <summary>
-        /// The Map paths here are spelled with accented letters (Empresa.TipoInscrição,
-        /// Empresa.Inscrição), so they are not the same strings as the unaccented paths used for
-        /// Favorecido.
-        /// </summary>
-        [Map("Empresa.TipoInscrição")]
+        [Map("Empresa.TipoInscricao")]
         [PropertyData(20, 1, ComplementEnum.CaracterESquerda)]
-        public override string TipoInscricaoPagador
+        public string TipoInscricaoPagador
         {
             get
             {
@@ -132,8 +126,8 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// Registration numbers take 15 columns in this record, one wider than in segment B.
         /// </summary>
         [PropertyData(21, 15, ComplementEnum.CaracterESquerda)]
-        [Map("Empresa.Inscrição")]
-        public override string NumeroInscricaoPagador
+        [Map("Empresa.Inscricao")]
+        public string NumeroInscricaoPagador
         {
             get
             {
@@ -148,7 +142,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string nomePagador;
         [PropertyData(36, 40, ComplementEnum.CaracterADireita)]
         [Map("Empresa.NomeEmpresa")]
-        public override string NomePagador
+        public string NomePagador
         {
             get
             {
@@ -163,7 +157,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string tipoInscricaoBeneficiario;
         [Map("Favorecido.TipoInscricao")]
         [PropertyData(76, 1, ComplementEnum.CaracterESquerda)]
-        public override string TipoInscricaoBeneficiario
+        public string TipoInscricaoBeneficiario
         {
             get
             {
@@ -181,7 +175,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [Map("Favorecido.Inscricao")]
         [PropertyData(77, 15, ComplementEnum.CaracterESquerda)]
-        public override string NumeroInscricaoBeneficiario
+        public string NumeroInscricaoBeneficiario
         {
             get
             {
@@ -200,7 +194,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// </summary>
         [PropertyData(92, 40, ComplementEnum.CaracterADireita)]
         [Map("NomeFavorecido")]
-        public override string NomeBeneficiario
+        public string NomeBeneficiario
         {
             get
             {
@@ -215,7 +209,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string tipoInscricaoSacador;
         [PropertyData(132, 1, ComplementEnum.CaracterESquerda)]
         [Map("TipoInscricaoSacador")]
-        public override string TipoInscricaoSacador
+        public string TipoInscricaoSacador
         {
             get
             {
@@ -230,7 +224,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string numeroInscricaoSacador;
         [Map("InscricaoSacador")]
         [PropertyData(133, 15, ComplementEnum.CaracterESquerda)]
-        public override string NumeroInscricaoSacador
+        public string NumeroInscricaoSacador
         {
             get
             {
@@ -245,7 +239,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string nomeSacador;
         [Map("NomeSacador")]
         [PropertyData(148, 40, ComplementEnum.CaracterADireita)]
-        public override string NomeSacador
+        public string NomeSacador
         {
             get
             {
@@ -261,7 +255,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         /// Filler from 188 to 240, which is 53 columns, so the record ends exactly at column 240.
         /// </summary>
         [PropertyData(188, 53, ComplementEnum.CaracterADireita)]
-        public override string Brancos2
+        public string Brancos2
         {
             get
             {

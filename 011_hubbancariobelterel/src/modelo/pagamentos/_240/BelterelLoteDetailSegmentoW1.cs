@@ -26,7 +26,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         public string TipoDeRegistro => "01";
 
         [PropertyData(179, 6, ComplementEnum.SPACE)]
-        [Map("CodigoReceitaTributo")]
+        [Map("Tributo.CodigoReceitaTributo")]
         public string CodigoReceitaTributo
         {
             get
