@@ -36,14 +36,14 @@ namespace hubbancario
                     if (linha.Substring(0, 2).Equals("02"))
                     {
                         Log.WriteLine("Processando... HeaderArquivo Retorno");
-                        pHeaderArchive = ParseArchiveString.ParseArchiveTransfObjetos<BNBHeaderArquiveRetorno>(linha, pHeaderArchive);
+                        pHeaderArchive = (BNBHeaderArquiveRetorno)ParseArchiveString.ParseArchiveTransfObjetos<BNBHeaderArquiveRetorno>(linha, pHeaderArchive);
                         respHub = TransferMapHub.TransferValueObject<BeltaroConsultarRecebimentosResposta>(respHub, pHeaderArchive);
                         Log.WriteLine("Gravando Header de Arquivo Retorno...");
                     }
                     else if (linha.Substring(0, 1).Equals("1"))
                     {
                         Log.WriteLine("Processando... Transacao Retorno...");
-                        pTransacao = ParseArchiveString.ParseArchiveTransfObjetos<BNBTransacaoRetorno>(linha, pTransacao);
+                        pTransacao = (BNBTransacaoRetorno)ParseArchiveString.ParseArchiveTransfObjetos<BNBTransacaoRetorno>(linha, pTransacao);
                         BeltaroConsultarRecebimentosRespostaTitulo pContainer = new BeltaroConsultarRecebimentosRespostaTitulo();
 
                         #region Precessando Descontos

@@ -89,9 +89,9 @@ namespace hubbancario
                         tr.DataDesconto = t.Descontos[0].DataDesconto.PadLeft(6, '0').Substring(0, 2) + t.Descontos[0].DataDesconto.PadLeft(6, '0').Substring(2, 2) + t.Descontos[0].DataDesconto.PadLeft(6, '0').Substring(6, 2);
 
                     if (tr.DataDesconto != "0")
-                        tr.ValorDesconto = t.Descontos[0].ValorDesconto.ToString();
+                        tr.ValorDesconto = Rotinas.TrataCasasDecimais(t.Descontos[0].ValorDesconto, 2, 0);
 
-                    if (t.Mensagens[0] != null && !t.Mensagens[0].Equals(""))
+                    if (t.Mensagens != null && t.Mensagens.Length > 0 && t.Mensagens[0] != null && !t.Mensagens[0].Equals(""))
                         tr.Mensagem = t.Mensagens[0];
                     else
                         tr.Mensagem = "";

@@ -21,7 +21,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         /// <summary>
         /// Record type "1" marks a detail line.
         /// </summary>
-        [PropertyData(1,1,ComplementEnum.Left)]
+        [PropertyData(1,1,ComplementEnum.Zero)]
         public string CodigoRegistro { get { return "1"; } }
 
         /// <summary>
@@ -32,59 +32,59 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         public string Brancos { get { return string.Empty; } }
 
         [Map("Cedente.ContaBancaria.CodigoAgencia")]
-        [PropertyData(18, 4, ComplementEnum.Left)]
+        [PropertyData(18, 4, ComplementEnum.Zero)]
         public string AgenciaCedente { get; set; }
 
         /// <summary>
         /// "0" padded left to two columns gives "00".
         /// </summary>
-        [PropertyData(22, 2, ComplementEnum.Left)]
+        [PropertyData(22, 2, ComplementEnum.Zero)]
         public string Zeros { get { return "0"; } }
 
-        [PropertyData(24, 7, ComplementEnum.Left)]
+        [PropertyData(24, 7, ComplementEnum.Zero)]
         [Map("Cedente.ContaBancaria.NumeroConta")]
         public string ContaCliente { get; set; }
 
-        [PropertyData(31, 1, ComplementEnum.Left)]
+        [PropertyData(31, 1, ComplementEnum.Zero)]
         [Map("Cedente.ContaBancaria.DigitoConta")]
         public string DigContaCliente { get; set; }
 
         [Map("PercMulta")]
-        [PropertyData(32, 2, ComplementEnum.Left)]
+        [PropertyData(32, 2, ComplementEnum.Zero)]
         public string PercentualMulta { get; set; }
 
         [PropertyData(34, 4, ComplementEnum.Rigth)]
         public string Brancos1 { get { return string.Empty; } }
 
-        [PropertyData(38, 25, ComplementEnum.Left)]
+        [PropertyData(38, 25, ComplementEnum.Zero)]
         [Map("NumeroControleParticipante")]
         public string NumeroControleParticipante { get; set; }
 
-        [PropertyData(63, 7, ComplementEnum.Left, "int")]
+        [PropertyData(63, 7, ComplementEnum.Zero, "int")]
         [Map("NossoNumero")]
         public string NossoNumero { get; set; }
 
-        [PropertyData(70, 1, ComplementEnum.Left, "int")]
+        [PropertyData(70, 1, ComplementEnum.Zero, "int")]
         [Map("DigitoVerificadorNossoNumero")]
         public string DigitoVerificadorNossoNumero { get; set; }
 
-        [PropertyData(71, 10, ComplementEnum.Left)]
+        [PropertyData(71, 10, ComplementEnum.Zero)]
         public string NumeroContrato { get; set; }
 
         /// <summary>
         /// The second discount is not used, so its date and value are written as zeros.
         /// </summary>
-        [PropertyData(81, 6, ComplementEnum.Left)]
+        [PropertyData(81, 6, ComplementEnum.Zero)]
         public string SegundoDescontoData { get { return "0"; } }
 
-        [PropertyData(87, 13, ComplementEnum.Left)]
+        [PropertyData(87, 13, ComplementEnum.Zero)]
         public string SegundoDescontoValor { get { return "0"; } }
 
         [PropertyData(100, 8, ComplementEnum.Rigth)]
         public string Brancos2 { get { return string.Empty; } }
 
         [Map("TipoCobranca")]
-        [PropertyData(108, 1, ComplementEnum.Left)]
+        [PropertyData(108, 1, ComplementEnum.Zero)]
         public string Carteira
         {
             get
@@ -99,7 +99,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
 		}
 
         [Map("TipoOcorrencia")]
-        [PropertyData(109, 2, ComplementEnum.Left)]
+        [PropertyData(109, 2, ComplementEnum.Zero)]
         public string TipoOcorrencia
         {
             get
@@ -135,10 +135,10 @@ namespace hubbancario_bnb.modelo.recebimentos._400
 		}
 
         [Map("SeuNumero")]
-        [PropertyData(111, 10, ComplementEnum.Left)]
+        [PropertyData(111, 10, ComplementEnum.Zero)]
         public string SeuNumero { get; set; }
 
-        [PropertyData(121, 6, ComplementEnum.Left)]
+        [PropertyData(121, 6, ComplementEnum.Zero)]
         [Map("DataVencimento")]
         public string DataVencimento
         {
@@ -167,20 +167,20 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         /// Value mapped with two decimals into a 13-column field padded on the left.
         /// </summary>
         [Map("ValorDocumento", "ValorDocumentoSpecified", 2)]
-        [PropertyData(127, 13, ComplementEnum.Left, "Double")]
+        [PropertyData(127, 13, ComplementEnum.Zero, "Double")]
         public string ValorDocumento { get; set; }
 
-        [PropertyData(140, 3, ComplementEnum.Left)]
+        [PropertyData(140, 3, ComplementEnum.Zero)]
         public string NumeroBanco { get { return "0"; } }
 
         [Map("AgenciaCobradora")]
-        [PropertyData(143, 4, ComplementEnum.Left)]
+        [PropertyData(143, 4, ComplementEnum.Zero)]
         public string AgenciaCobradora { get; set; }
 
         [PropertyData(147, 1, ComplementEnum.Rigth)]
         public string Brancos3 { get { return string.Empty; } }
 
-        [PropertyData(148, 2, ComplementEnum.Left)]
+        [PropertyData(148, 2, ComplementEnum.Zero)]
         [Map("EspecieDocumento")]
         public string EspecieDocumento
         {
@@ -213,11 +213,11 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         }
 
         [Map("AceiteDocumento")]
-        [PropertyData(150, 1, ComplementEnum.Left)]
+        [PropertyData(150, 1, ComplementEnum.Zero)]
         public string AceiteDocumento { get; set; }
 
         [Map("DataDocumento")]
-        [PropertyData(151, 6, ComplementEnum.Left)]
+        [PropertyData(151, 6, ComplementEnum.Zero)]
         public string DataEmissao
         {
             get
@@ -245,31 +245,31 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         /// The instruction codes, contract, discount, address and message fields have no Map. They
         /// stay empty unless set directly.
         /// </summary>
-        [PropertyData(157, 2, ComplementEnum.Left)]
+        [PropertyData(157, 2, ComplementEnum.Zero)]
         public string CodigoInstrucao1 { get; set; }
 
-        [PropertyData(159, 2, ComplementEnum.Left)]
+        [PropertyData(159, 2, ComplementEnum.Zero)]
         public string CodigoInstrucao2 { get; set; }
 
-        [PropertyData(161, 13, ComplementEnum.Left, "Double")]
+        [PropertyData(161, 13, ComplementEnum.Zero, "Double")]
         [Map("ValorMoraJuros", "ValorMoraJurosSpecified", 2)]
         public string JurosDia { get; set; }
 
-        [PropertyData(174, 6, ComplementEnum.Left)]
+        [PropertyData(174, 6, ComplementEnum.Zero)]
         public string DataDesconto { get; set; }
 
-        [PropertyData(180, 13, ComplementEnum.Left, "Double")]
+        [PropertyData(180, 13, ComplementEnum.Zero, "Double")]
         public string ValorDesconto { get; set; }
 
         [Map("ValorIOC", "ValorIOCSpecified", 2)]
-        [PropertyData(193, 13, ComplementEnum.Left, "Double")]
+        [PropertyData(193, 13, ComplementEnum.Zero, "Double")]
         public string ValorIOC { get; set; }
 
         [Map("ValorAbatimento", "ValorAbatimentoSpecified", 2)]
-        [PropertyData(206, 13, ComplementEnum.Left, "Double")]
+        [PropertyData(206, 13, ComplementEnum.Zero, "Double")]
         public string ValorAbatimento { get; set; }
 
-        [PropertyData(219, 2, ComplementEnum.Left)]
+        [PropertyData(219, 2, ComplementEnum.Zero)]
         [Map("Sacado.TipoInscricao")]
         public string TipoInscricao
         {
@@ -295,7 +295,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         }
 
 
-        [PropertyData(221, 14, ComplementEnum.Left)]
+        [PropertyData(221, 14, ComplementEnum.Zero)]
         [Map("Sacado.NumeroCPFCGC")]
         public string NumeroCPFCGCSacado { get; set; }
 
@@ -311,7 +311,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         public string ComplementoSacado { get; set; }
 
         [Map("Sacado.Endereco.CEP")]
-        [PropertyData(327, 8, ComplementEnum.Left)]
+        [PropertyData(327, 8, ComplementEnum.Zero)]
         public string CEPSacado { get; set; }
 
         [Map("Sacado.Endereco.Cidade")]
@@ -326,7 +326,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         public string Mensagem { get; set; }
 
         [Map("PrazoNegativacaoProtesto")]
-        [PropertyData(392, 2, ComplementEnum.Left)]
+        [PropertyData(392, 2, ComplementEnum.Zero)]
         public string PrazoNegativacaoProtesto { get; set; }
 
         [Map("CodMoeda")]
@@ -352,7 +352,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         /// Sequential line number in columns 395-400. It has no Map, so it must be set by the
         /// caller before writing.
         /// </summary>
-        [PropertyData (395, 6, ComplementEnum.Left)]
+        [PropertyData (395, 6, ComplementEnum.Zero)]
         public string NumeroDoRegistro { get; set; }
     }
 }

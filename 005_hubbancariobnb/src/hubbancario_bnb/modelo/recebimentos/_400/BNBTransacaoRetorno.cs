@@ -461,7 +461,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
             }
         }
 
-        [MapAttribute("EspecieDocumento", null, 0), PropertyData(0xae, 4, ComplementEnum.RIGHT)]
+        [MapAttribute("EspecieDocumento", null, 0), PropertyData(0xae, 2, ComplementEnum.RIGHT)]
         public string EspecieDocumento
         {
             get
