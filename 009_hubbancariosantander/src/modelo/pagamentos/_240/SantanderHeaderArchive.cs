@@ -1,6 +1,5 @@
 using System;
 using hubbancarioframework;
-using hubbancariomodelo.generico;
 using hubbancariomodelo.pagamentos;
 using hubbancariomodelo.pagamentos._240;
 

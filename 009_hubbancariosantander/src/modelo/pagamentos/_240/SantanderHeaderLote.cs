@@ -1,5 +1,4 @@
 using hubbancarioframework;
-using hubbancariomodelo.generico;
 using hubbancariomodelo.pagamentos;
 using hubbancariomodelo.pagamentos._240;
 
