@@ -896,7 +896,7 @@ namespace hubbancariobuild
 
                 if (envio.Empresa.Convenio.NumeroBanco.Equals("033") || envio.Empresa.Convenio.NumeroBanco.Equals("33"))
                 {
-                    arqRet.Length = arqRet.Length - 1;
+                    arqRet.Length = arqRet.Length - (Environment.NewLine.Length - 1);
                 }
 
                 QtdeTotaisDeLotes = 0;

@@ -192,7 +192,11 @@ namespace hubbancario_santander.build._240
         {
             // DPVAT, IPVA and licensing records share one Renavam rule. A registration number of
             // up to 9 characters goes in the Renavam field. A number of 10 or more goes in
-            // NovoRenavam. The unused field gets "0". A null Renavam throws here.
+            // NovoRenavam. The unused field gets "0". A null Renavam throws here. An N whose tributo
+            // matched no layout registered here (FGTS, DARJ) has no tax record to complete.
+            if (_LoteDetailSegmentoN.DadosTributo == null)
+                return;
+
             if (_LoteDetailSegmentoN.DadosTributo.GetType().Equals(typeof(SantanderLoteDetailSegmentoN_DPVAT)))
             {
                 SantanderLoteDetailSegmentoN_DPVAT LoteDetailSegmentoN_DPVAT = (SantanderLoteDetailSegmentoN_DPVAT)_LoteDetailSegmentoN.DadosTributo;

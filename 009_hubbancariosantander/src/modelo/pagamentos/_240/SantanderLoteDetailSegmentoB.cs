@@ -134,7 +134,7 @@ namespace hubbancario_santander.modelo.pagamentos._240
         [PropertyData(215, 11, ComplementEnum.ADireita)]
         public new string Brancos1 { get { return string.Empty; } }
 
-        [Map("CodHistricoCredito")]
+        [Map("CodigoHistoricoCredito")]
         [PropertyData(226, 4, ComplementEnum.AEsquerda)]
         public new string CodHistricoCredito { get; set; }
 

@@ -50,7 +50,7 @@ namespace hubbancario_santander.modelo.pagamentos._240
         /// <summary>
         /// Percentual
         /// </summary>
-        [hubbancarioframework.PropertyData(POSICAO_INICIAL: 158, LENGTH: 15, TYPE: hubbancarioframework.ComplementEnum.ESQUERDA, FORMAT: "Double")]
+        [hubbancarioframework.PropertyData(POSICAO_INICIAL: 158, LENGTH: 7, TYPE: hubbancarioframework.ComplementEnum.ESQUERDA, FORMAT: "Double")]
         [hubbancarioframework.Map("Tributo.DarfSimples.PercReceitaBrutaAcum", "Tributo.DarfSimples.PercReceitaBrutaAcumSpecified", 2)]
         public new string Percentual { get; set; }
 

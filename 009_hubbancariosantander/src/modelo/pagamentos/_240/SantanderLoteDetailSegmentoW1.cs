@@ -34,7 +34,7 @@ public class SantanderLoteDetailSegmentoW1 : hubbancariomodelo.pagamentos._240.L
     }
     
     [PropertyData(179, 6, ComplementEnum.RA)]
-    [MapAttribute("CodigoReceitaTributo")]
+    [MapAttribute("Tributo.CodigoReceitaTributo")]
     public string CodigoReceitaTributo
     {
         get
