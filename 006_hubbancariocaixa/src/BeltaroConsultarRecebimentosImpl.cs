@@ -53,7 +53,7 @@ namespace hubbancario_caixa
                 layout240.Add(new CaixaHeaderLote());
                 layout240.Add(new CaixaSegmentoT());
                 layout240.Add(new CaixaSegmentoU());
-                layout240.Add(new CaixaTrailerLote());
+                layout240.Add(new hubbancario_caixa.modelo.recebimentos._240.CaixaTrailerLote());
                 layout240.Add(new CaixaTrailerArquivo());
 
                 // The constructor does all of the work and writes into resposta. Any exception is

@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Xml.Serialization;
 using hubbancario_caixa.modelo.Recebimentos._400;
-using hubbancario_caixa.modelo.recebimentos._400;
 using hubbancariocomum;
 using listaRetorno = hubbancariocomum.Rotinas.listaRetorno;
 using hubbancariomodelo;

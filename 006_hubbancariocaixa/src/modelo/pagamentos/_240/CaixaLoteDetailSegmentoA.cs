@@ -2,7 +2,7 @@ using hubbancarioframework;
 using System;
 using hubbancariomodelo.pagamentos._240;
 
-namespace hubbancario_Caixa.modelo.pagamentos._240
+namespace hubbancario_caixa.modelo.pagamentos._240
 {
     /// <summary>
     /// Payment detail segment A: one line per payment, carrying the payee's bank, account, amount,

@@ -15,7 +15,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //2
         [hubbancarioframework.PropertyData(1, 3, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string CodigoDoBanco
+        public string CodigoDoBanco
         {
             get
             {
@@ -30,7 +30,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// It should match the lote of the batch header.
         /// </summary>
         [hubbancarioframework.PropertyData(4, 4, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get { return this._CodigoDoLote; }
             set { this._CodigoDoLote = value; }
@@ -38,7 +38,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //4
         [hubbancarioframework.PropertyData(8, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoDeRegistro
+        public string TipoDeRegistro
         {
             get
             {
@@ -53,7 +53,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// sequence at 99999 records per batch.
         /// </summary>
         [hubbancarioframework.PropertyData(9, 5, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get { return this._NumeroDoRegistro; }
             set { this._NumeroDoRegistro = value; }
@@ -61,7 +61,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //6
         [hubbancarioframework.PropertyData(14, 1, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Segmento
+        public string Segmento
         {
             get
             {
@@ -71,7 +71,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //7
         [hubbancarioframework.PropertyData(15, 1, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Brancos1
+        public string Brancos1
         {
             get
             {
@@ -87,7 +87,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.MapAttribute("TipoOcorrencia")]
         [hubbancarioframework.PropertyData(16, 2, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoOcorrencia
+        public string TipoOcorrencia
         {
             // Getter rules: null becomes "00", and that value is stored back into the field. "39"
             // is written as "40" but stays "39" in the field. Any other value passes through
@@ -110,7 +110,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //9
         [hubbancarioframework.PropertyData(18, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string Zeros
+        public string Zeros
         {
             get
             {
@@ -122,7 +122,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _Agencia;
         [hubbancarioframework.PropertyData(19, 4, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("Cedente.ContaBancaria.CodigoAgencia")]
-        public override string Agencia
+        public string Agencia
         {
             get { return this._Agencia; }
             set { this._Agencia = value; }
@@ -132,7 +132,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _DigitoAgencia;
         [hubbancarioframework.PropertyData(23, 1, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("Cedente.ContaBancaria.DigitoAgencia")]
-        public override string DigitoAgencia
+        public string DigitoAgencia
         {
             get { return this._DigitoAgencia; }
             set { this._DigitoAgencia = value; }
@@ -145,7 +145,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// 29) before the ten zero columns that follow.
         /// </summary>
         [hubbancarioframework.PropertyData(24, 6, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string CodigoCedente
+        public string CodigoCedente
         {
             get { return this._CodigoCedente; }
             set { this._CodigoCedente = value; }
@@ -153,7 +153,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //13
         [hubbancarioframework.PropertyData(30, 10, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string Zeros1
+        public string Zeros1
         {
             get
             {
@@ -163,7 +163,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //14
         [hubbancarioframework.PropertyData(40, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string Zeros2
+        public string Zeros2
         {
             get
             {
@@ -179,7 +179,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.PropertyData(41, 17, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("NossoNumero")]
-        public override string NossoNumero
+        public string NossoNumero
         {
             get { return this._NossoNumero; }
             set { this._NossoNumero = value; }
@@ -189,7 +189,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _Carteira;
         [hubbancarioframework.PropertyData(58, 1, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("Carteira")]
-        public override string Carteira
+        public string Carteira
         {
             get { return this._Carteira; }
             set { this._Carteira = value; }
@@ -197,7 +197,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //17
         [hubbancarioframework.PropertyData(59, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string FormaCadastramento
+        public string FormaCadastramento
         {
             get
             {
@@ -207,7 +207,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //18
         [hubbancarioframework.PropertyData(60, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoDocumento
+        public string TipoDocumento
         {
             get
             {
@@ -219,7 +219,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _EmissaoBoleto;
         [hubbancarioframework.PropertyData(61, 1, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("EmissaoBoleto")]
-        public override string EmissaoBoleto
+        public string EmissaoBoleto
         {
             get { return this._EmissaoBoleto; }
             set { this._EmissaoBoleto = value; }
@@ -229,7 +229,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _DistribuicaoBoleto;
         [hubbancarioframework.PropertyData(62, 1, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("DistribuicaoBoleto")]
-        public override string DistribuicaoBoleto
+        public string DistribuicaoBoleto
         {
             get { return this._DistribuicaoBoleto; }
             set { this._DistribuicaoBoleto = value; }
@@ -244,7 +244,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.MapAttribute("SeuNumero")]
         [hubbancarioframework.PropertyData(63, 11, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string SeuNumero
+        public string SeuNumero
         {
             get { return this._SeuNumero; }
             set { this._SeuNumero = value; }
@@ -252,7 +252,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //22
         [hubbancarioframework.PropertyData(74, 4, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Brancos2
+        public string Brancos2
         {
             get
             {
@@ -268,7 +268,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.PropertyData(78, 8, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("DataVencimento")]
-        public override string Vencimento
+        public string Vencimento
         {
             get { return this._Vencimento; }
             set { this._Vencimento = value; }
@@ -282,7 +282,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.PropertyData(86, 15, hubbancarioframework.ComplementEnum.Zeros, "Double")]
         [hubbancarioframework.MapAttribute("ValorDocumento")]
-        public override string ValorDoTitulo
+        public string ValorDoTitulo
         {
             get { return this._ValorDoTitulo; }
             set { this._ValorDoTitulo = value; }
@@ -292,7 +292,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _AgenciaCobradora;
         [hubbancarioframework.PropertyData(101, 5, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("AgenciaCobradora")]
-        public override string AgenciaCobradora
+        public string AgenciaCobradora
         {
             get { return this._AgenciaCobradora; }
             set { this._AgenciaCobradora = value; }
@@ -302,7 +302,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _DAC3;
         [hubbancarioframework.PropertyData(106, 1, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("DACAgenciaCobradora")]
-        public override string DAC3
+        public string DAC3
         {
             get { return this._DAC3; }
             set { this._DAC3 = value; }
@@ -312,7 +312,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _EspecieTitulo;
         [hubbancarioframework.PropertyData(107, 2, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("EspecieDocumento")]
-        public override string EspecieTitulo
+        public string EspecieTitulo
         {
             get { return this._EspecieTitulo; }
             set { this._EspecieTitulo = value; }
@@ -326,7 +326,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.MapAttribute("AceiteDocumento")]
         [hubbancarioframework.PropertyData(109, 1, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Aceite
+        public string Aceite
         {
             get { return this._Aceite; }
             set { this._Aceite = value; }
@@ -336,7 +336,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _DataEmissaoTitulo;
         [hubbancarioframework.MapAttribute("DataDocumento")]
         [hubbancarioframework.PropertyData(110, 8, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string DataEmissaoTitulo
+        public string DataEmissaoTitulo
         {
             get { return this._DataEmissaoTitulo; }
             set { this._DataEmissaoTitulo = value; }
@@ -346,7 +346,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _TipoJuros;
         [hubbancarioframework.MapAttribute("TipoJuros")]
         [hubbancarioframework.PropertyData(118, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoJuros
+        public string TipoJuros
         {
             get { return this._TipoJuros; }
             set { this._TipoJuros = value; }
@@ -356,7 +356,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _DataJurosMora;
         [hubbancarioframework.PropertyData(119, 8, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("DataMoraJuros")]
-        public override string DataJurosMora
+        public string DataJurosMora
         {
             get { return this._DataJurosMora; }
             set { this._DataJurosMora = value; }
@@ -369,7 +369,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// mapping TipoJuros and DataMoraJuros.
         /// </summary>
         [hubbancarioframework.PropertyData(127, 15, hubbancarioframework.ComplementEnum.Zeros, "Double")]
-        public override string JurosDe1Dia
+        public string JurosDe1Dia
         {
             get { return this._JurosDe1Dia; }
             set { this._JurosDe1Dia = value; }
@@ -382,7 +382,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// the caller together.
         /// </summary>
         [hubbancarioframework.PropertyData(142, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoDesconto1
+        public string TipoDesconto1
         {
             get { return this._TipoDesconto1; }
             set { this._TipoDesconto1 = value; }
@@ -391,7 +391,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         //34
         private string _Data1oDesconto;
         [hubbancarioframework.PropertyData(143, 8, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string Data1oDesconto
+        public string Data1oDesconto
         {
             get { return this._Data1oDesconto; }
             set { this._Data1oDesconto = value; }
@@ -400,7 +400,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         //35
         private string _Valor1oDesconto;
         [hubbancarioframework.PropertyData(151, 15, hubbancarioframework.ComplementEnum.Zeros, "Double")]
-        public override string Valor1oDesconto
+        public string Valor1oDesconto
         {
             get { return this._Valor1oDesconto; }
             set { this._Valor1oDesconto = value; }
@@ -410,7 +410,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _ValorIOF;
         [hubbancarioframework.PropertyData(166, 15, hubbancarioframework.ComplementEnum.Zeros, "Double")]
         [hubbancarioframework.MapAttribute("ValorIOF")]
-        public override string ValorIOF
+        public string ValorIOF
         {
             get { return this._ValorIOF; }
             set { this._ValorIOF = value; }
@@ -420,7 +420,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _ValorAbatimento;
         [hubbancarioframework.MapAttribute("ValorAbatimento")]
         [hubbancarioframework.PropertyData(181, 15, hubbancarioframework.ComplementEnum.Zeros, "Double")]
-        public override string ValorAbatimento
+        public string ValorAbatimento
         {
             get { return this._ValorAbatimento; }
             set { this._ValorAbatimento = value; }
@@ -433,7 +433,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.MapAttribute("SeuNumero")]
         [hubbancarioframework.PropertyData(196, 25, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string SeuNumero2
+        public string SeuNumero2
         {
             get { return this._SeuNumero2; }
             set { this._SeuNumero2 = value; }
@@ -443,7 +443,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _CodigoNegativacaoProtesto;
         [hubbancarioframework.PropertyData(221, 1, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("CodigoNegativacaoProtesto")]
-        public override string CodigoNegativacaoProtesto
+        public string CodigoNegativacaoProtesto
         {
             get { return this._CodigoNegativacaoProtesto; }
             set { this._CodigoNegativacaoProtesto = value; }
@@ -453,7 +453,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _PrazoNegativacaoProtesto;
         [hubbancarioframework.PropertyData(222, 2, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("PrazoNegativacaoProtesto")]
-        public override string PrazoNegativacaoProtesto
+        public string PrazoNegativacaoProtesto
         {
             get { return this._PrazoNegativacaoProtesto; }
             set { this._PrazoNegativacaoProtesto = value; }
@@ -463,7 +463,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _CodigoBaixa;
         [hubbancarioframework.PropertyData(224, 1, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("CodigoBaixa")]
-        public override string CodigoBaixa
+        public string CodigoBaixa
         {
             get { return this._CodigoBaixa; }
             set { this._CodigoBaixa = value; }
@@ -473,7 +473,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _PrazoBaixa;
         [hubbancarioframework.MapAttribute("PrazoBaixa")]
         [hubbancarioframework.PropertyData(225, 3, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string PrazoBaixa
+        public string PrazoBaixa
         {
             get { return this._PrazoBaixa; }
             set { this._PrazoBaixa = value; }
@@ -481,7 +481,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //43
         [hubbancarioframework.PropertyData(228, 2, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string CodMoeda
+        public string CodMoeda
         {
             // Fixed currency code for the whole record. It fills both columns 228 and 229 exactly.
             get
@@ -492,7 +492,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //44
         [hubbancarioframework.PropertyData(230, 10, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string Zeros3
+        public string Zeros3
         {
             get
             {
@@ -507,7 +507,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.PropertyData(240, 1, hubbancarioframework.ComplementEnum.Brancos)]
         [hubbancarioframework.MapAttribute("IndPagamentoParcial")]
-        public override string IndPagamentoParcial
+        public string IndPagamentoParcial
         {
             // Getter rules: null or "" becomes "" and is stored. "03" becomes "" but the field
             // keeps "03". Any other non-empty value becomes "2" and also overwrites the field, so

@@ -10,7 +10,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
     {
         //1
         [hubbancarioframework.PropertyData(1, 3, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string CodigoDoBanco
+        public string CodigoDoBanco
         {
             get
             {
@@ -21,7 +21,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         //2
         private string _CodigoDoLote;
         [hubbancarioframework.PropertyData(4, 4, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get { return this._CodigoDoLote; }
             set { this._CodigoDoLote = value; }
@@ -29,7 +29,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //3
         [hubbancarioframework.PropertyData(8, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoDeRegistro
+        public string TipoDeRegistro
         {
             get
             {
@@ -46,7 +46,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// the batch.
         /// </summary>
         [hubbancarioframework.PropertyData(9, 5, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get { return this._NumeroDoRegistro; }
             set { this._NumeroDoRegistro = value; }
@@ -54,7 +54,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //5
         [hubbancarioframework.PropertyData(14, 1, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Segmento
+        public string Segmento
         {
             get
             {
@@ -64,7 +64,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //6
         [hubbancarioframework.PropertyData(15, 1, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Brancos1
+        public string Brancos1
         {
             get
             {
@@ -76,7 +76,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         string _TipoOcorrencia;
         [hubbancarioframework.PropertyData(16, 2, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("TipoOcorrencia")]
-        public override string TipoOcorrencia
+        public string TipoOcorrencia
         {
             // Same rules as segment P: null gives a stored "00", and "39" is written as "40" while
             // the field keeps "39".
@@ -100,7 +100,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _TipoInscricaoPagador;
         [hubbancarioframework.MapAttribute("Sacado.TipoInscricao")]
         [hubbancarioframework.PropertyData(18, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoInscricaoPagador
+        public string TipoInscricaoPagador
         {
             get { return this._TipoInscricaoPagador; }
             set { this._TipoInscricaoPagador = value; }
@@ -114,7 +114,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.MapAttribute("Sacado.NumeroCPFCGC")]
         [hubbancarioframework.PropertyData(19, 15, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string NumeroInscricaoPagador
+        public string NumeroInscricaoPagador
         {
             get { return this._NumeroInscricaoPagador; }
             set { this._NumeroInscricaoPagador = value; }
@@ -124,7 +124,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _NomePagador;
         [hubbancarioframework.PropertyData(34, 40, hubbancarioframework.ComplementEnum.Brancos)]
         [hubbancarioframework.MapAttribute("Sacado.Nome")]
-        public override string NomePagador
+        public string NomePagador
         {
             get { return this._NomePagador; }
             set { this._NomePagador = value; }
@@ -137,7 +137,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// must set it or the 40 columns stay unfilled.
         /// </summary>
         [hubbancarioframework.PropertyData(74, 40, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Logradouro
+        public string Logradouro
         {
             get { return this._Logradouro; }
             set { this._Logradouro = value; }
@@ -147,7 +147,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _Bairro;
         [hubbancarioframework.PropertyData(114, 15, hubbancarioframework.ComplementEnum.Brancos)]
         [hubbancarioframework.MapAttribute("Sacado.Endereco.Bairro")]
-        public override string Bairro
+        public string Bairro
         {
             get { return this._Bairro; }
             set { this._Bairro = value; }
@@ -161,7 +161,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.PropertyData(129, 8, hubbancarioframework.ComplementEnum.Zeros)]
         [hubbancarioframework.MapAttribute("Sacado.Endereco.CEP")]
-        public override string CEP
+        public string CEP
         {
             get { return this._CEP; }
             set { this._CEP = value; }
@@ -171,7 +171,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _Cidade;
         [hubbancarioframework.MapAttribute("Sacado.Endereco.Cidade")]
         [hubbancarioframework.PropertyData(137, 15, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Cidade
+        public string Cidade
         {
             get { return this._Cidade; }
             set { this._Cidade = value; }
@@ -181,7 +181,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _UF;
         [hubbancarioframework.PropertyData(152, 2, hubbancarioframework.ComplementEnum.Brancos)]
         [hubbancarioframework.MapAttribute("Sacado.Endereco.Estado")]
-        public override string UF
+        public string UF
         {
             get { return this._UF; }
             set { this._UF = value; }
@@ -195,7 +195,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// </summary>
         [hubbancarioframework.MapAttribute("Avalista.TipoInscricao")]
         [hubbancarioframework.PropertyData(154, 1, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string TipoInscricaoSacadorAvalista
+        public string TipoInscricaoSacadorAvalista
         {
             get { return this._TipoInscricaoSacadorAvalista; }
             set { this._TipoInscricaoSacadorAvalista = value; }
@@ -205,7 +205,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _NumeroInscricaoSacadorAvalista;
         [hubbancarioframework.MapAttribute("Avalista.NumeroCPFCGC")]
         [hubbancarioframework.PropertyData(155, 15, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string NumeroInscricaoSacadorAvalista
+        public string NumeroInscricaoSacadorAvalista
         {
             get { return this._NumeroInscricaoSacadorAvalista; }
             set { this._NumeroInscricaoSacadorAvalista = value; }
@@ -215,7 +215,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         private string _NomeSacadorAvalista;
         [hubbancarioframework.MapAttribute("Avalista.Nome")]
         [hubbancarioframework.PropertyData(170, 40, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string NomeSacadorAvalista
+        public string NomeSacadorAvalista
         {
             get { return this._NomeSacadorAvalista; }
             set { this._NomeSacadorAvalista = value; }
@@ -223,7 +223,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //19
         [hubbancarioframework.PropertyData(210, 3, hubbancarioframework.ComplementEnum.Zeros)]
-        public override string Zeros1
+        public string Zeros1
         {
             // A single "0" for three columns (210 to 212). The Zeros fill completes the width.
             get
@@ -234,7 +234,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
 
         //20
         [hubbancarioframework.PropertyData(213, 28, hubbancarioframework.ComplementEnum.Brancos)]
-        public override string Brancos4
+        public string Brancos4
         {
             // Columns 213 to 240 are always blank, which closes the record at column 240.
             get

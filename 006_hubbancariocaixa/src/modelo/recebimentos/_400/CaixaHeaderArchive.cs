@@ -1,6 +1,6 @@
 using hubbancarioframework;
 
-namespace hubbancario_caixa.modelo.recebimentos._400
+namespace hubbancario_caixa.modelo.Recebimentos._400
 {
     /// <summary>
     /// Header record of a 400-position file; fixed fields identify record type, service and bank,
