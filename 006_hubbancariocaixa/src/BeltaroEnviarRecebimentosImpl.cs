@@ -246,7 +246,7 @@ namespace hubbancario_caixa
 
             loteDetailSegmentoP.TipoDesconto1 = titulo.Descontos[0].TipoDesconto;
             loteDetailSegmentoP.Data1oDesconto = titulo.Descontos[0].DataDesconto;
-            loteDetailSegmentoP.Valor1oDesconto = titulo.Descontos[0].ValorDesconto.ToString();
+            loteDetailSegmentoP.Valor1oDesconto = Rotinas.TrataCasasDecimais(titulo.Descontos[0].ValorDesconto, 2, 0);
             titulo.Descontos[0].ValorDescontoSpecified = true;
 
 
@@ -274,7 +274,7 @@ namespace hubbancario_caixa
                 {
                     if (!titulo.ValorMoraJuros.Equals(""))
                     {
-                        loteDetailSegmentoP.JurosDe1Dia = titulo.ValorMoraJuros.ToString();
+                        loteDetailSegmentoP.JurosDe1Dia = Rotinas.TrataCasasDecimais(titulo.ValorMoraJuros, 2, 0);
                     }
                     else
                     {
@@ -343,7 +343,7 @@ namespace hubbancario_caixa
 
                 loteDetailSegmentoR.Cod2Desconto = titulo.Descontos[1].TipoDesconto;
                 loteDetailSegmentoR.Data2Desconto = titulo.Descontos[1].DataDesconto;
-                loteDetailSegmentoR.Valor2Desconto = titulo.Descontos[1].ValorDesconto.ToString();
+                loteDetailSegmentoR.Valor2Desconto = Rotinas.TrataCasasDecimais(titulo.Descontos[1].ValorDesconto, 2, 0);
             }
 
             if (descontos >= 3)
@@ -359,7 +359,7 @@ namespace hubbancario_caixa
 
                 loteDetailSegmentoR.Cod3Desconto = titulo.Descontos[2].TipoDesconto;
                 loteDetailSegmentoR.Data3Desconto = titulo.Descontos[2].DataDesconto;
-                loteDetailSegmentoR.Valor3Desconto = titulo.Descontos[2].ValorDesconto.ToString();
+                loteDetailSegmentoR.Valor3Desconto = Rotinas.TrataCasasDecimais(titulo.Descontos[2].ValorDesconto, 2, 0);
             }
 
             //Mensagens
@@ -412,7 +412,7 @@ namespace hubbancario_caixa
             }
 
             // Fine type "1" writes the fine amount. Other fine types write the percentage only
-            // when TipoJuros is "2"; otherwise they write "0".
+            // when Multa is "2"; otherwise they write "0".
             if (titulo.Multa != null && !titulo.Multa.Equals(""))
             {
                 //com valor
@@ -420,7 +420,7 @@ namespace hubbancario_caixa
                 {
                     if (!titulo.ValorMulta.Equals(""))
                     {
-                        loteDetailSegmentoR.ValorMulta = titulo.ValorMulta.ToString();
+                        loteDetailSegmentoR.ValorMulta = Rotinas.TrataCasasDecimais(titulo.ValorMulta, 2, 0);
                     }
                     else
                     {
@@ -429,11 +429,11 @@ namespace hubbancario_caixa
                 }
                 else //com %
                 {
-                    if (titulo.TipoJuros.Equals("2"))
+                    if (titulo.Multa.Equals("2"))
                     {
                         if (!titulo.PercMulta.Equals(""))
                         {
-                            loteDetailSegmentoR.ValorMulta = titulo.PercMulta.ToString();
+                            loteDetailSegmentoR.ValorMulta = Rotinas.TrataCasasDecimais(titulo.PercMulta, 2, 0);
                         }
                         else
                         {
@@ -490,16 +490,20 @@ namespace hubbancario_caixa
 
         #region Segmento S
         /// <summary>
-        /// Returns false only when CondicaoEmissaoPapeletaCobranca is null.
+        /// Returns false when the shared builder put no S12 or S3 record into DadosImpressao
+        /// (CondicaoEmissaoPapeletaCobranca missing or other than 1-3). The S3 texts are filled
+        /// here, since the builder does not call LoteDetailSegmentoS3Validar itself.
         /// </summary>
         public Boolean LoteDetailSegmentoSValidar(BeltaroEnviarRecebimentosEnvio envio, BeltaroEnviarRecebimentosEnvioTitulo titulo, hubbancariomodelo.recebimentos._240.LoteDetailSegmentoS _LoteDetailSegmentoS)
         {
             Boolean valido = true;
 
-            if (titulo.CondicaoEmissaoPapeletaCobranca == null)
+            if (_LoteDetailSegmentoS.DadosImpressao == null)
             {
                 valido = false;
             }
+            else if (_LoteDetailSegmentoS.DadosImpressao is CaixaSegmentoS3)
+                LoteDetailSegmentoS3Validar(envio, titulo, (CaixaSegmentoS3)_LoteDetailSegmentoS.DadosImpressao);
 
             return valido;
         }

@@ -125,12 +125,12 @@ namespace hubbancario_caixa.Build
                         for (int i = 0; i < item.Descontos.Length; i++)
                         {
                             if (i.Equals(0) && !item.Descontos[i].Equals(""))
-                                _itauDetalhesTitulos.ValorDesconto = item.Descontos[i].ValorDesconto.ToString();
+                                _itauDetalhesTitulos.ValorDesconto = Rotinas.TrataCasasDecimais(item.Descontos[i].ValorDesconto, 2, 0);
                         }
                     }
-                    // Instrucoes must be non-null. Only slots 0 and 2 are set here: a missing slot
-                    // becomes "0", while a present slot with a null code keeps the mapped value.
-                    if (item.Instrucoes.Length > 0)
+                    // Only slots 0 and 2 are set here: a missing group or slot becomes "0", while
+                    // a present slot with a null code keeps the mapped value.
+                    if (item.Instrucoes != null && item.Instrucoes.Length > 0)
                     {
                         if (item.Instrucoes[0].Codigo != null)
                         {
@@ -141,7 +141,7 @@ namespace hubbancario_caixa.Build
                     {
                         _itauDetalhesTitulos.CodigoInstrucao1 = "0";
                     }
-                    if (item.Instrucoes.Length > 2)
+                    if (item.Instrucoes != null && item.Instrucoes.Length > 2)
                     {
                         if (item.Instrucoes[2].Codigo != null)
                         {
@@ -192,15 +192,15 @@ namespace hubbancario_caixa.Build
                         {
                             if (item.TipoValorPercentualRecebimento.Equals("1"))
                             {
-                                _itauDetalhesTipoPagamento.ValorMaximoRecebimentoPercentual = item.ValorMaximoRecebimento.ToString();
-                                _itauDetalhesTipoPagamento.ValorMinimoRecebimentoPercetual = item.ValorMinimoRecebimento.ToString();
+                                _itauDetalhesTipoPagamento.ValorMaximoRecebimentoPercentual = Rotinas.TrataCasasDecimais(item.ValorMaximoRecebimento, 2, 0);
+                                _itauDetalhesTipoPagamento.ValorMinimoRecebimentoPercetual = Rotinas.TrataCasasDecimais(item.ValorMinimoRecebimento, 2, 0);
                                 _itauDetalhesTipoPagamento.ValorMaximoRecebimento = "0";
                                 _itauDetalhesTipoPagamento.ValorMinimoRecebimento = "0";
                             }
                             else if (item.TipoValorPercentualRecebimento.Equals("2"))
                             {
-                                _itauDetalhesTipoPagamento.ValorMaximoRecebimento = item.ValorMaximoRecebimento.ToString();
-                                _itauDetalhesTipoPagamento.ValorMinimoRecebimento = item.ValorMinimoRecebimento.ToString();
+                                _itauDetalhesTipoPagamento.ValorMaximoRecebimento = Rotinas.TrataCasasDecimais(item.ValorMaximoRecebimento, 2, 0);
+                                _itauDetalhesTipoPagamento.ValorMinimoRecebimento = Rotinas.TrataCasasDecimais(item.ValorMinimoRecebimento, 2, 0);
                                 _itauDetalhesTipoPagamento.ValorMaximoRecebimentoPercentual = "0";
                                 _itauDetalhesTipoPagamento.ValorMinimoRecebimentoPercetual = "0";
                             }

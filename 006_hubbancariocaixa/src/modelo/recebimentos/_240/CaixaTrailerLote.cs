@@ -51,9 +51,9 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         public string Zeros2 => "0";
 
         /// <summary>
-        /// This starts at column 124, but the field before it ends at column 92.
+        /// Blanks from column 93, right after the field before it, to column 240.
         /// </summary>
-        [PropertyData(124, 148, ComplementEnum.Spaces)]
+        [PropertyData(93, 148, ComplementEnum.Spaces)]
         public string Brancos2 => String.Empty;
     }
 }

@@ -186,13 +186,12 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
                 int.TryParse(_DataVencimento.Trim(), out i);
                 if (i == 0)
                     _DataVencimento = "0";
-                // A nonzero numeric value is left-padded to six digits and taken as three
-                // 2-character pieces in the same order. For example, "10524" becomes "010524".
-                // Input longer than six characters keeps only its first six.
+                // A nonzero date ddmmaaaa is written as ddmmaa: day, month and the last two
+                // digits of the year. For example, "10042025" becomes "100425".
                 if (!_DataVencimento.Trim().Equals("0"))
                     return _DataVencimento.PadLeft(6, '0').Substring(0, 2) +
                            _DataVencimento.PadLeft(6, '0').Substring(2, 2) +
-                           _DataVencimento.PadLeft(6, '0').Substring(4, 2);
+                           _DataVencimento.PadLeft(6, '0').Substring(6, 2);
                 else
                     return _DataVencimento;
             }
@@ -269,14 +268,14 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
                     _DataEmissao = "0";
 
                 // Same rule as DataVencimento: null, zero or unparsable values become "0", and
-                // others are padded to six digits.
+                // others, ddmmaaaa, are written as ddmmaa.
                 int.TryParse(_DataEmissao.Trim(), out i);
                 if (i == 0)
                     _DataEmissao = "0";
                 if (!_DataEmissao.Trim().Equals("0"))
                     return _DataEmissao.PadLeft(6, '0').Substring(0, 2) + 
                            _DataEmissao.PadLeft(6, '0').Substring(2, 2) + 
-                           _DataEmissao.PadLeft(6, '0').Substring(4, 2);
+                           _DataEmissao.PadLeft(6, '0').Substring(6, 2);
                 else 
                     return _DataEmissao;
             }
@@ -410,14 +409,14 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
                     _DataMulta = "0";
 
                 // Same rule as the other dates: null, zero or unparsable values become "0", and
-                // others are padded to six digits.
+                // others, ddmmaaaa, are written as ddmmaa.
                 int.TryParse(_DataMulta.Trim(), out i);
                 if (i == 0)
                     _DataMulta = "0";
                 if (!_DataMulta.Trim().Equals("0"))
                     return _DataMulta.PadLeft(6, '0').Substring(0, 2) + 
                     _DataMulta.PadLeft(6, '0').Substring(2, 2) +
-                    _DataMulta.PadLeft(6, '0').Substring(4, 2);
+                    _DataMulta.PadLeft(6, '0').Substring(6, 2);
                 else
                     return _DataMulta;
             }

@@ -84,8 +84,8 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         [PropertyData(95, 6)]
         public string DataGravacao
         {
-            // Unlike the return header, this keeps six digits: a non-zero value is left-padded
-            // with zeros, so "10324" becomes "010324".
+            // Unlike the return header, this keeps six digits: a non-zero date ddmmaaaa is written
+            // as ddmmaa, so "15032025" becomes "150325".
             get
             {
                 int num;
@@ -98,9 +98,8 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
                 if (num == 0)
                     _DataGravacao = "0";
 
-                // Values longer than six characters are cut to their first six.
                 if (!_DataGravacao.Trim().Equals("0"))
-                    return _DataGravacao.PadLeft(6, '0').Substring(0, 2) + _DataGravacao.PadLeft(6, '0').Substring(2, 2) + _DataGravacao.PadLeft(6, '0').Substring(4, 2);
+                    return _DataGravacao.PadLeft(6, '0').Substring(0, 2) + _DataGravacao.PadLeft(6, '0').Substring(2, 2) + _DataGravacao.PadLeft(6, '0').Substring(6, 2);
                 else
                     return _DataGravacao;
             }
