@@ -126,12 +126,12 @@ namespace hubbancario_caixa
                 int     nElementos = 0;
                 int     iPosShow = 0;
 
-                // Walks the 10-character rejection field two characters at a time, so it checks at
-                // most five slots (offsets 0, 2, 4, 6, 8). The count sizes the array filled below,
-                // so both loops must step the same way.
+                // Walks the 10-character rejection field two characters at a time (offsets 0, 2,
+                // 4, 6, 8) and counts the pairs that are not blank. The count sizes the array
+                // filled below, so both loops must skip the same pairs.
                 while (iPosShow < 10)
                 {
-                    if (!regSegmentoT.MotivoRejeicaoComando.Trim().Equals(""))
+                    if (!regSegmentoT.MotivoRejeicaoComando.Substring(iPosShow, 2).Trim().Equals(""))
                         nElementos++;
 
                     iPosShow = iPosShow + 2;
@@ -146,11 +146,11 @@ namespace hubbancario_caixa
 
                     while (iPosShow < 10)
                     {
-                        // Substring(iPosShow, 2) needs the field to be at least 10 characters
-                        // long. A shorter value throws here and stops this title from being built.
+                        // The segment T field keeps its blanks (it is read untrimmed), so it is
+                        // always 10 characters long here.
                         zRegRej = regSegmentoT.MotivoRejeicaoComando.Substring(iPosShow, 2);
 
-                        if (!zRegRej.Equals(""))
+                        if (!zRegRej.Trim().Equals(""))
                         {
                             //------------------------------------------------------//
                             //motivo rejeição cobrança
@@ -187,7 +187,7 @@ namespace hubbancario_caixa
                     {
                         zRegRej = regSegmentoT.MotivoRejeicaoComando.Substring(iPosShow, 2);
 
-                        if (!zRegRej.Equals(""))
+                        if (!zRegRej.Trim().Equals(""))
                         {
                             // Occurrences are filled with the same two-character stepping as
                             // rejections, but they are described under the movement's flag rather

@@ -122,7 +122,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         [PropertyData(199, 15, ComplementEnum.Default, "Double")]
         public string ValorDespesaCobranca { get; set; }
 
-        [PropertyData(214, 10, ComplementEnum.Brancos)]
+        [PropertyData(214, 10, ComplementEnum.Brancos, false)]
         [Map("MotivoRejeicaoComando")]
         public string MotivoRejeicaoComando { get; set; }
 
