@@ -246,7 +246,7 @@ namespace hubbancario_caixa
 
             loteDetailSegmentoP.TipoDesconto1 = titulo.Descontos[0].TipoDesconto;
             loteDetailSegmentoP.Data1oDesconto = titulo.Descontos[0].DataDesconto;
-            loteDetailSegmentoP.Valor1oDesconto = Rotinas.TrataCasasDecimais(titulo.Descontos[0].ValorDesconto, 2, 0);
+            loteDetailSegmentoP.Valor1oDesconto = titulo.Descontos[0].ValorDesconto.ToString("F2");
             titulo.Descontos[0].ValorDescontoSpecified = true;
 
 
@@ -274,7 +274,7 @@ namespace hubbancario_caixa
                 {
                     if (!titulo.ValorMoraJuros.Equals(""))
                     {
-                        loteDetailSegmentoP.JurosDe1Dia = Rotinas.TrataCasasDecimais(titulo.ValorMoraJuros, 2, 0);
+                        loteDetailSegmentoP.JurosDe1Dia = titulo.ValorMoraJuros.ToString("F2");
                     }
                     else
                     {
@@ -343,7 +343,7 @@ namespace hubbancario_caixa
 
                 loteDetailSegmentoR.Cod2Desconto = titulo.Descontos[1].TipoDesconto;
                 loteDetailSegmentoR.Data2Desconto = titulo.Descontos[1].DataDesconto;
-                loteDetailSegmentoR.Valor2Desconto = Rotinas.TrataCasasDecimais(titulo.Descontos[1].ValorDesconto, 2, 0);
+                loteDetailSegmentoR.Valor2Desconto = titulo.Descontos[1].ValorDesconto.ToString("F2");
             }
 
             if (descontos >= 3)
@@ -359,7 +359,7 @@ namespace hubbancario_caixa
 
                 loteDetailSegmentoR.Cod3Desconto = titulo.Descontos[2].TipoDesconto;
                 loteDetailSegmentoR.Data3Desconto = titulo.Descontos[2].DataDesconto;
-                loteDetailSegmentoR.Valor3Desconto = Rotinas.TrataCasasDecimais(titulo.Descontos[2].ValorDesconto, 2, 0);
+                loteDetailSegmentoR.Valor3Desconto = titulo.Descontos[2].ValorDesconto.ToString("F2");
             }
 
             //Mensagens
@@ -420,7 +420,7 @@ namespace hubbancario_caixa
                 {
                     if (!titulo.ValorMulta.Equals(""))
                     {
-                        loteDetailSegmentoR.ValorMulta = Rotinas.TrataCasasDecimais(titulo.ValorMulta, 2, 0);
+                        loteDetailSegmentoR.ValorMulta = titulo.ValorMulta.ToString("F2");
                     }
                     else
                     {
@@ -433,7 +433,7 @@ namespace hubbancario_caixa
                     {
                         if (!titulo.PercMulta.Equals(""))
                         {
-                            loteDetailSegmentoR.ValorMulta = Rotinas.TrataCasasDecimais(titulo.PercMulta, 2, 0);
+                            loteDetailSegmentoR.ValorMulta = titulo.PercMulta.ToString("F2");
                         }
                         else
                         {

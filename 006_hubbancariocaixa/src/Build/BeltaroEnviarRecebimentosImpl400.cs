@@ -125,7 +125,7 @@ namespace hubbancario_caixa.Build
                         for (int i = 0; i < item.Descontos.Length; i++)
                         {
                             if (i.Equals(0) && !item.Descontos[i].Equals(""))
-                                _itauDetalhesTitulos.ValorDesconto = Rotinas.TrataCasasDecimais(item.Descontos[i].ValorDesconto, 2, 0);
+                                _itauDetalhesTitulos.ValorDesconto = item.Descontos[i].ValorDesconto.ToString("F2");
                         }
                     }
                     // Only slots 0 and 2 are set here: a missing group or slot becomes "0", while
@@ -192,15 +192,15 @@ namespace hubbancario_caixa.Build
                         {
                             if (item.TipoValorPercentualRecebimento.Equals("1"))
                             {
-                                _itauDetalhesTipoPagamento.ValorMaximoRecebimentoPercentual = Rotinas.TrataCasasDecimais(item.ValorMaximoRecebimento, 2, 0);
-                                _itauDetalhesTipoPagamento.ValorMinimoRecebimentoPercetual = Rotinas.TrataCasasDecimais(item.ValorMinimoRecebimento, 2, 0);
+                                _itauDetalhesTipoPagamento.ValorMaximoRecebimentoPercentual = item.ValorMaximoRecebimento.ToString("F2");
+                                _itauDetalhesTipoPagamento.ValorMinimoRecebimentoPercetual = item.ValorMinimoRecebimento.ToString("F2");
                                 _itauDetalhesTipoPagamento.ValorMaximoRecebimento = "0";
                                 _itauDetalhesTipoPagamento.ValorMinimoRecebimento = "0";
                             }
                             else if (item.TipoValorPercentualRecebimento.Equals("2"))
                             {
-                                _itauDetalhesTipoPagamento.ValorMaximoRecebimento = Rotinas.TrataCasasDecimais(item.ValorMaximoRecebimento, 2, 0);
-                                _itauDetalhesTipoPagamento.ValorMinimoRecebimento = Rotinas.TrataCasasDecimais(item.ValorMinimoRecebimento, 2, 0);
+                                _itauDetalhesTipoPagamento.ValorMaximoRecebimento = item.ValorMaximoRecebimento.ToString("F2");
+                                _itauDetalhesTipoPagamento.ValorMinimoRecebimento = item.ValorMinimoRecebimento.ToString("F2");
                                 _itauDetalhesTipoPagamento.ValorMaximoRecebimentoPercentual = "0";
                                 _itauDetalhesTipoPagamento.ValorMinimoRecebimentoPercetual = "0";
                             }
