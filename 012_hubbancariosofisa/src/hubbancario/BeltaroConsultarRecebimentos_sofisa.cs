@@ -124,7 +124,7 @@ namespace hubbancario
                                 // before it is filled.
                                 for (int m = 0; m < 8; m = m + 2)
                                 {
-                                    if (!pTransacao.RetornoErros.Trim().Equals(""))
+                                    if (!pTransacao.RetornoErros.PadRight(8).Substring(m, 2).Trim().Equals(""))
                                     {
                                         nRejeicoes += 1;
                                     }
@@ -132,11 +132,11 @@ namespace hubbancario
 
                                 _Titulo.Rejeicoes = new BeltaroConsultarRecebimentosRespostaTituloRejeicao[nRejeicoes];
                                 int i = 0;
-                                // Substring(m, 2) needs RetornoErros to be at least 8 characters
-                                // long, or it throws and the whole file ends in the catch.
+                                // The parser trims RetornoErros, so it is padded back to 8
+                                // characters and blank codes are skipped.
                                 for (int m = 0; m < 8; m = m + 2)
                                 {
-                                    string codigo = pTransacao.RetornoErros.Substring(m, 2);
+                                    string codigo = pTransacao.RetornoErros.PadRight(8).Substring(m, 2).Trim();
                                     if (!codigo.Equals(""))
                                     {
                                         if (m == 0)

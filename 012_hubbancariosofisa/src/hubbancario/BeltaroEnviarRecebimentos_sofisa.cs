@@ -82,7 +82,7 @@ namespace hubbancario
                         // Only portfolio "6" sends the bank number with its check digit. Any other
                         // or blank portfolio sends "0".
                         if (_Titulo.Carteira == "6")
-                            _transacao.NossoNumero = _Titulo.NossoNumero + _Titulo.DVNossoNumeroCorresp;
+                            _transacao.NossoNumero = _Titulo.NossoNumero + _Titulo.DigitoVerificadorNossoNumero;
                         else
                             _transacao.NossoNumero = "0";
                     }
@@ -92,7 +92,7 @@ namespace hubbancario
                     }
 
                     //Nosso numero correspondente
-                    if (_Titulo.NossoNumeroCorresp.Equals(""))
+                    if (string.IsNullOrEmpty(_Titulo.NossoNumeroCorresp))
                     {
                         _Titulo.NossoNumeroCorresp = "";
                         _Titulo.DVNossoNumeroCorresp = "";
@@ -108,7 +108,7 @@ namespace hubbancario
                         // other code leaves whatever value the mapper set.
                         if (_Titulo.Multa == "1")
                         {
-                            _transacao.ValorTaxaMulta = _Titulo.ValorMulta.ToString();
+                            _transacao.ValorTaxaMulta = Rotinas.TrataCasasDecimais(_Titulo.ValorMulta, 2, 0);
                             if (!_Titulo.CodMoeda.Trim().Equals("09"))
                                 _transacao.ValorTaxaMulta = _transacao.ValorTaxaMulta + "000";
                         }
@@ -256,10 +256,10 @@ namespace hubbancario
                                 else
                                     nf.NumeroNota1 = "";
 
-                                // Valor.Equals("") is false for any non-string value, so a
-                                // non-string amount is always copied through ToString.
+                                // Valor.Equals("") is false for any non-string value, so the
+                                // amount is always written, as digits with two implied places.
                                 if (!_Titulo.NotasFiscais[i].Valor.Equals(""))
-                                    nf.ValorNota1 = _Titulo.NotasFiscais[i].Valor.ToString();
+                                    nf.ValorNota1 = Rotinas.TrataCasasDecimais(_Titulo.NotasFiscais[i].Valor, 2, 0);
                                 else
                                     nf.ValorNota1 = "";
 
@@ -283,7 +283,7 @@ namespace hubbancario
                                     nf.NumeroNota2 = "";
 
                                 if (!_Titulo.NotasFiscais[i].Valor.Equals(""))
-                                    nf.ValorNota2 = _Titulo.NotasFiscais[i].Valor.ToString();
+                                    nf.ValorNota2 = Rotinas.TrataCasasDecimais(_Titulo.NotasFiscais[i].Valor, 2, 0);
                                 else
                                     nf.ValorNota2 = "";
 
@@ -306,7 +306,7 @@ namespace hubbancario
                                     nf.NumeroNota3 = "";
 
                                 if (!_Titulo.NotasFiscais[i].Valor.Equals(""))
-                                    nf.ValorNota3 = _Titulo.NotasFiscais[i].Valor.ToString();
+                                    nf.ValorNota3 = Rotinas.TrataCasasDecimais(_Titulo.NotasFiscais[i].Valor, 2, 0);
                                 else
                                     nf.ValorNota3 = "";
 

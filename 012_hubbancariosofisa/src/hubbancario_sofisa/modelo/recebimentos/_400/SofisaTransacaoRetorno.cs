@@ -28,7 +28,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// </summary>
 		private int contador = 1;
 
-		[PropertyData(1, 1, ComplementEnum.Direita)]
+		[PropertyData(1, 1, ComplementEnum.Zero)]
 		public string CodigoRegistro
 		{
 			get
@@ -37,7 +37,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 				return "1";
 			}
 		}
-		[PropertyData(2, 2, ComplementEnum.Direita)]
+		[PropertyData(2, 2, ComplementEnum.Zero)]
 		[Map("Cedente.TipoInscricao")]
 		public string CodigoInscricao
 		{
@@ -74,7 +74,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(4, 14, ComplementEnum.Direita)]
+		[PropertyData(4, 14, ComplementEnum.Zero)]
 		[Map("Cedente.NumeroCPFCGC")]
 		public string NumeroCPFCGC
 		{
@@ -119,7 +119,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Obligatory: Yes
 		/// </summary>
 		[Map("NossoNumero")]
-		[PropertyData(63, 10, ComplementEnum.Direita)]
+		[PropertyData(63, 10, ComplementEnum.Zero)]
 		public string NossoNumero
 		{
 			get; set;
@@ -133,7 +133,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(73, 1, ComplementEnum.Direita)]
+		[PropertyData(73, 1, ComplementEnum.Zero)]
 		[Map("DigitoVerificadorNossoNumero")]
 		public string DigitoVerificadorNossoNumero
 		{
@@ -165,8 +165,8 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[Map("ContaBancaria.Carteira")]
-		[PropertyData(83, 3, ComplementEnum.Direita)]
+		[Map("Cedente.ContaBancaria.Carteira")]
+		[PropertyData(83, 3, ComplementEnum.Zero)]
 		public string NossaCarteira
 		{
 			get; set;
@@ -178,7 +178,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Complement: Not
 		/// Type: Filler
 		/// </summary>
-		[PropertyData(86, 9, ComplementEnum.Direita)]
+		[PropertyData(86, 9, ComplementEnum.Zero)]
 		public string Brancos1
 		{
 			get
@@ -196,7 +196,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Obligatory: Yes
 		/// </summary>
 		[Map("NossoNumeroCorresp")]
-		[PropertyData(95, 12, ComplementEnum.Direita)]
+		[PropertyData(95, 12, ComplementEnum.Zero)]
 		public string NossoNumeroCorrespondente
 		{
 			get; set;
@@ -211,7 +211,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Obligatory: Yes
 		/// </summary>
 		[Map("DVNossoNumeroCorresp")]
-		[PropertyData(107, 1, ComplementEnum.Direita)]
+		[PropertyData(107, 1, ComplementEnum.Zero)]
 		public string DVNossoNumeroCorresp
 		{
 			get; set;
@@ -240,7 +240,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(109, 2, ComplementEnum.Direita)]
+		[PropertyData(109, 2, ComplementEnum.Zero)]
 		public string CodigoOcorrencia
 		{
 			get; set;
@@ -255,7 +255,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Obligatory: Yes
 		/// </summary>
 		[Map("DataOcorrencia")]
-		[PropertyData(111, 6, ComplementEnum.Direita)]
+		[PropertyData(111, 6, ComplementEnum.Zero)]
 		public string DataOcorrencia
 		{
 			// Expands DDMMYY by putting "20" before the year, so "150324" becomes "15032024".
@@ -304,7 +304,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Complement: Count
 		/// Type: Filler
 		/// </summary>
-		[PropertyData(127, 20, ComplementEnum.Direita)]
+		[PropertyData(127, 20, ComplementEnum.Zero)]
 		public string Brancos2
 		{
 			get
@@ -321,7 +321,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(147, 6, ComplementEnum.Direita)]
+		[PropertyData(147, 6, ComplementEnum.Zero)]
 		[Map("DataVencimento")]
 		public string DataVencimento
 		{
@@ -355,7 +355,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// format: Double
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(153, 13, ComplementEnum.Direita, "Double")]
+		[PropertyData(153, 13, ComplementEnum.Zero, "Double")]
 		[Map("ValorDocumento", "ValorDocumentoSpecified", 2)]
 		public string ValorDocumento
 		{
@@ -370,7 +370,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Obligatory: Yes
 		/// </summary>
 		[Map("BancoCobrador")]
-		[PropertyData(166, 3, ComplementEnum.Direita)]
+		[PropertyData(166, 3, ComplementEnum.Zero)]
 		public string CodigoBanco
 		{
 			get; set;
@@ -384,7 +384,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(169, 4, ComplementEnum.Direita)]
+		[PropertyData(169, 4, ComplementEnum.Zero)]
 		[Map("AgenciaCobradora")]
 		public string AgenciaCobradora
 		{
@@ -399,7 +399,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(173, 1, ComplementEnum.Direita)]
+		[PropertyData(173, 1, ComplementEnum.Zero)]
 		[Map("DACAgenciaCobradora")]
 		public string DACAgenciaCobradora
 		{
@@ -470,7 +470,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// format: Double
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(176, 13, ComplementEnum.Direita, "Double")]
+		[PropertyData(176, 13, ComplementEnum.Zero, "Double")]
 		[Map("ValorDespesaCobranca", "ValorDespesaCobrancaSpecified", 2)]
 		public string ValorDespesaCobranca
 		{
@@ -483,7 +483,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Complement: Count
 		/// Type: Filler
 		/// </summary>
-		[PropertyData(189, 26, ComplementEnum.Direita)]
+		[PropertyData(189, 26, ComplementEnum.Zero)]
 		public string Brancos3
 		{
 			get
@@ -501,7 +501,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// format: Double
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(215, 13, ComplementEnum.Direita, "Double")]
+		[PropertyData(215, 13, ComplementEnum.Zero, "Double")]
 		[Map("ValorIOF", "ValorIOFSpecified", 2)]
 		public string ValorIOF
 		{
@@ -517,7 +517,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// format: Double
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(228, 13, ComplementEnum.Direita, "Double")]
+		[PropertyData(228, 13, ComplementEnum.Zero, "Double")]
 		[Map("ValorAbatimento", "ValorAbatimentoSpecified", 2)]
 		public string ValorAbatimento
 		{
@@ -533,7 +533,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// format: Double
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(241, 13, ComplementEnum.Direita, "Double")]
+		[PropertyData(241, 13, ComplementEnum.Zero, "Double")]
 		public string ValorDesconto
 		{
 			get; set;
@@ -548,7 +548,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// format: Double
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(254, 13, ComplementEnum.Direita, "Double")]
+		[PropertyData(254, 13, ComplementEnum.Zero, "Double")]
 		[Map("ValorPago", "ValorPagoSpecified", 2)]
 		public string ValorPago
 		{
@@ -564,7 +564,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// format: Double
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(267, 13, ComplementEnum.Direita, "Double")]
+		[PropertyData(267, 13, ComplementEnum.Zero, "Double")]
 		[Map("ValorMoraJuros", "ValorMoraJurosSpecified", 2)]
 		public string ValorMoraJuros
 		{
@@ -576,7 +576,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Position indicator: 280-0292
 		/// Type: property
 		/// </summary>
-		[PropertyData(280, 13, ComplementEnum.Direita)]
+		[PropertyData(280, 13, ComplementEnum.Zero)]
 		public string Complementacaozeros
 		{
 			get
@@ -655,7 +655,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(378, 8, ComplementEnum.Direita)]
+		[PropertyData(378, 8, ComplementEnum.Zero)]
 		public string RetornoErros
 		{
 			get; set;
@@ -670,7 +670,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Obligatory: Yes
 		/// </summary>
 		[Map("DataCredito")]
-		[PropertyData(386, 6, ComplementEnum.Direita)]
+		[PropertyData(386, 6, ComplementEnum.Zero)]
 		public string DataCredito
 		{
 			// Same DDMMYY to DDMM20YY expansion as the other dates, for example "010124" becomes
@@ -700,7 +700,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Position indicator: 0392-0393
 		/// Type: property
 		/// </summary>
-		[PropertyData(392, 2, ComplementEnum.Direita)]
+		[PropertyData(392, 2, ComplementEnum.Zero)]
 		public string Filler
 		{
 			get
@@ -715,7 +715,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Type: property
 		/// Obligatory: Yes
 		/// </summary>
-		[PropertyData(395, 6, ComplementEnum.Direita)]
+		[PropertyData(395, 6, ComplementEnum.Zero)]
 		public string NumeroDoRegistro
 		{
 			// Returns "1" until a value has been assigned.
