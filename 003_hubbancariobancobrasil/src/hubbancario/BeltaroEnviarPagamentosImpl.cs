@@ -151,7 +151,7 @@ namespace hubbancario
         /// </summary>
         public bool LoteDetailSegmentoBValidar(BeltaroEnviarPagamentosEnvio envio, BeltaroEnviarPagamentosEnvioTitulo titulo, LoteDetailSegmentoB _LoteDetailSegmentoB) {
             bool continua = true;
-            if (titulo.CodigoBarras != null) continua = false;
+            if (!string.IsNullOrEmpty(titulo.CodigoBarras)) continua = false;
             if (titulo.FormaLancamento == "30" || titulo.FormaLancamento == "31") continua = true;
             return continua;
         }
@@ -268,7 +268,7 @@ namespace hubbancario
         public bool LoteDetailSegmentoWValidar(BeltaroEnviarPagamentosEnvio envio, BeltaroEnviarPagamentosEnvioTitulo titulo, LoteDetailSegmentoW _LoteDetailSegmentoW) {
             bool continua = true;
             continua = true;
-            if (titulo.CodigoBarras != null) continua = false;
+            if (!string.IsNullOrEmpty(titulo.CodigoBarras)) continua = false;
             
             BBLoteDetailSegmentoW w1 = (BBLoteDetailSegmentoW)_LoteDetailSegmentoW;
             // When TextoMensagem is null, Informacao2 keeps whatever value the segment already

@@ -168,8 +168,14 @@ namespace hubbancario {
 
                         string dataDesconto1 = "";
                         string dataDesconto2 = "";
+                        // The detail record already holds the first discount: this record takes the
+                        // second and the third.
+                        dadosDetalhesDesconto.DataLimiteSegDesc = "0";
+                        dadosDetalhesDesconto.DataLimiteSTercDesc = "0";
+                        dadosDetalhesDesconto.ValorSegDesc = "0";
+                        dadosDetalhesDesconto.ValorTercDesc = "0";
                         for (int i = 0; i < titulo.Descontos.Length; i++) {
-                            if (i.Equals(0) && (!titulo.Descontos[i].Equals("") && (titulo.Descontos[i].DataDesconto != null) && !titulo.Descontos[i].DataDesconto.Equals(""))) {
+                            if (i.Equals(1) && (!titulo.Descontos[i].Equals("") && (titulo.Descontos[i].DataDesconto != null) && !titulo.Descontos[i].DataDesconto.Equals(""))) {
 
                                 dataDesconto1 = titulo.Descontos[i].DataDesconto;
                                 if (dataDesconto1 == null) dataDesconto1 = "0";
@@ -180,10 +186,8 @@ namespace hubbancario {
                                     dataDesconto1 = dataDesconto1.PadLeft(6, '0').Substring(0, 2) + dataDesconto1.PadLeft(6, '0').Substring(2, 2) + dataDesconto1.PadLeft(6, '0').Substring(6, 2);
                                     dadosDetalhesDesconto.DataLimiteSegDesc = dataDesconto1;
                                 }
-                            } else {
-                                dadosDetalhesDesconto.DataLimiteSegDesc = "0";
                             }
-                            if (i.Equals(1) && (!titulo.Descontos[i].Equals("") && (titulo.Descontos[i].DataDesconto != null) && !titulo.Descontos[i].DataDesconto.Equals(""))) {
+                            if (i.Equals(2) && (!titulo.Descontos[i].Equals("") && (titulo.Descontos[i].DataDesconto != null) && !titulo.Descontos[i].DataDesconto.Equals(""))) {
                                 dataDesconto2 = titulo.Descontos[i].DataDesconto;
                                 if (dataDesconto2 == null) dataDesconto2 = "0";
                                 int n;
@@ -193,20 +197,14 @@ namespace hubbancario {
                                     dataDesconto2 = dataDesconto2.PadLeft(6, '0').Substring(0, 2) + dataDesconto2.PadLeft(6, '0').Substring(2, 2) + dataDesconto2.PadLeft(6, '0').Substring(6, 2);
                                     dadosDetalhesDesconto.DataLimiteSTercDesc = dataDesconto2;
                                 }
-                            } else {
-                                dadosDetalhesDesconto.DataLimiteSTercDesc = "0";
                             }
                         }
                         for (int i = 0; i < titulo.Descontos.Length; i++) {
-                            if ((i.Equals(0) && (!titulo.Descontos[i].Equals("")) && (titulo.Descontos[i].ValorDesconto != null) && (!titulo.Descontos[i].ValorDesconto.Equals("")))) {
-                                dadosDetalhesDesconto.ValorSegDesc = titulo.Descontos[i].ValorDesconto.ToString();
-                            } else {
-                                dadosDetalhesDesconto.ValorSegDesc = "0";
-                            }
                             if ((i.Equals(1) && (!titulo.Descontos[i].Equals("")) && (titulo.Descontos[i].ValorDesconto != null) && (!titulo.Descontos[i].ValorDesconto.Equals("")))) {
+                                dadosDetalhesDesconto.ValorSegDesc = titulo.Descontos[i].ValorDesconto.ToString();
+                            }
+                            if ((i.Equals(2) && (!titulo.Descontos[i].Equals("")) && (titulo.Descontos[i].ValorDesconto != null) && (!titulo.Descontos[i].ValorDesconto.Equals("")))) {
                                 dadosDetalhesDesconto.ValorTercDesc = titulo.Descontos[i].ValorDesconto.ToString();
-                            } else {
-                                dadosDetalhesDesconto.ValorTercDesc = "0";
                             }
                         }
 

@@ -28,8 +28,8 @@ namespace hubbancario {
         }
 
         /// <summary>
-        /// Only this operation is defined in this project; the others delegate to classes whose
-        /// code is not in these files.
+        /// Like the three operations above, this one delegates to its implementation class in this
+        /// project (BeltaroConsultarRecebimentosImpl); only ConsultarExtrato has none.
         /// </summary>
         public void BeltaroConsultarRecebimentos(BeltaroConsultarRecebimentosEnvio envio, ref string resposta) {
             BeltaroConsultarRecebimentosImpl consultarRecebimentosImpl = new BeltaroConsultarRecebimentosImpl();

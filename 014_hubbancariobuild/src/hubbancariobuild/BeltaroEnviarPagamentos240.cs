@@ -397,7 +397,10 @@ namespace hubbancariobuild
                                 _TrailerLote.QtdeTotaisRegistrosNoLote = Convert.ToString(QtdeTotaisRegistrosNoLote);
                                 _TrailerLote.ValorTotaisDeValores = TrataCasasDecimais(ValorTotaisDeValores, 2, 18);
                                 _TrailerLote.QtdeTotaisDeMoedas = Convert.ToString(QtdeTotaisDeMoedas);
-                                ((hubbancariomodelo.pagamentos.build.BeltaroEnviarPagamentos240Methods)obj).TrailerLoteMontagem(envio, item, _TrailerLote);
+                                if (oTrailerLoteSegmentoJMontagem != null && bLoteDetailSegmentoJ && bCob)
+                                    oTrailerLoteSegmentoJMontagem.Invoke(obj, new object[] { envio, item, _TrailerLote, ValorTotaisDePagamentos });
+                                else
+                                    ((hubbancariomodelo.pagamentos.build.BeltaroEnviarPagamentos240Methods)obj).TrailerLoteMontagem(envio, item, _TrailerLote);
                                 arqRet.AppendLine(GenerateString(_TrailerLote).ToString());
                                 WriteLine("Gravando - Trailer de Lote...");
                             }
@@ -860,7 +863,7 @@ namespace hubbancariobuild
                         _TrailerLote.QtdeTotaisRegistrosNoLote = Convert.ToString(QtdeTotaisRegistrosNoLote);
                         _TrailerLote.ValorTotaisDeValores = TrataCasasDecimais(ValorTotaisDeValores, 2, 18);
                         _TrailerLote.QtdeTotaisDeMoedas = Convert.ToString(QtdeTotaisDeMoedas);
-                        if (oTrailerLoteSegmentoJMontagem != null && bLoteDetailSegmentoJ)
+                        if (oTrailerLoteSegmentoJMontagem != null && bLoteDetailSegmentoJ && bCob)
                         {
                             oTrailerLoteSegmentoJMontagem.Invoke(obj, new object[] { envio, new BeltaroEnviarPagamentosEnvioTitulo(), _TrailerLote, ValorTotaisDePagamentos });
                         }

@@ -53,33 +53,33 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// the setters below exist only for values that vary per record.
         /// </summary>
         [PropertyData(1, 3, ComplementEnum.Numeric)]
-        public override string CodigoDoBanco => "001";
+        public string CodigoDoBanco => "001";
 
         [PropertyData(4, 4, ComplementEnum.Numeric)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get => this.paCodigoDoLote;
             set => this.paCodigoDoLote = value;
         }
 
         [PropertyData(8, 1, ComplementEnum.Numeric)]
-        public override string TipoDeRegistro => "3";
+        public string TipoDeRegistro => "3";
 
         [PropertyData(9, 5, ComplementEnum.Numeric)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get => this.paNumeroDoRegistro;
             set => this.paNumeroDoRegistro = value;
         }
 
         [PropertyData(14, 1, ComplementEnum.Alfa)]
-        public override string CodigoDoSegmento => "B";
+        public string CodigoDoSegmento => "B";
 
         /// <summary>
         /// Returns an empty string so the Alfa padding fills all three columns with blanks.
         /// </summary>
         [PropertyData(15, 3, ComplementEnum.Alfa)]
-        public override string Brancos1 => string.Empty;
+        public string Brancos1 => string.Empty;
 
         /// <summary>
         /// Maps the payee's registration type; the 14-column number that follows starts at 19,
@@ -87,7 +87,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(18, 1, ComplementEnum.Numeric)]
         [Map("Favorecido.TipoInscricao", "", -1, false)]
-        public override string TipoInscricao
+        public string TipoInscricao
         {
             get => this.paTipoInscricao;
             set => this.paTipoInscricao = value;
@@ -95,7 +95,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(19, 14, ComplementEnum.Numeric)]
         [Map("Favorecido.Inscricao", "", -1, false)]
-        public override string NumeroInscricao
+        public string NumeroInscricao
         {
             get => this.paNumeroInscricao;
             set => this.paNumeroInscricao = value;
@@ -107,7 +107,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(33, 30, ComplementEnum.Alfa)]
         [Map("Favorecido.Endereco.Rua", "", -1, false)]
-        public override string Endereco
+        public string Endereco
         {
             get => this.paEndereco;
             set => this.paEndereco = value;
@@ -119,7 +119,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(63, 5, ComplementEnum.Numeric)]
         [Map("Favorecido.Endereco.Numero", "", -1, false)]
-        public override string Numero
+        public string Numero
         {
             get => this.paNumero;
             set => this.paNumero = value;
@@ -127,7 +127,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(68, 15, ComplementEnum.Alfa)]
         [Map("Favorecido.Endereco.Complemento", "", -1, false)]
-        public override string Complemento
+        public string Complemento
         {
             get => this.paComplemento;
             set => this.paComplemento = value;
@@ -135,7 +135,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(83, 15, ComplementEnum.Alfa)]
         [Map("Favorecido.Endereco.Bairro", "", -1, false)]
-        public override string Bairro
+        public string Bairro
         {
             get => this.paBairro;
             set => this.paBairro = value;
@@ -143,7 +143,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(98, 20, ComplementEnum.Alfa)]
         [Map("Favorecido.Endereco.Cidade", "", -1, false)]
-        public override string Cidade
+        public string Cidade
         {
             get => this.paCidade;
             set => this.paCidade = value;
@@ -155,7 +155,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(118, 8, ComplementEnum.Numeric)]
         [Map("Favorecido.Endereco.CEP", "", -1, false)]
-        public override string CEP
+        public string CEP
         {
             get => this.paCEP;
             set => this.paCEP = value;
@@ -163,7 +163,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(126, 2, ComplementEnum.Alfa)]
         [Map("Favorecido.Endereco.Estado", "", -1, false)]
-        public override string Estado
+        public string Estado
         {
             get => this.paEstado;
             set => this.paEstado = value;
@@ -174,7 +174,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(128, 8, ComplementEnum.Numeric)]
         [Map("DataVencimento", "", -1, false)]
-        public override string DataVencimento
+        public string DataVencimento
         {
             get => this.paDataVencimento;
             set => this.paDataVencimento = value;
@@ -186,7 +186,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(136, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorTitulo", "ValorTituloSpecified", 2, false)]
-        public override string ValorTitulo
+        public string ValorTitulo
         {
             get => this.paValorTitulo;
             set => this.paValorTitulo = value;
@@ -198,7 +198,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(151, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorAbatimento", "ValorAbatimentoSpecified", 2, false)]
-        public override string ValorAbatimento
+        public string ValorAbatimento
         {
             get => this.paValorAbatimento;
             set => this.paValorAbatimento = value;
@@ -206,7 +206,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(166, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorDesconto", "ValorDescontoSpecified", 2, false)]
-        public override string ValorDesconto
+        public string ValorDesconto
         {
             get => this.paValorDesconto;
             set => this.paValorDesconto = value;
@@ -214,7 +214,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(181, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorMulta", "ValorMultaSpecified", 2, false)]
-        public override string ValorMulta
+        public string ValorMulta
         {
             get => this.paValorMulta;
             set => this.paValorMulta = value;
@@ -222,15 +222,15 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(196, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorMora", "ValorMoraSpecified", 2, false)]
-        public override string ValorMora
+        public string ValorMora
         {
             get => this.paValorMora;
             set => this.paValorMora = value;
         }
 
         [PropertyData(211, 15, ComplementEnum.Alfa)]
-        [Map("CodigoFavorecido.CodigoFavorecido", "", -1, false)]
-        public override string CodigoFavorecido
+        [Map("CodigoFavorecido", "", -1, false)]
+        public string CodigoFavorecido
         {
             get => this.paCodigoFavorecido;
             set => this.paCodigoFavorecido = value;
@@ -241,16 +241,16 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// columns 227 to 232 with six zeros.
         /// </summary>
         [PropertyData(226, 1, ComplementEnum.Numeric)]
-        public override string AvisoFavorecido => "0";
+        public string AvisoFavorecido => "0";
 
         [PropertyData(227, 6, ComplementEnum.Numeric)]
-        public override string Zeros => "0";
+        public string Zeros => "0";
 
         /// <summary>
         /// Trailing blanks run from 233 to 240, closing the record at exactly 240 columns.
         /// </summary>
         [PropertyData(233, 8, ComplementEnum.Alfa)]
-        public override string Brancos2 => string.Empty;
+        public string Brancos2 => string.Empty;
         #endregion
     }
 }

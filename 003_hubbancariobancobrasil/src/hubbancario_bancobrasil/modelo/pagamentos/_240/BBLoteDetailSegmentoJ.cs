@@ -44,20 +44,20 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         private LoteDetailSegmentoJ52 paLoteDetailSegmentoJ52;
 
         [PropertyData(1, 3, ComplementEnum.Numeric)]
-        public override string CodigoDoBanco => "001";
+        public string CodigoDoBanco => "001";
 
         [PropertyData(4, 4, ComplementEnum.Numeric)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get => this.paCodigoDoLote;
             set => this.paCodigoDoLote = value;
         }
 
         [PropertyData(8, 1, ComplementEnum.Numeric)]
-        public override string TipoDeRegistro => "3";
+        public string TipoDeRegistro => "3";
 
         [PropertyData(9, 5, ComplementEnum.Numeric)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get => this.paNumeroDoRegistro;
             set => this.paNumeroDoRegistro = value;
@@ -68,11 +68,11 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// "52" marker instead.
         /// </summary>
         [PropertyData(14, 1, ComplementEnum.Alfa)]
-        public override string Segmento => "J";
+        public string Segmento => "J";
 
         [PropertyData(15, 1, ComplementEnum.Numeric)]
         [Map("TipoMovimento", "", -1, false)]
-        public override string TipoDeMovimento
+        public string TipoDeMovimento
         {
             get => this.paTipoDeMovimento;
             set => this.paTipoDeMovimento = value;
@@ -80,7 +80,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(16, 2, ComplementEnum.Numeric)]
         [Map("CodigoInstrucaoMovimento", "", -1, false)]
-        public override string CodigoInstrucaoMovimento
+        public string CodigoInstrucaoMovimento
         {
             get => this.paCodigoInstrucaoMovimento;
             set => this.paCodigoInstrucaoMovimento = value;
@@ -91,7 +91,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(18, 44, ComplementEnum.Numeric)]
         [Map("CodigoBarras", "", -1, false)]
-        public override string CodigoBarras
+        public string CodigoBarras
         {
             get => this.paCodigoBarras;
             set => this.paCodigoBarras = value;
@@ -99,7 +99,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(62, 30, ComplementEnum.Alfa)]
         [Map("NomeFavorecido", "", -1, false)]
-        public override string NomeDoFavorecido
+        public string NomeDoFavorecido
         {
             get => this.paNomeDoFavorecido;
             set => this.paNomeDoFavorecido = value;
@@ -107,7 +107,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(92, 8, ComplementEnum.Numeric)]
         [Map("DataVencimento", "", -1, false)]
-        public override string DataVencimento
+        public string DataVencimento
         {
             get => this.paDataVencimento;
             set => this.paDataVencimento = value;
@@ -115,7 +115,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(100, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorTitulo", "ValorTituloSpecified", 2, false)]
-        public override string ValorTitulo
+        public string ValorTitulo
         {
             get => this.paValorTitulo;
             set => this.paValorTitulo = value;
@@ -126,14 +126,14 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// assigns them directly.
         /// </summary>
         [PropertyData(115, 15, ComplementEnum.Numeric, "Double")]
-        public override string Descontos
+        public string Descontos
         {
             get => this.paDescontos;
             set => this.paDescontos = value;
         }
 
         [PropertyData(130, 15, ComplementEnum.Numeric, "Double")]
-        public override string Acrescimos
+        public string Acrescimos
         {
             get => this.paAcrescimos;
             set => this.paAcrescimos = value;
@@ -141,7 +141,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(145, 8, ComplementEnum.Numeric)]
         [Map("DataPagamento", "", -1, false)]
-        public override string DataPagamento
+        public string DataPagamento
         {
             get => this.paDataPagamento;
             set => this.paDataPagamento = value;
@@ -152,7 +152,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(153, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorPagamento", "ValorPagamentoSpecified", 2, false)]
-        public override string ValorPagamento
+        public string ValorPagamento
         {
             get => this.paValorPagamento;
             set => this.paValorPagamento = value;
@@ -162,11 +162,11 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// "0" padded to 15 columns fills 168 to 182 with zeros.
         /// </summary>
         [PropertyData(168, 15, ComplementEnum.Numeric)]
-        public override string Zeros => "0";
+        public string Zeros => "0";
 
         [PropertyData(183, 20, ComplementEnum.Alfa)]
         [Map("TituloNaEmpresa", "", -1, false)]
-        public override string SeuNumero
+        public string SeuNumero
         {
             get => this.paSeuNumero;
             set => this.paSeuNumero = value;
@@ -174,7 +174,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(203, 20, ComplementEnum.Alfa)]
         [Map("TituloNoBanco", "", -1, false)]
-        public override string NossoNumero
+        public string NossoNumero
         {
             get => this.paNossoNumero;
             set => this.paNossoNumero = value;
@@ -184,17 +184,17 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// Currency code is fixed at "09" for every record.
         /// </summary>
         [PropertyData(223, 2, ComplementEnum.Numeric)]
-        public override string CodigoMoeda => "09";
+        public string CodigoMoeda => "09";
 
         [PropertyData(225, 6, ComplementEnum.Alfa)]
-        public override string Brancos1 => string.Empty;
+        public string Brancos1 => string.Empty;
 
         /// <summary>
         /// Occurrence codes sit in the last ten columns, 231 to 240.
         /// </summary>
         [PropertyData(231, 10, ComplementEnum.Numeric)]
         [Map("Ocorrencia", "", -1, false)]
-        public override string Ocorrencias
+        public string Ocorrencias
         {
             get => this.paOcorrencias;
             set => this.paOcorrencias = value;

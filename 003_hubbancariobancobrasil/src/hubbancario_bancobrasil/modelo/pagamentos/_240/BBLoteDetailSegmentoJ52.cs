@@ -30,20 +30,20 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         private string paNomeBeneficiario;
 
         [PropertyData(1, 3, ComplementEnum.Numeric)]
-        public override string CodigoDoBanco => "001";
+        public string CodigoDoBanco => "001";
 
         [PropertyData(4, 4, ComplementEnum.Numeric)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get => this.paCodigoDoLote;
             set => this.paCodigoDoLote = value;
         }
 
         [PropertyData(8, 1, ComplementEnum.Numeric)]
-        public override string TipoDeRegistro => "3";
+        public string TipoDeRegistro => "3";
 
         [PropertyData(9, 5, ComplementEnum.Numeric)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get => this.paNumeroDoRegistro;
             set => this.paNumeroDoRegistro = value;
@@ -54,21 +54,21 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// what marks this line as the add-on.
         /// </summary>
         [PropertyData(14, 1, ComplementEnum.Alfa)]
-        public override string Segmento => "J";
+        public string Segmento => "J";
 
         [PropertyData(15, 1, ComplementEnum.Alfa)]
-        public override string Brancos => string.Empty;
+        public string Brancos => string.Empty;
 
         [PropertyData(16, 2, ComplementEnum.Numeric)]
         [Map("CodigoInstrucaoMovimento", "", -1, false)]
-        public override string CodigoInstrucaoMovimento
+        public string CodigoInstrucaoMovimento
         {
             get => this.paCodigoInstrucaoMovimento;
             set => this.paCodigoInstrucaoMovimento = value;
         }
 
         [PropertyData(18, 2, ComplementEnum.Alfa)]
-        public override string IdRegistroOpicional => "52";
+        public string IdRegistroOpicional => "52";
 
         /// <summary>
         /// Payer fields map from Empresa, the paying company, while the beneficiary fields further
@@ -76,7 +76,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(20, 1, ComplementEnum.Numeric)]
         [Map("Empresa.TipoInscricao", "", -1, false)]
-        public override string TipoInscricaoPagador
+        public string TipoInscricaoPagador
         {
             get => this.paTipoInscricaoPagador;
             set => this.paTipoInscricaoPagador = value;
@@ -87,7 +87,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(21, 15, ComplementEnum.Numeric)]
         [Map("Empresa.Inscricao", "", -1, false)]
-        public override string NumeroInscricaoPagador
+        public string NumeroInscricaoPagador
         {
             get => this.paNumeroInscricaoPagador;
             set => this.paNumeroInscricaoPagador = value;
@@ -95,7 +95,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(36, 40, ComplementEnum.Alfa)]
         [Map("Empresa.NomeEmpresa", "", -1, false)]
-        public override string NomePagador
+        public string NomePagador
         {
             get => this.paNomePagador;
             set => this.paNomePagador = value;
@@ -103,7 +103,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(76, 1, ComplementEnum.Numeric)]
         [Map("Favorecido.TipoInscricao", "", -1, false)]
-        public override string TipoInscricaoBeneficiario
+        public string TipoInscricaoBeneficiario
         {
             get => this.paTipoInscricaoBeneficiario;
             set => this.paTipoInscricaoBeneficiario = value;
@@ -111,7 +111,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(77, 15, ComplementEnum.Numeric)]
         [Map("Favorecido.Inscricao", "", -1, false)]
-        public override string NumeroInscricaoBeneficiario
+        public string NumeroInscricaoBeneficiario
         {
             get => this.paNumeroInscricaoBeneficiario;
             set => this.paNumeroInscricaoBeneficiario = value;
@@ -119,7 +119,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(92, 40, ComplementEnum.Alfa)]
         [Map("NomeFavorecido", "", -1, false)]
-        public override string NomeBeneficiario
+        public string NomeBeneficiario
         {
             get => this.paNomeBeneficiario;
             set => this.paNomeBeneficiario = value;
@@ -129,19 +129,19 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// These two zero fields together fill columns 132 to 147 with sixteen zeros.
         /// </summary>
         [PropertyData(132, 1, ComplementEnum.Numeric)]
-        public override string Zeros => "0";
+        public string Zeros => "0";
 
         [PropertyData(133, 15, ComplementEnum.Numeric)]
-        public override string Zeros1 => "0";
+        public string Zeros1 => "0";
 
         /// <summary>
         /// Two blank runs close the record: 148 to 187 and 188 to 240.
         /// </summary>
         [PropertyData(148, 40, ComplementEnum.Alfa)]
-        public override string Brancos3 => string.Empty;
+        public string Brancos3 => string.Empty;
 
         [PropertyData(188, 53, ComplementEnum.Alfa)]
-        public override string Brancos2 => string.Empty;
+        public string Brancos2 => string.Empty;
         #endregion
     }
 }

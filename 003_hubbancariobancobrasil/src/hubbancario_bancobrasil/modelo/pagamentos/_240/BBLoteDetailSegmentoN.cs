@@ -52,31 +52,31 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         }
 
         [PropertyData(1, 3, ComplementEnum.Numeric)]
-        public override string CodigoDoBanco => "001";
+        public string CodigoDoBanco => "001";
 
         [PropertyData(4, 4, ComplementEnum.Numeric)]
-        public override string CodigoDoLote
+        public string CodigoDoLote
         {
             get => this.paCodigoDoLote;
             set => this.paCodigoDoLote = value;
         }
 
         [PropertyData(8, 1, ComplementEnum.Numeric)]
-        public override string TipoDeRegistro => "3";
+        public string TipoDeRegistro => "3";
 
         [PropertyData(9, 5, ComplementEnum.Numeric)]
-        public override string NumeroDoRegistro
+        public string NumeroDoRegistro
         {
             get => this.paNumeroDoRegistro;
             set => this.paNumeroDoRegistro = value;
         }
 
         [PropertyData(14, 1, ComplementEnum.Alfa)]
-        public override string Segmento => "N";
+        public string Segmento => "N";
 
         [PropertyData(15, 1, ComplementEnum.Numeric)]
         [Map("TipoMovimento", "", -1, false)]
-        public override string TipoDeMovimento
+        public string TipoDeMovimento
         {
             get => this.paTipoDeMovimento;
             set => this.paTipoDeMovimento = value;
@@ -84,7 +84,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(16, 2, ComplementEnum.Numeric)]
         [Map("CodigoInstrucaoMovimento", "", -1, false)]
-        public override string CodigoInstrucaoMovimento
+        public string CodigoInstrucaoMovimento
         {
             get => this.paCodigoInstrucaoMovimento;
             set => this.paCodigoInstrucaoMovimento = value;
@@ -92,7 +92,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(18, 20, ComplementEnum.Alfa)]
         [Map("TituloNaEmpresa", "", -1, false)]
-        public override string SeuNumero
+        public string SeuNumero
         {
             get => this.paSeuNumero;
             set => this.paSeuNumero = value;
@@ -100,7 +100,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(38, 20, ComplementEnum.Alfa)]
         [Map("TituloNoBanco", "", -1, false)]
-        public override string NossoNumero
+        public string NossoNumero
         {
             get => this.paNossoNumero;
             set => this.paNossoNumero = value;
@@ -108,7 +108,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(58, 30, ComplementEnum.Alfa)]
         [Map("Empresa.NomeEmpresa", "", -1, false)]
-        public override string NomeEmpresa
+        public string NomeEmpresa
         {
             get => this.paNomeEmpresa;
             set => this.paNomeEmpresa = value;
@@ -116,7 +116,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(88, 8, ComplementEnum.Numeric)]
         [Map("DataPagamento", "", -1, false)]
-        public override string DataPagamento
+        public string DataPagamento
         {
             get => this.paDataPagamento;
             set => this.paDataPagamento = value;
@@ -124,7 +124,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
 
         [PropertyData(96, 15, ComplementEnum.Numeric, "Double")]
         [Map("ValorPagamento", "ValorPagamentoSpecified", 2, false)]
-        public override string ValorPagamento
+        public string ValorPagamento
         {
             get => this.paValorPagamento;
             set => this.paValorPagamento = value;
@@ -135,7 +135,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// object is set; it starts null.
         /// </summary>
         [PropertyData(111, 120, ComplementEnum.Alfa)]
-        public override object DadosTributo
+        public object DadosTributo
         {
             get => this.paDadosTributo;
             set => this.paDadosTributo = value;
@@ -146,7 +146,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         /// </summary>
         [PropertyData(231, 10, ComplementEnum.Numeric)]
         [Map("Ocorrencia", "", -1, false)]
-        public override string Ocorrencias
+        public string Ocorrencias
         {
             get => this.paOcorrencias;
             set => this.paOcorrencias = value;

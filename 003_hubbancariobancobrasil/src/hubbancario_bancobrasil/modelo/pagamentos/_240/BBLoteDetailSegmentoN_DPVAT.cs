@@ -12,6 +12,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         private string tipoIdentificacaoContribuinte;
         private string identificacaoContribuinte;
         private string ano;
+        private string anoBase;
         private string uf;
         private string codigoMunicipio;
         private string placaVeiculo;
@@ -66,12 +67,14 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         }
 
         /// <summary>
-        /// Exercício (Ano base) (PropertyData:135, 4, NotComplement)
+        /// Exercício (Ano base) (PropertyData:135, 4, NotComplement, MapAttribute: Tributo.IpvaDpvatLicenciamento.AnoBase)
         /// </summary>
         [PropertyData(135, 4, ComplementEnum.NotComplement)]
+        [MapAttribute("Tributo.IpvaDpvatLicenciamento.AnoBase")]
         public new string AnoBase
         {
-            get { return "AAAA"; }
+            get { return anoBase; }
+            set { anoBase = value; }
         }
 
         /// <summary>

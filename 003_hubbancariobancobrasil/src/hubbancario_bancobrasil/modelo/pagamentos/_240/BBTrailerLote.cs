@@ -18,7 +18,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             1,
             3,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string CodigoDoBanco
         {
@@ -38,7 +38,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             4, 
             4, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string CodigoDoLote
         {
@@ -54,7 +54,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             8,
             1,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string TipoDeRegistro
         {
@@ -88,7 +88,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             18, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         ) ]
         public string QtdeTotaisRegistrosNoLote
         {
@@ -108,7 +108,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             24, 
             18, 
-            hubbancarioframework.ComplementEnum.Esquerda, 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, 
             "Double" 
         ) ]
         public string ValorTotaisDeValores
@@ -125,7 +125,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData( 
             42, 
             18, 
-            hubbancarioframework.ComplementEnum.Esquerda 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA 
         ) ]
         public string QtdeTotaisDeMoedas
         {
@@ -147,7 +147,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             60, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         ) ]
         [hubbancarioframework.MapAttribute("NumeroAvisoDebito")]
         public string NumeroAvisoDebito
@@ -185,7 +185,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             231,
             10,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         [hubbancarioframework.MapAttribute("Ocorrencia")]
         public string Ocorrencias

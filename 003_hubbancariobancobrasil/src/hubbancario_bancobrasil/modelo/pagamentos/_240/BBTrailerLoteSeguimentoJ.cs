@@ -17,7 +17,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             1,
             3,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string CodigoDoBanco
         {
@@ -37,7 +37,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             4, 
             4, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string CodigoDoLote
         {
@@ -52,7 +52,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             8,
             1,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string TipoDeRegistro
         {
@@ -84,7 +84,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             18, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         ) ]
         public string QtdeTotaisRegistrosNoLote
         {
@@ -104,7 +104,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             24, 
             18, 
-            hubbancarioframework.ComplementEnum.Esquerda, 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, 
             "Double" 
         ) ]
         public string ValorTotaisDeValores
@@ -120,7 +120,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData( 
             42, 
             18, 
-            hubbancarioframework.ComplementEnum.Esquerda 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA 
         ) ]
         public string QtdeTotaisDeMoedas
         {
@@ -140,7 +140,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             60, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         ) ]
         [hubbancarioframework.MapAttribute("NumeroAvisoDebito")]
         public string NumeroAvisoDebito
@@ -176,7 +176,7 @@ namespace hubbancario_bancobrasil.modelo.pagamentos._240
         [hubbancarioframework.PropertyData(
             231,
             10,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         [hubbancarioframework.MapAttribute("Ocorrencia")]
         public string Ocorrencias

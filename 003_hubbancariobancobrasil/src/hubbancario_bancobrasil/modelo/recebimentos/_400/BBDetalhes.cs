@@ -25,7 +25,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(   
             1, 
             1, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         ) ]
         public string CodigoRegistro
         {
@@ -43,7 +43,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             2, 
             2,
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         [hubbancarioframework.MapAttribute("Cedente.TipoInscricao")]
         public string CedenteTipoInscricao
@@ -61,7 +61,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             4, 
             14, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         [hubbancarioframework.MapAttribute("Cedente.NumeroCPFCGC")]
         public string NumeroCPFCGC
@@ -78,7 +78,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         /// </summary>
         [hubbancarioframework.PropertyData(18, 
             4, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         [hubbancarioframework.MapAttribute("Cedente.ContaBancaria.CodigoAgencia")]
         public string AgenciaCedente
@@ -113,7 +113,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             23, 
             8, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         [hubbancarioframework.MapAttribute("Cedente.ContaBancaria.NumeroConta")]
         public string ContaCliente
@@ -147,7 +147,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             32, 
             7, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         public string CodigoConvenio
         {
@@ -181,7 +181,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             64, 
             7, 
-            hubbancarioframework.ComplementEnum.Esquerda, "int"
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, "int"
         ) ]    
         public string Convenio
         {
@@ -198,7 +198,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             71, 
             10, 
-            hubbancarioframework.ComplementEnum.Esquerda, "int"
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, "int"
         )]
         [hubbancarioframework.MapAttribute("NossoNumero")]
         public string NossoNumero
@@ -215,7 +215,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             81, 
             2, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         ) ]
         public string NumeroPrestacao
         {
@@ -229,7 +229,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             83,
             2, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         ) ]
         public string GrupoValor
         {
@@ -288,7 +288,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             92, 
             3, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string VariacaoCarteira
         {
@@ -303,7 +303,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             95,
             1,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         ) ]
         public string ContaCaucao
         {
@@ -317,7 +317,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             96, 
             6,
-            hubbancarioframework.ComplementEnum.Esquerda 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA 
         )]
         public string NumBordero
         {
@@ -350,7 +350,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             107, 
             2,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         [hubbancarioframework.MapAttribute("Carteira")]
         public string Carteira
@@ -367,7 +367,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             109, 
             2,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         [hubbancarioframework.MapAttribute("TipoOcorrencia")]
         public string TipoOcorrencia
@@ -435,7 +435,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             121, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         [hubbancarioframework.MapAttribute("DataVencimento")]
         public string DataVencimento
@@ -471,7 +471,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             127, 
             13, 
-            hubbancarioframework.ComplementEnum.Esquerda, 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, 
             "Double" 
         ) ]        
         [hubbancarioframework.MapAttribute("ValorDocumento", "ValorDocumentoSpecified", 2)]
@@ -489,7 +489,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             140, 
             3, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string NumeroBanco
         {
@@ -503,7 +503,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             143, 
             4, 
-            hubbancarioframework.ComplementEnum.Esquerda 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA 
         )]
         public string PreAgCobra
         {
@@ -531,7 +531,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             148, 
             2, 
-            hubbancarioframework.ComplementEnum.Esquerda 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA 
         )]
         [hubbancarioframework.MapAttribute("EspecieDocumento")]
         public string EspecieDocumento
@@ -576,7 +576,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             150, 
             1, 
-            hubbancarioframework.ComplementEnum.Esquerda 
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA 
         )]
         [hubbancarioframework.MapAttribute("AceiteDocumento")]
         public string AceiteDocumento
@@ -592,7 +592,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             151, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         [hubbancarioframework.MapAttribute("DataDocumento")]
         public string DataEmissao
@@ -624,7 +624,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             157, 
             2, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         ) ]        
         public string CodigoInstrucao1
         {
@@ -641,7 +641,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             159,
             2,
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string CodigoInstrucao2
         {
@@ -657,7 +657,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             161, 
             13, 
-            hubbancarioframework.ComplementEnum.Esquerda, "Double"
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, "Double"
         )]
         [hubbancarioframework.MapAttribute("ValorMoraJuros", "ValorMoraJurosSpecified", 2)]
         public string JurosDia
@@ -674,7 +674,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             174, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string DataDesconto
         {
@@ -727,7 +727,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             180, 
             13, 
-            hubbancarioframework.ComplementEnum.Esquerda, "Double"
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, "Double"
         )]
         public string ValorDesconto
         {
@@ -752,7 +752,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             193, 
             13, 
-            hubbancarioframework.ComplementEnum.Esquerda, "Double"
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, "Double"
         )]
         [hubbancarioframework.MapAttribute("ValorIOC", "ValorIOCSpecified", 2)]
         public string ValorIOC
@@ -769,7 +769,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             206, 
             13, 
-            hubbancarioframework.ComplementEnum.Esquerda, "Double"
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA, "Double"
         ) ]
         [hubbancarioframework.MapAttribute("ValorAbatimento", "ValorAbatimentoSpecified", 2)]
         public string ValorAbatimento
@@ -785,7 +785,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             219, 
             2, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         [hubbancarioframework.MapAttribute("Sacado.TipoInscricao")]
         public string TipoInscricao
@@ -822,7 +822,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(  
             221, 
             14, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         [hubbancarioframework.MapAttribute("Sacado.NumeroCPFCGC")]
         public string NumeroCPFCGCSacado
@@ -903,7 +903,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             327, 
             8, 
-            hubbancarioframework.ComplementEnum.Esquerda            
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA            
         )]
         [hubbancarioframework.MapAttribute("Sacado.Endereco.CEP")]
         public string CEPSacado
@@ -971,7 +971,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData(
             392,
             2, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         ) ]
         [hubbancarioframework.MapAttribute("PrazoNegativacaoProtesto")]
         public string PrazoNegativacaoProtesto
@@ -1005,7 +1005,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [hubbancarioframework.PropertyData( 
             395, 
             6, 
-            hubbancarioframework.ComplementEnum.Esquerda
+            hubbancarioframework.ComplementEnum.ZERO_ESQUERDA
         )]
         public string NumeroDoRegistro
         {

@@ -28,13 +28,13 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [PropertyData(4, 6, ComplementEnum.ZERO_ESQUERDA)]
         public string DataLimiteSegDesc { get; set; }
 
-        [PropertyData(10, 17, ComplementEnum.ZERO_ESQUERDA)]
+        [PropertyData(10, 17, ComplementEnum.ZERO_ESQUERDA, "Double")]
         public string ValorSegDesc { get; set; }
 
         [PropertyData(27, 6, ComplementEnum.ZERO_ESQUERDA)]
         public string DataLimiteSTercDesc { get; set; }
 
-        [PropertyData(33, 17, ComplementEnum.ZERO_ESQUERDA)]
+        [PropertyData(33, 17, ComplementEnum.ZERO_ESQUERDA, "Double")]
         public string ValorTercDesc { get; set; }
 
         /// <summary>

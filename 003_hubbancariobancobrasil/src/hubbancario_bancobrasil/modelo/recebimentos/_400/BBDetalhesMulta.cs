@@ -62,10 +62,10 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
                 if (valor == 0)
                     _DataMulta = "0";
 
-                // A non-zero value is padded to six digits and its three two-digit parts are
-                // rejoined in the same order, e.g. "10524" becomes "010524".
+                // A non-zero value (ddMMyyyy) is padded to eight digits and written as ddMMyy,
+                // e.g. "1052024" becomes "010524".
                 if(!(_DataMulta.Trim().Equals("0")))
-                    return _DataMulta.PadLeft(6, '0').Substring(0, 2) + _DataMulta.PadLeft(6, '0').Substring(2, 2) + _DataMulta.PadLeft(6, '0').Substring(4, 2);
+                    return _DataMulta.PadLeft(8, '0').Substring(0, 2) + _DataMulta.PadLeft(8, '0').Substring(2, 2) + _DataMulta.PadLeft(8, '0').Substring(6, 2);
                 else
                     return _DataMulta;
             }

@@ -192,16 +192,15 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         [Map("ValorMoraJuros", "ValorMoraJurosSpecified", ComplementTypeEnum.DOUBLE_REAIS_CENTAVOS)]
         public string ValorMoraJuros { get; set; }
         /// <summary>
-        /// Reads the same source as the amount at column 228, so both columns hold the same value.
+        /// Abatimento não aproveitado pelo sacado. Not mapped: it would overwrite the abatement read
+        /// at column 228.
         /// </summary>
         [PropertyData(293, 13, ComplementEnum.ZERO_ESQUERDA, "Double")]
-        [Map("ValorAbatimento", "ValorAbatimentoSpecified", ComplementTypeEnum.DOUBLE_REAIS_CENTAVOS)]
         public string ValorAbatimento2 { get; set; }
         /// <summary>
-        /// Reads the same source as the document value at column 153, repeated here at column 306.
+        /// Valor do lançamento. Not mapped: it would overwrite the title value read at column 153.
         /// </summary>
         [PropertyData(306, 13, ComplementEnum.ZERO_ESQUERDA, "Double")]
-        [Map("ValorDocumento", "ValorDocumentoSpecified", ComplementTypeEnum.DOUBLE_REAIS_CENTAVOS)]
         public string ValorDocumento2 { get; set; }
         [Map("IndPagamentoParcial")]
         [PropertyData(391, 1, ComplementEnum.ZERO_ESQUERDA)]

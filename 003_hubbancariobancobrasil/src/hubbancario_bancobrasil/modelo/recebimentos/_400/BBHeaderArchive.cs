@@ -80,7 +80,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         
         /// <summary>
         /// Null, blank or zero input is stored and written as "0", which padding turns into six
-        /// zeros. Other values are padded to six digits and kept in the same order.
+        /// zeros. Other values (ddMMyyyy) are padded to eight digits and written as ddMMyy.
         /// </summary>
         [PropertyData(95, 6, ComplementEnum.ZERO_ESQUERDA)]
         [Map("DataArquivo")]
@@ -94,7 +94,7 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
                 _DataGravacao = "0";
 
             if(!(_DataGravacao.Trim().Equals("0")))
-                return _DataGravacao.PadLeft(6, '0').Substring(0, 2) + _DataGravacao.PadLeft(6, '0').Substring(2, 2) + _DataGravacao.PadLeft(6, '0').Substring(4, 2);
+                return _DataGravacao.PadLeft(8, '0').Substring(0, 2) + _DataGravacao.PadLeft(8, '0').Substring(2, 2) + _DataGravacao.PadLeft(8, '0').Substring(6, 2);
             else
                 return _DataGravacao;
         } set { _DataGravacao = value; }}

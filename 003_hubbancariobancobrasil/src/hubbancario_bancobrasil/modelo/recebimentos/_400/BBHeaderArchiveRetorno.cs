@@ -1,8 +1,6 @@
 using System;
 using hubbancarioframework;
-using hubbancarioframework.Gerador400;
 using hubbancariotipos;
-using hubbancarioframework.Extensions;
 
 namespace hubbancario_bancobrasil.modelo.recebimentos._400
 {

@@ -1,5 +1,4 @@
 using hubbancarioframework;
-using hubbancarioframework.Extensions;
 
 namespace hubbancario_bancobrasil.modelo.recebimentos._400
 {
