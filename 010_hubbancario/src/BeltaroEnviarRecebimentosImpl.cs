@@ -102,6 +102,7 @@ namespace hubbancario {
 
             if (bPag) {
                 Servicos_TipoServico = "01";
+                Informacao1 = " "; Informacao2 = " ";
 
                 if (envio.Titulos[i].Cedente != null) {
                     atualizaEmpresaTitulo(envio.Titulos[i].Cedente);
@@ -517,7 +518,7 @@ namespace hubbancario {
                         DC1.PadLeft(1, '0').Substring(0, 1) +
                         D1.PadLeft(8, '0').Substring(0, 8) +
                         V1.PadLeft(15, '0').Substring(0, 15) +
-                        DC2.PadLeft(1, '0').Substring(0, 1) + "00000000000000000000000" +
+                        DC2.PadLeft(1, '0').Substring(0, 1) + D2.PadLeft(8, '0').Substring(0, 8) + V2.PadLeft(15, '0').Substring(0, 15) +
                         MC.PadLeft(1, '0').Substring(0, 1) +
                         DM.PadLeft(8, '0').Substring(0, 8) +
                         VM.PadLeft(15, '0').Substring(0, 15) +
