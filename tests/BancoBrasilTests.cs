@@ -236,12 +236,12 @@ namespace hubbancario.Tests
             XElement liquidado = Titulo(x, "NossoNumero", "76543210000000001");
             Assert.Equal("06", (string)liquidado.Element("TipoOcorrencia"));
             Assert.Equal(new[] { "06 Liquidação Normal" }, Codigos(liquidado));
-            Assert.Equal("1234.56 10 1204.56 0.41 20.00", string.Join(" ", new[] { "ValorDocumento", "ValorAbatimento", "ValorPago", "ValorMoraJuros" }
+            Assert.Equal("1234.56 10.00 1204.56 0.41 20.00", string.Join(" ", new[] { "ValorDocumento", "ValorAbatimento", "ValorPago", "ValorMoraJuros" }
                 .Select(c => (string)liquidado.Element(c))) + " " + (string)liquidado.Element("Descontos").Element("Desconto").Element("ValorDesconto"));
             Assert.Equal("20022025 21022025", (string)liquidado.Element("DataBaixa") + " " + (string)liquidado.Element("DataCredito"));
             XElement entrada = Titulo(x, "NossoNumero", "76543210000000002");
             Assert.Equal(new[] { "02 Confirmação de Entrada de Título" }, Codigos(entrada));
-            Assert.Equal("500", (string)entrada.Element("ValorDocumento"));
+            Assert.Equal("500.00", (string)entrada.Element("ValorDocumento"));
             Assert.Null(entrada.Element("Descontos"));
             Assert.Equal(new[] { "03 Comando recusado" }, Codigos(Titulo(x, "NossoNumero", "76543210000000003")));
         }
