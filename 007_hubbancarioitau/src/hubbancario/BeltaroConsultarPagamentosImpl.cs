@@ -22,27 +22,27 @@ namespace hubbancario
                 hubbancariocomum.Log.WriteLine("BeltaroConsultarPagamentos Itau");
 
                 List<object> classes = new List<object>();
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauHeaderArchive());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauHeaderLote());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoA());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoB());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoC());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ52());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF_Simples());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARJ());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_FGTS_GRF_GRRF_GRDE());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GARE_SP_ICMS());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GPS());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_IPVA());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DPVAT());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoO());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoW());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoZ());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauTrailerLote());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauTrailerArchive());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauHeaderArchive());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauHeaderLote());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoA());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoB());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoC());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ52());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF_Simples());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARJ());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_FGTS_GRF_GRRF_GRDE());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GARE_SP_ICMS());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GPS());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_IPVA());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DPVAT());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoO());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoW());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoZ());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauTrailerLote());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauTrailerArchive());
                 // The builder is given this instance as the callback target. It is also given the
                 // list of empty layout objects above, which lists every record and segment type
                 // this file can hold. Adding a new segment layout means adding its object to that

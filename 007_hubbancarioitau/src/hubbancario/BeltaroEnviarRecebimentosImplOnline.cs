@@ -5,7 +5,7 @@ namespace hubbancario
     using System.Runtime.CompilerServices;
     using hubbancariocomum;
     using System.Security.Cryptography.X509Certificates;
-    using hubbancariocomum.Rotinas;
+    using static hubbancariocomum.Rotinas;
     using hubbancariotipos;
     using hubbancarioframework;
     using hubbancario_itauonline;

@@ -6,13 +6,6 @@ using hubbancariotipos;
 using hubbancariomodelo;
 using hubbancariomodelo.pagamentos._240;
 
-using hubbancariocomum.remessa;
-using hubbancariocomum.retornoCNAB240;
-using hubbancariocomum.retornoCNAB240.DetalheSegmentoN.GARE_GNRE.SP.ICMS;
-using hubbancariocomum.retornoCNAB240.DetalheSegmentoN.GARE_GNRE.SP.ITCD;
-using hubbancariocomum.retornoCNAB240.DetalheSegmentoN.GARE_GNRE.SP.IT_ITCMD;
-using hubbancariocomum.retornoCNAB240.DetalheSegmentoN.GPS;
-using hubbancariocomum.retornoCNAB240.DetalheSegmentoN.IPVA_DPVAT;
 using hubbancarioframework;
 namespace hubbancario_itau.modelo.pagamentos._240
 {

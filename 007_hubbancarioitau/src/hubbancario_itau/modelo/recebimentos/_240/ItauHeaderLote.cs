@@ -12,7 +12,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         #region Mapeamento dos campos
 
         [PropertyData(1, 3, ComplementEnum.Default)]
-        public override string CodigoDoBanco
+        public string CodigoDoBanco
         {
             get
             {
@@ -21,13 +21,13 @@ namespace hubbancario_itau.modelo.recebimentos._240
         }
 
         [PropertyData(4, 4, ComplementEnum.Default)]
-        public override string CodigoDoLote { get; set; }
+        public string CodigoDoLote { get; set; }
 
         /// <summary>
         /// Record type "1" marks a batch header.
         /// </summary>
         [PropertyData(8, 1, ComplementEnum.Default)]
-        public override string TipoDeRegistro
+        public string TipoDeRegistro
         {
             get
             {
@@ -40,7 +40,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// batch.
         /// </summary>
         [PropertyData(9, 1, ComplementEnum.Obrigatorio)]
-        public override string TipoDeOperacao
+        public string TipoDeOperacao
         {
             get
             {
@@ -49,7 +49,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         }
 
         [PropertyData(10, 2, ComplementEnum.Default)]
-        public override string TipoDePagamento
+        public string TipoDePagamento
         {
             get
             {
@@ -58,7 +58,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         }
 
         [PropertyData(12, 2, ComplementEnum.Default)]
-        public override string Zeros1
+        public string Zeros1
         {
             get
             {
@@ -70,7 +70,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// The batch layout version is fixed at "030" and is written as three digits.
         /// </summary>
         [PropertyData(14, 3, ComplementEnum.Default)]
-        public override string LayoutDoLote
+        public string LayoutDoLote
         {
             get
             {
@@ -79,7 +79,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         }
 
         [PropertyData(17, 1, ComplementEnum.Obrigatorio)]
-        public override string Brancos1
+        public string Brancos1
         {
             get { return ""; }
         }
@@ -91,20 +91,20 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// </summary>
         [Map("Cedente.TipoInscricao")]
         [PropertyData(18, 1, ComplementEnum.Default)]
-        public override string TipoInscricao { get; set; }
+        public string TipoInscricao { get; set; }
 
         [Map("Cedente.NumeroCPFCGC")]
         [PropertyData(19, 15, ComplementEnum.Default)]
-        public override string Inscricao { get; set; }
+        public string Inscricao { get; set; }
 
         [PropertyData(34, 20, ComplementEnum.Obrigatorio)]
-        public override string Brancos2
+        public string Brancos2
         {
             get { return ""; }
         }
 
         [PropertyData(54, 1, ComplementEnum.Default)]
-        public override string Zeros2
+        public string Zeros2
         {
             get
             {
@@ -118,16 +118,16 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// </summary>
         [Map("Cedente.ContaBancaria.CodigoAgencia")]
         [PropertyData(55, 4, ComplementEnum.Default)]
-        public override string Agencia { get; set; }
+        public string Agencia { get; set; }
 
         [PropertyData(59, 1, ComplementEnum.Obrigatorio)]
-        public override string Brancos3
+        public string Brancos3
         {
             get { return ""; }
         }
 
         [PropertyData(60, 7, ComplementEnum.Default)]
-        public override string Zeros3
+        public string Zeros3
         {
             get
             {
@@ -137,34 +137,34 @@ namespace hubbancario_itau.modelo.recebimentos._240
 
         [Map("Cedente.ContaBancaria.NumeroConta")]
         [PropertyData(67, 5, ComplementEnum.Default)]
-        public override string Conta { get; set; }
+        public string Conta { get; set; }
 
 
         [PropertyData(72, 1, ComplementEnum.Obrigatorio)]
-        public override string Brancos4
+        public string Brancos4
         {
             get { return ""; }
         }
 
         [Map("Cedente.ContaBancaria.DigitoAgenciaConta")]
         [PropertyData(73, 1, ComplementEnum.Default)]
-        public override string DAC { get; set; }
+        public string DAC { get; set; }
 
         /// <summary>
         /// The company name takes 30 columns, and Obrigatorio fills the unused columns with blanks.
         /// </summary>
         [Map("Cedente.NomeCedente")]
         [PropertyData(74, 30, ComplementEnum.Obrigatorio)]
-        public override string NomeDaEmpresa { get; set; }
+        public string NomeDaEmpresa { get; set; }
 
         [PropertyData(104, 80, ComplementEnum.Obrigatorio)]
-        public override string Brancos5
+        public string Brancos5
         {
             get { return ""; }
         }
 
         [PropertyData(184, 8, ComplementEnum.Default)]
-        public override string Zeros4
+        public string Zeros4
         {
             get
             {
@@ -178,17 +178,17 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// </summary>
         [Map("DataArquivo")]
         [PropertyData(192, 8, ComplementEnum.Default)]
-        public override string DataArquivo { get; set; }
+        public string DataArquivo { get; set; }
 
         [Map("DataCredito")]
         [PropertyData(200, 8, ComplementEnum.Default)]
-        public override string DataCredito { get; set; }
+        public string DataCredito { get; set; }
 
         /// <summary>
         /// Thirty-three blank columns close the record at column 240.
         /// </summary>
         [PropertyData(208, 33, ComplementEnum.Obrigatorio)]
-        public override string Brancos6
+        public string Brancos6
         {
             get { return ""; }
         }

@@ -16,7 +16,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// The bank code is fixed at "341" and cannot be set; the header uses the same value.
         /// </summary>
         [PropertyData(1, 3, ComplementEnum.Default)]
-        public override string CodigoDoBanco
+        public string CodigoDoBanco
         {
             get
             {
@@ -25,13 +25,13 @@ namespace hubbancario_itau.modelo.recebimentos._240
         }
 
         [PropertyData(4, 4, ComplementEnum.Default)]
-        public override string CodigoDoLote { get; set; }
+        public string CodigoDoLote { get; set; }
 
         /// <summary>
         /// Record type "3" marks a detail record; the batch header uses "1".
         /// </summary>
         [PropertyData(8, 1, ComplementEnum.Default)]
-        public override string TipoDeRegistro
+        public string TipoDeRegistro
         {
             get
             {
@@ -40,14 +40,14 @@ namespace hubbancario_itau.modelo.recebimentos._240
         }
 
         [PropertyData(9, 5, ComplementEnum.Default)]
-        public override string NumeroDoRegistro { get; set; }
+        public string NumeroDoRegistro { get; set; }
 
         /// <summary>
         /// Segment letter "P" identifies this detail segment; Q, R, S and the Y variants are held
         /// below as companion records.
         /// </summary>
         [PropertyData(14, 1, ComplementEnum.Obrigatorio)]
-        public override string Segmento
+        public string Segmento
         {
             get
             {
@@ -60,7 +60,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// full width.
         /// </summary>
         [PropertyData(15, 1, ComplementEnum.Obrigatorio)]
-        public override string Brancos1
+        public string Brancos1
         {
             get { return ""; }
         }
@@ -68,7 +68,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         private string _TipoOcorrencia;
         [Map("TipoOcorrencia")]
         [PropertyData(16, 2, ComplementEnum.Default)]
-        public override string TipoOcorrencia { 
+        public string TipoOcorrencia { 
             get {
                 // A null code is stored back as "00", so after the first read the field is no
                 // longer null and later reads return "00" without remapping.
@@ -118,64 +118,64 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// declared width, for example seven columns for Zeros2.
         /// </summary>
         [PropertyData(18, 1, ComplementEnum.Default)]
-        public override string Zeros1
+        public string Zeros1
         {
             get { return "0"; }
         }
 
         [Map("Cedente.ContaBancaria.CodigoAgencia")]
         [PropertyData(19, 4, ComplementEnum.Default)]
-        public override string Agencia { get; set; }
+        public string Agencia { get; set; }
 
         [PropertyData(23, 1, ComplementEnum.Obrigatorio)]
-        public override string Brancos2
+        public string Brancos2
         {
             get { return ""; }
         }
 
         [PropertyData(24, 7, ComplementEnum.Default)]
-        public override string Zeros2
+        public string Zeros2
         {
             get { return "0"; }
         }
 
         [Map("Cedente.ContaBancaria.NumeroConta")]
         [PropertyData(31, 5, ComplementEnum.Default)]
-        public override string Conta { get; set; }
+        public string Conta { get; set; }
 
         [PropertyData(36, 1, ComplementEnum.Obrigatorio)]
-        public override string Brancos3
+        public string Brancos3
         {
             get { return ""; }
         }
 
         [Map("Cedente.ContaBancaria.DigitoAgenciaConta")]
         [PropertyData(37, 1, ComplementEnum.Default)]
-        public override string DAC1 { get; set; }
+        public string DAC1 { get; set; }
 
         [Map("Carteira")]
         [PropertyData(38, 3, ComplementEnum.Default)]
-        public override string NumeroCarteira { get; set; }
+        public string NumeroCarteira { get; set; }
 
         /// <summary>
         /// Eight columns for NossoNumero followed by its one-column check digit at column 49.
         /// </summary>
         [Map("NossoNumero")]
         [PropertyData(41, 8, ComplementEnum.Default)]
-        public override string NossoNumero { get; set; }
+        public string NossoNumero { get; set; }
 
         [Map("DigitoVerificadorNossoNumero")]
         [PropertyData(49, 1, ComplementEnum.Default)]
-        public override string DAC2 { get; set; }
+        public string DAC2 { get; set; }
 
         [PropertyData(50, 8, ComplementEnum.Obrigatorio)]
-        public override string Brancos4
+        public string Brancos4
         {
             get { return ""; }
         }
 
         [PropertyData(58, 5, ComplementEnum.Default)]
-        public override string Zeros3
+        public string Zeros3
         {
             get
             {
@@ -185,17 +185,17 @@ namespace hubbancario_itau.modelo.recebimentos._240
 
         [Map("NumeroDocumento")]
         [PropertyData(63, 10, ComplementEnum.Obrigatorio)]
-        public override string NumeroDocumento { get; set; }
+        public string NumeroDocumento { get; set; }
 
         [PropertyData(73, 5, ComplementEnum.Obrigatorio)]
-        public override string Brancos5
+        public string Brancos5
         {
             get { return ""; }
         }
 
         [Map("DataVencimento")]
         [PropertyData(78, 8, ComplementEnum.Default)]
-        public override string Vencimento { get; set; }
+        public string Vencimento { get; set; }
 
         /// <summary>
         /// Monetary fields are 15 columns and tagged "Double", so the value is formatted as a
@@ -203,44 +203,44 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// </summary>
         [Map("ValorDocumento")]
         [PropertyData(86, 15, ComplementEnum.Default, "Double")]
-        public override string ValorDoTitulo { get; set; }
+        public string ValorDoTitulo { get; set; }
 
         [Map("AgenciaCobradora")]
         [PropertyData(101, 5, ComplementEnum.Default)]
-        public override string AgenciaCobradora { get; set; }
+        public string AgenciaCobradora { get; set; }
 
         [Map("DACAgenciaCobradora")]
         [PropertyData(106, 1, ComplementEnum.Default)]
-        public override string DAC3 { get; set; }
+        public string DAC3 { get; set; }
 
         [Map("EspecieDocumento")]
         [PropertyData(107, 2, ComplementEnum.Default)]
-        public override string EspecieTitulo { get; set; }
+        public string EspecieTitulo { get; set; }
 
         [Map("AceiteDocumento")]
         [PropertyData(109, 1, ComplementEnum.Obrigatorio)]
-        public override string Aceite { get; set; }
+        public string Aceite { get; set; }
 
         [Map("DataDocumento")]
         [PropertyData(110, 8, ComplementEnum.Default)]
-        public override string DataEmissaoTitulo { get; set; }
+        public string DataEmissaoTitulo { get; set; }
 
         [PropertyData(118, 1, ComplementEnum.Default)]
-        public override string Zeros4
+        public string Zeros4
         {
             get { return "0"; }
         }
 
         [Map("DataMoraJuros")]
         [PropertyData(119, 8, ComplementEnum.Default)]
-        public override string DataJurosMora { get; set; }
+        public string DataJurosMora { get; set; }
 
         [Map("ValorMoraJuros")]
         [PropertyData(127, 15, ComplementEnum.Default, "Double")]
-        public override string JurosDe1Dia { get; set; }
+        public string JurosDe1Dia { get; set; }
 
         [PropertyData(142, 1, ComplementEnum.Default)]
-        public override string Zeros5
+        public string Zeros5
         {
             get { return "0"; }
         }
@@ -250,50 +250,50 @@ namespace hubbancario_itau.modelo.recebimentos._240
         /// them directly.
         /// </summary>
         [PropertyData(143, 8, ComplementEnum.Default)]
-        public override string Data1oDesconto { get; set; }
+        public string Data1oDesconto { get; set; }
 
         [PropertyData(151, 15, ComplementEnum.Default, "Double")]
-        public override string Valor1oDesconto { get; set; }
+        public string Valor1oDesconto { get; set; }
 
         [PropertyData(166, 15, ComplementEnum.Default, "Double")]
         [Map("ValorIOF")]
-        public override string ValorIOF { get; set; }
+        public string ValorIOF { get; set; }
 
         [PropertyData(181, 15, ComplementEnum.Default, "Double")]
         [Map("ValorAbatimento")]
-        public override string ValorAbatimento { get; set; }
+        public string ValorAbatimento { get; set; }
 
         [Map("SeuNumero")]
         [PropertyData(196, 25, ComplementEnum.Obrigatorio)]
-        public override string SeuNumero { get; set; }
+        public string SeuNumero { get; set; }
 
         [Map("CodigoNegativacaoProtesto")]
         [PropertyData(221, 1, ComplementEnum.Default)]
-        public override string CodigoNegativacaoProtesto { get; set; }
+        public string CodigoNegativacaoProtesto { get; set; }
 
         [Map("PrazoNegativacaoProtesto")]
         [PropertyData(222, 2, ComplementEnum.Default)]
-        public override string PrazoNegativacaoProtesto { get; set; }
+        public string PrazoNegativacaoProtesto { get; set; }
 
         [Map("CodigoBaixa")]
         [PropertyData(224, 1, ComplementEnum.Default)]
-        public override string CodigoBaixa { get; set; }
+        public string CodigoBaixa { get; set; }
 
         [Map("PrazoBaixa")]
         [PropertyData(225, 2, ComplementEnum.Default)]
-        public override string PrazoBaixa { get; set; }
+        public string PrazoBaixa { get; set; }
 
         /// <summary>
         /// Thirteen zero columns run from 227 to 239, leaving column 240 as the final blank.
         /// </summary>
         [PropertyData(227, 13, ComplementEnum.Default)]
-        public override string Zeros6
+        public string Zeros6
         {
             get { return "0"; }
         }
 
         [PropertyData(240, 1, ComplementEnum.Obrigatorio)]
-        public override string Brancos6
+        public string Brancos6
         {
             get { return ""; }
         }
