@@ -63,6 +63,11 @@ namespace hubbancario
         /// </summary>
         List<BeltaroConsultarPagamentosRespostaOcorrencia> ListOcorrencia = new List<BeltaroConsultarPagamentosRespostaOcorrencia>();
         /// <summary>
+        /// Batch whose header codes were queued last: the builder calls HeaderLoteMontagem for
+        /// every record that opens a title, and a batch's codes are queued only once.
+        /// </summary>
+        string sLoteOcorrencias = null;
+        /// <summary>
         /// Maps one two-character return code to its description, for example "BD" gives "PAGAMENTO
         /// AGENDADO". An unknown code yields an empty string, not null.
         /// </summary>
@@ -230,6 +235,9 @@ namespace hubbancario
                     resposta.TextoOcorrencia = IdentificarOcorrencia(HeaderLote.Ocorrencias);
                 }
 
+                if (HeaderLote.CodigoDoLote == sLoteOcorrencias)
+                    return;
+                sLoteOcorrencias = HeaderLote.CodigoDoLote;
                 // Codes arrive packed two characters at a time, for example "BDAE" is "BD" then
                 // "AE". The loop bound is the trimmed length, while Substring reads the untrimmed
                 // field.

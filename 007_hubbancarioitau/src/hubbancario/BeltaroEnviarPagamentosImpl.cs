@@ -63,33 +63,32 @@ namespace hubbancario
         }
 
         /// <summary>
-        /// Each titulo field read here must be non-null, because Trim() is called on it directly.
-        /// Whitespace-only counts as empty: the three coded fields then default to "0" and the text
-        /// fields to "". A non-empty value is copied untrimmed.
+        /// A missing (null) or whitespace-only titulo field counts as empty: the three coded fields
+        /// then default to "0" and the text fields to "". A non-empty value is copied untrimmed.
         /// </summary>
         public void HeaderLoteMontagem(BeltaroEnviarPagamentosEnvio envio, BeltaroEnviarPagamentosEnvioTitulo titulo, HeaderLote _HeaderLote)
         {
             ItauHeaderLote _ItauHeaderLote = (ItauHeaderLote)_HeaderLote;
 
-            if (!titulo.TipoServico.Trim().Equals(""))
+            if (!(titulo.TipoServico ?? "").Trim().Equals(""))
                 _ItauHeaderLote.TipoDePagamento = titulo.TipoServico;
             else
                 _ItauHeaderLote.TipoDePagamento = "0";
 
 
-            if (!titulo.FormaLancamento.Trim().Equals(""))
+            if (!(titulo.FormaLancamento ?? "").Trim().Equals(""))
                 _ItauHeaderLote.FormaDePagamento = titulo.FormaLancamento;
             else
                 _ItauHeaderLote.FormaDePagamento = "0";
 
-            if (!titulo.IdentificacaoLancto.Trim().Equals(""))
+            if (!(titulo.IdentificacaoLancto ?? "").Trim().Equals(""))
                 _ItauHeaderLote.IndentificacaoDoLancamento = titulo.IdentificacaoLancto;
             else
                 _ItauHeaderLote.IndentificacaoDoLancamento = "0";
 
 
 
-            if (!titulo.FinalidadeLote.Trim().Equals(""))
+            if (!(titulo.FinalidadeLote ?? "").Trim().Equals(""))
             {
                 _ItauHeaderLote.FinalidadeDoLote = titulo.FinalidadeLote;
             }
@@ -98,12 +97,12 @@ namespace hubbancario
                 _ItauHeaderLote.FinalidadeDoLote = "";
             }
 
-            if (!titulo.ComplementoHistorico.Trim().Equals(""))
+            if (!(titulo.ComplementoHistorico ?? "").Trim().Equals(""))
                 _ItauHeaderLote.HistoricoCC = titulo.ComplementoHistorico;
             else
                 _ItauHeaderLote.HistoricoCC = "";
 
-            if (!titulo.Ocorrencia.Trim().Equals(""))
+            if (!(titulo.Ocorrencia ?? "").Trim().Equals(""))
                 _ItauHeaderLote.Ocorrencias = titulo.Ocorrencia;
             else
                 _ItauHeaderLote.Ocorrencias = "";
@@ -296,13 +295,15 @@ namespace hubbancario
 
         /// <summary>
         /// Replaces any earlier C list on this A segment and builds one C per demonstrativo, each
-        /// tagged with codigolote. DemonstrativosPagamentos must be non-null here.
+        /// tagged with codigolote; without DemonstrativosPagamentos the list stays empty.
         /// </summary>
         public void LoteDetailSegmentoCMontagem(BeltaroEnviarPagamentosEnvioTitulo titulo, 
             string codigolote,
             ItauLoteDetailSegmentoA _ItauLoteDetailSegmentoA)
         {
             _ItauLoteDetailSegmentoA._listloteDetailSegmentoC = new List<LoteDetailSegmentoC>();
+            if (titulo.DemonstrativosPagamentos == null)
+                return;
 
             foreach (var demonstrativosPagamentos in titulo.DemonstrativosPagamentos)
             {

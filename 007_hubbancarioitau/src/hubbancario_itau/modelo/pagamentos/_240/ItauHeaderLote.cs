@@ -29,7 +29,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         private string estados;
         private string ocorrencias;
 
-        [PropertyData(1, 3, ComplementEnum.Brancos)]
+        [PropertyData(1, 3, ComplementEnum.Zeros)]
         public string CodigoDoBanco
         {
             get
@@ -38,7 +38,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(4, 4, ComplementEnum.Brancos)]
+        [PropertyData(4, 4, ComplementEnum.Zeros)]
         public string CodigoDoLote
         {
             get
@@ -51,7 +51,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(8, 1, ComplementEnum.Brancos)]
+        [PropertyData(8, 1, ComplementEnum.Zeros)]
         public string TipoDeRegistro
         {
             get
@@ -76,7 +76,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// TipoDePagamento and FormaDePagamento have no MapAttribute, so the caller must set them
         /// before writing or the columns are left as padding.
         /// </summary>
-        [PropertyData(10, 2, ComplementEnum.Brancos)]
+        [PropertyData(10, 2, ComplementEnum.Zeros)]
         public string TipoDePagamento
         {
             get
@@ -89,7 +89,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(12, 2, ComplementEnum.Brancos)]
+        [PropertyData(12, 2, ComplementEnum.Zeros)]
         public string FormaDePagamento
         {
             get
@@ -105,7 +105,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Fixed batch layout version, three columns 14-16.
         /// </summary>
-        [PropertyData(14, 3, ComplementEnum.Brancos)]
+        [PropertyData(14, 3, ComplementEnum.Zeros)]
         public string LayoutDoLote
         {
             get
@@ -127,7 +127,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// One column (18) for the kind of registration, followed by the 14-column Inscricao in
         /// 19-32.
         /// </summary>
-        [PropertyData(18, 1, ComplementEnum.Brancos), MapAttribute("Empresa.TipoInscricao")]
+        [PropertyData(18, 1, ComplementEnum.Zeros), MapAttribute("Empresa.TipoInscricao")]
         public string TipoInscricao
         {
             get
@@ -140,7 +140,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [MapAttribute("Empresa.Inscricao"), PropertyData(19, 14, ComplementEnum.Brancos)]
+        [MapAttribute("Empresa.Inscricao"), PropertyData(19, 14, ComplementEnum.Zeros)]
         public string Inscricao
         {
             get
@@ -181,7 +181,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Five-column branch number at 53-57, then one blank column before the account.
         /// </summary>
-        [MapAttribute("Empresa.Convenio.Agencia"), PropertyData(53, 5, ComplementEnum.Brancos)]
+        [MapAttribute("Empresa.Convenio.Agencia"), PropertyData(53, 5, ComplementEnum.Zeros)]
         public string Agencia
         {
             get
@@ -207,7 +207,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// Twelve-column account number, 59-70, followed by a blank column 71 and the one-column
         /// check digit at 72.
         /// </summary>
-        [MapAttribute("Empresa.Convenio.NumeroConta"), PropertyData(59, 12, ComplementEnum.Brancos)]
+        [MapAttribute("Empresa.Convenio.NumeroConta"), PropertyData(59, 12, ComplementEnum.Zeros)]
         public string Conta
         {
             get
@@ -229,7 +229,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(72, 1, ComplementEnum.Brancos), MapAttribute("Empresa.Convenio.DigitoAgenciaConta")]
+        [PropertyData(72, 1, ComplementEnum.Zeros), MapAttribute("Empresa.Convenio.DigitoAgenciaConta")]
         public string DAC
         {
             get
@@ -301,7 +301,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// Five columns (173-177) for the address number; longer numbers would overrun the
         /// complement field.
         /// </summary>
-        [MapAttribute("Empresa.Endereco.Numero"), PropertyData(173, 5, ComplementEnum.Brancos)]
+        [MapAttribute("Empresa.Endereco.Numero"), PropertyData(173, 5, ComplementEnum.Zeros)]
         public string Numero
         {
             get
@@ -343,7 +343,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Eight columns (213-220) for the postal code, followed by a 2-column state.
         /// </summary>
-        [PropertyData(213, 8, ComplementEnum.Brancos), MapAttribute("Empresa.Endereco.CEP")]
+        [PropertyData(213, 8, ComplementEnum.Zeros), MapAttribute("Empresa.Endereco.CEP")]
         public string CEP
         {
             get

@@ -32,7 +32,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Fixed bank code; every record type in these layouts repeats it in columns 1-3.
         /// </summary>
-        [PropertyData(1, 3, ComplementEnum.Brancos)]
+        [PropertyData(1, 3, ComplementEnum.Zeros)]
         public string CodigoDoBanco
         {
             get
@@ -41,7 +41,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(4, 4, ComplementEnum.Brancos)]
+        [PropertyData(4, 4, ComplementEnum.Zeros)]
         public string CodigoDoLote
         {
             get
@@ -57,7 +57,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Record type 3 marks a detail record, which is why segments O, W and Z all return it.
         /// </summary>
-        [PropertyData(8, 1, ComplementEnum.Brancos)]
+        [PropertyData(8, 1, ComplementEnum.Zeros)]
         public string TipoDeRegistro
         {
             get
@@ -66,7 +66,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(9, 5, ComplementEnum.Brancos)]
+        [PropertyData(9, 5, ComplementEnum.Zeros)]
         public string NumeroDoRegistro
         {
             get
@@ -92,7 +92,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// Three columns (15-17) although the value comes from TipoMovimento; a longer value would
         /// spill into the barcode field unless the writer truncates it.
         /// </summary>
-        [PropertyData(15, 3, ComplementEnum.Brancos), MapAttribute("TipoMovimento")]
+        [PropertyData(15, 3, ComplementEnum.Zeros), MapAttribute("TipoMovimento")]
         public string TipoDeMovimento
         {
             get
@@ -135,7 +135,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [MapAttribute("DataVencimento"), PropertyData(96, 8, ComplementEnum.Brancos)]
+        [MapAttribute("DataVencimento"), PropertyData(96, 8, ComplementEnum.Zeros)]
         public string DataVencimento
         {
             get
@@ -166,7 +166,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// marks this as a numeric field, e.g. 1234.5 with 2 places becomes the digits 123450
         /// padded to 15 columns.
         /// </summary>
-        [MapAttribute("QuantidadeMoeda", "QuantidadeMoedaSpecified", 2), PropertyData(107, 15, ComplementEnum.Brancos, "Double")]
+        [MapAttribute("QuantidadeMoeda", "QuantidadeMoedaSpecified", 2), PropertyData(107, 15, ComplementEnum.Zeros, "Double")]
         public string QuantidadeMoeda
         {
             get
@@ -183,7 +183,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// Same numeric rule as QuantidadeMoeda: 15 columns with 2 implied decimals, columns
         /// 122-136.
         /// </summary>
-        [MapAttribute("ValorTitulo", "ValorTituloSpecified", 2), PropertyData(122, 15, ComplementEnum.Brancos, "Double")]
+        [MapAttribute("ValorTitulo", "ValorTituloSpecified", 2), PropertyData(122, 15, ComplementEnum.Zeros, "Double")]
         public string ValorAPagar
         {
             get
@@ -196,7 +196,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [MapAttribute("DataPagamento"), PropertyData(137, 8, ComplementEnum.Brancos)]
+        [MapAttribute("DataPagamento"), PropertyData(137, 8, ComplementEnum.Zeros)]
         public string DataPagamento
         {
             get
@@ -213,7 +213,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// Paid amount, 15 columns with 2 implied decimals, columns 145-159; it sits right after
         /// DataPagamento, so both widths must stay fixed.
         /// </summary>
-        [MapAttribute("ValorPagamento", "ValorPagamentoSpecified", 2), PropertyData(145, 15, ComplementEnum.Brancos, "Double")]
+        [MapAttribute("ValorPagamento", "ValorPagamentoSpecified", 2), PropertyData(145, 15, ComplementEnum.Zeros, "Double")]
         public string ValorPago
         {
             get
@@ -243,7 +243,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// Nine columns (163-171) with no MapAttribute, so this is filled only if the caller sets
         /// it directly.
         /// </summary>
-        [PropertyData(163, 9, ComplementEnum.Brancos)]
+        [PropertyData(163, 9, ComplementEnum.Zeros)]
         public string NotaFiscal
         {
             get

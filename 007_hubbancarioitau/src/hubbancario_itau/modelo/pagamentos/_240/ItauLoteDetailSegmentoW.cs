@@ -23,7 +23,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             _loteDetailSegmentoW1 = new object();
         }
 
-        [PropertyData(1, 3, ComplementEnum.Brancos)]
+        [PropertyData(1, 3, ComplementEnum.Zeros)]
         public string CodigoDoBanco
         {
             get
@@ -32,7 +32,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(4, 4, ComplementEnum.Brancos)]
+        [PropertyData(4, 4, ComplementEnum.Zeros)]
         public string CodigoDoLote
         {
             get
@@ -45,7 +45,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(8, 1, ComplementEnum.Brancos)]
+        [PropertyData(8, 1, ComplementEnum.Zeros)]
         public string TipoDeRegistro
         {
             get
@@ -54,7 +54,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(9, 5, ComplementEnum.Brancos)]
+        [PropertyData(9, 5, ComplementEnum.Zeros)]
         public string NumeroDoRegistro
         {
             get

@@ -11,7 +11,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         private string qtdeTotaisDeLotes;
         private string qtdeTotaisRegistros;
 
-        [PropertyData(1, 3, ComplementEnum.Brancos)]
+        [PropertyData(1, 3, ComplementEnum.Zeros)]
         public string CodigoDoBanco
         {
             get
@@ -24,7 +24,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// Fixed batch code 9999; the setter ignores any assigned value so the file trailer always
         /// writes it.
         /// </summary>
-        [PropertyData(4, 4, ComplementEnum.Brancos)]
+        [PropertyData(4, 4, ComplementEnum.Zeros)]
         public string CodigoDoLote
         {
             get
@@ -36,7 +36,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(8, 1, ComplementEnum.Brancos)]
+        [PropertyData(8, 1, ComplementEnum.Zeros)]
         public string TipoDeRegistro
         {
             get
@@ -57,7 +57,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Six-column count of batches (18-23), set by the caller.
         /// </summary>
-        [PropertyData(18, 6, ComplementEnum.Brancos)]
+        [PropertyData(18, 6, ComplementEnum.Zeros)]
         public string QtdeTotaisDeLotes
         {
             get
@@ -73,7 +73,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Six-column count of records (24-29), set by the caller.
         /// </summary>
-        [PropertyData(24, 6, ComplementEnum.Brancos)]
+        [PropertyData(24, 6, ComplementEnum.Zeros)]
         public string QtdeTotaisRegistros
         {
             get

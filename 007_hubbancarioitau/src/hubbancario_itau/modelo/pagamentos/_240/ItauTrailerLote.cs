@@ -14,7 +14,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         private string qtdeTotaisDeMoedas;
         private string ocorrencias;
 
-        [PropertyData(1, 3, ComplementEnum.Brancos)]
+        [PropertyData(1, 3, ComplementEnum.Zeros)]
         public string CodigoDoBanco
         {
             get
@@ -23,7 +23,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(4, 4, ComplementEnum.Brancos)]
+        [PropertyData(4, 4, ComplementEnum.Zeros)]
         public string CodigoDoLote
         {
             get
@@ -36,7 +36,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
             }
         }
 
-        [PropertyData(8, 1, ComplementEnum.Brancos)]
+        [PropertyData(8, 1, ComplementEnum.Zeros)]
         public string TipoDeRegistro
         {
             get
@@ -57,7 +57,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Six-column record count (18-23); the value is set by the caller, not computed here.
         /// </summary>
-        [PropertyData(18, 6, ComplementEnum.Brancos)]
+        [PropertyData(18, 6, ComplementEnum.Zeros)]
         public string QtdeTotaisRegistrosNoLote
         {
             get
@@ -73,7 +73,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Eighteen-column total of amounts, 24-41.
         /// </summary>
-        [PropertyData(24, 18, ComplementEnum.Brancos)]
+        [PropertyData(24, 18, ComplementEnum.Zeros)]
         public string ValorTotaisDeValores
         {
             get
@@ -104,7 +104,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         /// <summary>
         /// Returns "0" for an 18-column field, relying on the padding to fill 42-59.
         /// </summary>
-        [PropertyData(42, 18, ComplementEnum.Brancos)]
+        [PropertyData(42, 18, ComplementEnum.Zeros)]
         public string Zeros1
         {
             get
