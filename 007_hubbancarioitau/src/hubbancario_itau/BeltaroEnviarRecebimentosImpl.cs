@@ -120,9 +120,9 @@ namespace hubbancario_itau
                 LoteDetailSegmentoR.Valor3Desconto = titulo.Descontos[2].ValorDesconto.ToString();
             }
 
-            // Only the first message goes to the payer; a null or empty one becomes "" in the
-            // field. An empty Mensagens array makes this line throw.
-            if (titulo.Mensagens[0] != null && !titulo.Mensagens[0].Equals(""))
+            // Only the first message goes to the payer; no message, or a null or empty one, becomes
+            // "" in the field.
+            if (titulo.Mensagens != null && titulo.Mensagens.Length > 0 && titulo.Mensagens[0] != null && !titulo.Mensagens[0].Equals(""))
                 LoteDetailSegmentoR.InformacaoAoPagador = titulo.Mensagens[0];
             else
                 LoteDetailSegmentoR.InformacaoAoPagador = "";

@@ -51,7 +51,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
 
         string ocorrencias;
         [PropertyData(16, 2, ComplementEnum.Zeros)]
-        [Map("Ocorrencia")]
+        [Map("TipoOcorrencia")]
         public string Ocorrencias
         {
             get { return ocorrencias; }

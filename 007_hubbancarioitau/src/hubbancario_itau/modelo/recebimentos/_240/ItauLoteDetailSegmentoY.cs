@@ -38,7 +38,7 @@ namespace hubbancario_itau.modelo.recebimentos._240
         public string Brancos1 => string.Empty;
 
         private string _Ocorrencias;
-        [Map("Ocorrencia")]
+        [Map("TipoOcorrencia")]
         [PropertyData(16, 2, ComplementEnum.ZerosBefore)]
         public string Ocorrencias
         {
