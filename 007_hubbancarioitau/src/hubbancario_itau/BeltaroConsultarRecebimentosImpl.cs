@@ -73,20 +73,10 @@ namespace hubbancario_itau
                     LoteDetailSegmentoT.CodigoOcorrencia.Trim().Equals("74") ||
                     LoteDetailSegmentoT.CodigoOcorrencia.Trim().Equals("79"))
                 {
-                    // Array size is counted before filling. The occurrence code adds one for every
-                    // two-character slot of Erros, not once, so for a 10-character Erros with two
-                    // non-blank codes the count is 2 + 5 = 7, while at most 1 + 5 entries are
-                    // written. Extra cells stay null. Erros is assumed to have even length, or
-                    // Substring throws at the last slot.
-                    int QtdErrosOcorrencias = 0;
-                    for (int a = 0; a < LoteDetailSegmentoT.Erros.Length; a = a + 2)
-                    {
-                        if (!LoteDetailSegmentoT.Erros.Substring(a, 2).Trim().Equals(""))
-                            QtdErrosOcorrencias = QtdErrosOcorrencias + 1;
-
-                        if (!LoteDetailSegmentoT.CodigoOcorrencia.Trim().Equals(""))
-                            QtdErrosOcorrencias = QtdErrosOcorrencias + 1;
-                    }
+                    // Array size is counted before filling: one entry for the occurrence code and
+                    // one for each two-character slot of Erros (blank when the bank sends none).
+                    // Erros is assumed to have even length, or Substring throws at the last slot.
+                    int QtdErrosOcorrencias = 1 + LoteDetailSegmentoT.Erros.Length / 2;
 
                     titulo.Rejeicoes = new BeltaroConsultarRecebimentosRespostaTituloRejeicao[QtdErrosOcorrencias];
                     int posicao = 0;
@@ -101,9 +91,8 @@ namespace hubbancario_itau
                         posicao = posicao + 1;
                     }
 
-                    // The blank test here uses the untrimmed two-character slice, so "  " passes
-                    // and becomes an entry. The count above skipped it, so with three blank-padded
-                    // slots the array can end up too short and throw IndexOutOfRangeException.
+                    // The blank test here uses the untrimmed two-character slice, so an inner "  "
+                    // passes and becomes an entry.
                     for (int i = 0; i < LoteDetailSegmentoT.Erros.Length; i = i + 2)
                     {
                         string erro = LoteDetailSegmentoT.Erros.Substring(i, 2);
@@ -140,20 +129,9 @@ namespace hubbancario_itau
                 }
                 else
                 {
-                    // Non-rejecting branch: the liquidation code and the occurrence code each add
-                    // one per two-character slot of Erros, so the array is oversized the same way
-                    // as above. With an empty Erros the count is 0 and writing the occurrence
-                    // entry throws.
-                    int QtdErrosOcorrencias = 0;
-                    for (int a = 0; a < LoteDetailSegmentoT.Erros.Length; a = a + 2)
-                    {
-                        if (!LoteDetailSegmentoT.Erros.Substring(a, 2).Trim().Equals(""))
-                            QtdErrosOcorrencias = QtdErrosOcorrencias + 1;
-                        if (!LoteDetailSegmentoT.CodigoLiquidacao.Trim().Equals(""))
-                            QtdErrosOcorrencias = QtdErrosOcorrencias + 1;
-                        if (!LoteDetailSegmentoT.CodigoOcorrencia.Trim().Equals(""))
-                            QtdErrosOcorrencias = QtdErrosOcorrencias + 1;
-                    }
+                    // Non-rejecting branch: one entry for the occurrence code, one per
+                    // two-character slot of Erros and one for a liquidation code.
+                    int QtdErrosOcorrencias = 1 + LoteDetailSegmentoT.Erros.Length / 2 + (LoteDetailSegmentoT.CodigoLiquidacao.Equals("") ? 0 : 1);
 
                     titulo.Ocorrencias = new BeltaroConsultarRecebimentosRespostaTituloOcorrencia[QtdErrosOcorrencias];
                     int posicao = 0;
@@ -190,8 +168,8 @@ namespace hubbancario_itau
                         }
                     }
 
-                    // Unlike the loops above, this test is on the untrimmed value, so an all-space
-                    // liquidation code still produces an entry.
+                    // The same test as in the count above: a liquidation code read as "" adds no
+                    // entry.
                     string codigoLiquidacao = LoteDetailSegmentoT.CodigoLiquidacao;
                     if (!codigoLiquidacao.Equals(""))
                     {
