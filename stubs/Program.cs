@@ -1,6 +1,7 @@
 // STAND-IN: not part of the product. One small HTTP server on 127.0.0.1 that stands in for the
 // servers the hub talks to and that can't be had here: the receiver of the usage registrations
-// that WelvoRia posts (Registra.cs). The service's settings point at it.
+// that WelvoRia posts (Registra.cs) and the Itaú collection API of the itau plugin's online
+// registration (ItauCobranca.cs). The service's settings point at it.
 using System;
 using System.IO;
 using System.Net;
@@ -48,6 +49,7 @@ namespace stubs
             string rota = contexto.Request.Url.AbsolutePath.TrimEnd('/');
             if (rota == "/registra")
                 Registra.Atende(contexto.Request.HttpMethod, corpo, ref status, ref resposta);
+            if (rota.StartsWith("/itau/")) ItauCobranca.Atende(rota, contexto.Request, corpo, ref status, ref resposta);
 
             byte[] bytes = Encoding.UTF8.GetBytes(resposta);
             contexto.Response.StatusCode = status;

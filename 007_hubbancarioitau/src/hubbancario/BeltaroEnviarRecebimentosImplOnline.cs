@@ -108,14 +108,13 @@ namespace hubbancario
                     //TipoAutorizacaoRecebimento obrigatório! de 1 até 4 referente método linxenviarrecebimentos
                     if (envio.Titulos[i].TipoAutorizacaoRecebimento == null)
                     {
-                        jsonRespErro.mensagem = "Tag: TipoAutorizacaoRecebimento obrigatória! Doc.: " + envio.Titulos[i].NumeroDocumento;
-                        listErroResp.Add(jsonRespErro);
+                        listErroResp.Add(new ItauOnlineRespostaErro() { mensagem = "Tag: TipoAutorizacaoRecebimento obrigatória! Doc.: " + envio.Titulos[i].NumeroDocumento });
                     }
                     else
                     {
                         if ((envio.Titulos[i].TipoAutorizacaoRecebimento != "1") & (envio.Titulos[i].TipoAutorizacaoRecebimento != "2") & (envio.Titulos[i].TipoAutorizacaoRecebimento != "3") & (envio.Titulos[i].TipoAutorizacaoRecebimento != "4"))
                         {
-                            jsonRespErro.mensagem = "Tag: TipoAutorizacaoRecebimento aceita apenas os valores 1,2,3 ou 4! Doc.: " + envio.Titulos[i].NumeroDocumento;
+                            listErroResp.Add(new ItauOnlineRespostaErro() { mensagem = "Tag: TipoAutorizacaoRecebimento aceita apenas os valores 1,2,3 ou 4! Doc.: " + envio.Titulos[i].NumeroDocumento });
                         }
                     }
                     if (envio.Titulos[i].TipoValorPercentualRecebimento == null)
@@ -276,7 +275,7 @@ namespace hubbancario
                             foreach (string contdependente in item.Sacado.GrupoEmails)
                             {
                                 ItauOnlineGrupoEmailPagador dependente = new ItauOnlineGrupoEmailPagador();
-                                dependente = (ItauOnlineGrupoEmailPagador)TransferMapValue.TransferValueObject<ItauOnlineGrupoEmailPagador>(contdependente);
+                                dependente.email_pagador = contdependente;
                                 Listedependente.Add(dependente);
                             }
                         }
@@ -456,7 +455,7 @@ namespace hubbancario
                         }
                     }
                 }
-                if (retornos.Count == 0)
+                if (retornos.Count == 0 && numListErroResp == 0)
                 {
                     respHub.ListaMensagemRetorno = new string[1];
                     if (envio.NomeArquivo != null && envio.NomeArquivo != "")
