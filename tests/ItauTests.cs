@@ -24,6 +24,7 @@ namespace hubbancario.Tests
         static ItauTests()
         {
             string url = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "integrador_hubbancario.xml"))
+                .Descendants("bancos").First(b => (string)b.Element("banco") == "341")
                 .Descendants("url").First(u => (string)u.Element("operacao") == "token").Element("endpointhomo").Value;
             string prefixo = new Uri(url).GetLeftPart(UriPartial.Authority) + "/";
             try
