@@ -22,27 +22,27 @@ namespace hubbancario
                 hubbancariocomum.Log.WriteLine("BeltaroConsultarPagamentos Itau");
 
                 List<object> classes = new List<object>();
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauHeaderArchive());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauHeaderLote());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoA());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoB());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoC());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ52());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF_Simples());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARJ());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_FGTS_GRF_GRRF_GRDE());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GARE_SP_ICMS());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GPS());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_IPVA());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DPVAT());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoO());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoW());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoZ());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauTrailerLote());
-                classes.Add(new hubbancario_itau.modelo.pagamentos._240.ItauTrailerArchive());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauHeaderArchive());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauHeaderLote());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoA());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoB());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoC());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoJ52());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARF_Simples());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DARJ());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_FGTS_GRF_GRRF_GRDE());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GARE_SP_ICMS());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_GPS());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_IPVA());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoN_DPVAT());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoO());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoW());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauLoteDetailSegmentoZ());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauTrailerLote());
+                classes.Add(new global::hubbancario_itau.modelo.pagamentos._240.ItauTrailerArchive());
                 // The builder is given this instance as the callback target. It is also given the
                 // list of empty layout objects above, which lists every record and segment type
                 // this file can hold. Adding a new segment layout means adding its object to that
@@ -62,6 +62,11 @@ namespace hubbancario
         /// second trailer's array also holds the first batch's codes.
         /// </summary>
         List<BeltaroConsultarPagamentosRespostaOcorrencia> ListOcorrencia = new List<BeltaroConsultarPagamentosRespostaOcorrencia>();
+        /// <summary>
+        /// Batch whose header codes were queued last: the builder calls HeaderLoteMontagem for
+        /// every record that opens a title, and a batch's codes are queued only once.
+        /// </summary>
+        string sLoteOcorrencias = null;
         /// <summary>
         /// Maps one two-character return code to its description, for example "BD" gives "PAGAMENTO
         /// AGENDADO". An unknown code yields an empty string, not null.
@@ -230,6 +235,9 @@ namespace hubbancario
                     resposta.TextoOcorrencia = IdentificarOcorrencia(HeaderLote.Ocorrencias);
                 }
 
+                if (HeaderLote.CodigoDoLote == sLoteOcorrencias)
+                    return;
+                sLoteOcorrencias = HeaderLote.CodigoDoLote;
                 // Codes arrive packed two characters at a time, for example "BDAE" is "BD" then
                 // "AE". The loop bound is the trimmed length, while Substring reads the untrimmed
                 // field.
