@@ -1,7 +1,6 @@
 using System;
 using hubbancariomodelo;
 using hubbancarioframework;
-using hubbancariocomum.sql;
 
 namespace hubbancario_bradescoonline
 {

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using hubbancario_welvolia;
 using hubbancario_welvolia.modelo;
 using hubbancario_welvolia.modelo.recebimentos;
-using hubbancario_welvolia.modelo.retorno;
 
 namespace hubbancario_welvolia.modelo.recebimentos._400
 {
