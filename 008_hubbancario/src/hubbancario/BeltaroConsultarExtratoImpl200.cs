@@ -400,7 +400,7 @@ namespace hubbancario
 				}
 				// This block runs on every path, including after the catch block, and writes
 				// resposta again.
-				respStructure.Status = "0";
+				if (respStructure.Status == null) respStructure.Status = "0";
 				// Criando resposta
 				//Todo processo OK retorna a estrutura informada você no parametro OUT
 				Stream streamRetorno = new MemoryStream(512000);

@@ -111,15 +111,18 @@ namespace hubbancario
                         // from a type 1 line.
                         BeltaroConsultarRecebimentosRespostaTitulo hubTitulo = new BeltaroConsultarRecebimentosRespostaTitulo();
 
+                        hubTitulo.Rateio = new BeltaroConsultarRecebimentosRespostaTituloRateio();
+                        hubTitulo.Rateio.Beneficiarios = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario[3];
+
                         /* Beneficiario 1 */
-                        if (pTransacao3.CodAgBenficiario1 != null && pTransacao3.CodAgBenficiario1.Equals(""))
+                        if (pTransacao3.CodAgBenficiario1 != null && !pTransacao3.CodAgBenficiario1.Equals(""))
                         {
                             Int32 codAgenciaBenef1 = 0;
                             Int32.TryParse(pTransacao3.CodAgBenficiario1.Trim(), out codAgenciaBenef1);
                             if (codAgenciaBenef1 > 0)
                             {
-                                hubTitulo.Rateio.Beneficiarios = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario[1];
                                 hubTitulo.Rateio.Beneficiarios[0] = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario();
+                                hubTitulo.Rateio.Beneficiarios[0].ContasBancarias = new[] { new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancaria { Banco = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancariaBanco() } };
                                 hubTitulo.Rateio.Beneficiarios[0].ContasBancarias[0].Banco.Codigo = pTransacao3.CodigoBanco;
                                 hubTitulo.Rateio.Beneficiarios[0].ContasBancarias[0].CodigoAgencia = pTransacao3.CodAgBenficiario1;
                                 hubTitulo.Rateio.Beneficiarios[0].ContasBancarias[0].DigitoAgencia = pTransacao3.DigAgBenficiario1;
@@ -136,14 +139,14 @@ namespace hubbancario
                         }
 
                         /* Beneficiario 2 */
-                        if (pTransacao3.CodAgBenficiario2 != null && pTransacao3.CodAgBenficiario2.Equals(""))
+                        if (pTransacao3.CodAgBenficiario2 != null && !pTransacao3.CodAgBenficiario2.Equals(""))
                         {
                             Int32 codAgenciaBenef2 = 0;
                             Int32.TryParse(pTransacao3.CodAgBenficiario2.Trim(), out codAgenciaBenef2);
                             if (codAgenciaBenef2 > 0)
                             {
-                                hubTitulo.Rateio.Beneficiarios = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario[1];
                                 hubTitulo.Rateio.Beneficiarios[1] = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario();
+                                hubTitulo.Rateio.Beneficiarios[1].ContasBancarias = new[] { new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancaria { Banco = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancariaBanco() } };
                                 hubTitulo.Rateio.Beneficiarios[1].ContasBancarias[0].Banco.Codigo = pTransacao3.CodigoBanco2;
                                 hubTitulo.Rateio.Beneficiarios[1].ContasBancarias[0].CodigoAgencia = pTransacao3.CodAgBenficiario2;
                                 hubTitulo.Rateio.Beneficiarios[1].ContasBancarias[0].DigitoAgencia = pTransacao3.DigAgBenficiario2;
@@ -160,14 +163,14 @@ namespace hubbancario
                         }
 
                         /* Beneficiario 3 */
-                        if (pTransacao3.CodAgBenficiario3 != null && pTransacao3.CodAgBenficiario3.Equals(""))
+                        if (pTransacao3.CodAgBenficiario3 != null && !pTransacao3.CodAgBenficiario3.Equals(""))
                         {
                             Int32 codAgenciaBenef3 = 0;
                             Int32.TryParse(pTransacao3.CodAgBenficiario3.Trim(), out codAgenciaBenef3);
                             if (codAgenciaBenef3 > 0)
                             {
-                                hubTitulo.Rateio.Beneficiarios = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario[1];
                                 hubTitulo.Rateio.Beneficiarios[2] = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario();
+                                hubTitulo.Rateio.Beneficiarios[2].ContasBancarias = new[] { new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancaria { Banco = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancariaBanco() } };
                                 hubTitulo.Rateio.Beneficiarios[2].ContasBancarias[0].Banco.Codigo = pTransacao3.CodigoBanco3;
                                 hubTitulo.Rateio.Beneficiarios[2].ContasBancarias[0].CodigoAgencia = pTransacao3.CodAgBenficiario3;
                                 hubTitulo.Rateio.Beneficiarios[2].ContasBancarias[0].DigitoAgencia = pTransacao3.DigAgBenficiario3;

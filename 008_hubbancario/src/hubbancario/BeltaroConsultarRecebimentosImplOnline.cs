@@ -104,7 +104,7 @@ namespace hubbancario
 
                 List<BeltaroConsultarRecebimentosRespostaTituloDesconto> ListaDesconto = new List<BeltaroConsultarRecebimentosRespostaTituloDesconto>();
 
-                if ((!retorno.vlDesconto1Bonificacao.Equals("0")) && (retorno.vlDesconto1Bonificacao != null))
+                if ((retorno.vlDesconto1Bonificacao != 0) && (retorno.vlDesconto1Bonificacao != null))
                 {
                     BeltaroConsultarRecebimentosRespostaTituloDesconto desconto = new BeltaroConsultarRecebimentosRespostaTituloDesconto();
                     desconto.DataDesconto = retorno.dtDesconto1Bonificacao;
@@ -114,7 +114,7 @@ namespace hubbancario
                     ListaDesconto.Add(desconto);
                 }
 
-                if ((!retorno.vlDesconto2.Equals("0")) && (retorno.vlDesconto2 != null))
+                if ((retorno.vlDesconto2 != 0) && (retorno.vlDesconto2 != null))
                 {
                     BeltaroConsultarRecebimentosRespostaTituloDesconto desconto = new BeltaroConsultarRecebimentosRespostaTituloDesconto();
                     desconto.DataDesconto = retorno.dtDesconto2;
@@ -124,7 +124,7 @@ namespace hubbancario
                     ListaDesconto.Add(desconto);
                 }
 
-                if ((!retorno.vlDesconto3.Equals("0")) && (retorno.vlDesconto3 != null))
+                if ((retorno.vlDesconto3 != 0) && (retorno.vlDesconto3 != null))
                 {
                     BeltaroConsultarRecebimentosRespostaTituloDesconto desconto = new BeltaroConsultarRecebimentosRespostaTituloDesconto();
                     desconto.DataDesconto = retorno.dtDesconto3;

@@ -1162,7 +1162,7 @@ namespace hubbancario
         public void atualizaEmpresaTitulo(BeltaroEnviarPagamentosEnvioTituloEmpresa Empresa)
         {
             if (Empresa.TipoInscricao == null && Empresa.Inscricao == null &&
-                Empresa.CodigoConvenio == null && Empresa.Convenio == null &&
+                Empresa.CodigoConvenio == null && (Empresa.Convenio == null || (Empresa.Convenio.NumeroBanco == null && Empresa.Convenio.Agencia == null && Empresa.Convenio.NumeroConta == null)) &&
                 Empresa.NomeEmpresa == null && Empresa.Endereco == null)
             {
                 return;
@@ -1541,7 +1541,7 @@ namespace hubbancario
                                          .ThenBy(p => p.Empresa.CodigoConvenio)
                                          .ThenBy(p => p.Empresa.TipoInscricao)
                                          .ThenBy(p => p.Empresa.Inscricao)
-                                         .ThenBy(p => p.Empresa.NomeEmpresa.ToUpper())
+                                         .ThenBy(p => p.Empresa.NomeEmpresa?.ToUpper())
                                          .ThenBy(p => p.Empresa.Convenio.Agencia)
                                          .ThenBy(p => p.Empresa.Convenio.DigitoAgencia)
                                          .ThenBy(p => p.Empresa.Convenio.NumeroConta)

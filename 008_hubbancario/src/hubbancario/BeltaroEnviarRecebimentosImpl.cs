@@ -179,37 +179,37 @@ namespace hubbancario
                                 for (Int32 i = 0; i < lerEnvioTitulo.Rateio.Beneficiarios.Length; i++)
                                 {
                                     #region 1
-                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].CodigoAgencia != null) _transacao3.CodAgBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].CodigoAgencia;
-                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoAgencia != null) _transacao3.DigAgBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoAgencia;
-                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].NumeroConta != null) _transacao3.NumContaBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].NumeroConta;
-                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoConta != null) _transacao3.DigContaBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoConta;
-                                    String tipoValor1 = envio.Titulos[i].Rateio.Beneficiarios[0].ContasBancarias[0].TipoValor;
-                                    if (tipoValor1 == "1") _transacao3.ValorPercBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].ValorOuPercentualRateio * 1000;
-                                    else if (tipoValor1 == "2") _transacao3.ValorPercBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].ValorOuPercentualRateio * 100;
+                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].CodigoAgencia != null) _transacao3.CodAgBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].CodigoAgencia;
+                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoAgencia != null) _transacao3.DigAgBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoAgencia;
+                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].NumeroConta != null) _transacao3.NumContaBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].NumeroConta;
+                                    if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoConta != null) _transacao3.DigContaBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoConta;
+                                    String tipoValor1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].TipoValor;
+                                    if (i.Equals(0) && tipoValor1 == "1") _transacao3.ValorPercBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].ValorOuPercentualRateio * 1000;
+                                    else if (i.Equals(0) && tipoValor1 == "2") _transacao3.ValorPercBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].ValorOuPercentualRateio * 100;
                                     if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].Nome != null) _transacao3.NomeBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].Nome;
                                     if (i.Equals(0) && lerEnvioTitulo.Rateio.Beneficiarios[i].QuantDiasCredito != null) _transacao3.DiasCreditoBenficiario1 = lerEnvioTitulo.Rateio.Beneficiarios[i].QuantDiasCredito;
                                     #endregion
 
                                     #region 2
-                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].CodigoAgencia != null) _transacao3.CodAgBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].CodigoAgencia;
-                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoAgencia != null) _transacao3.DigAgBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoAgencia;
-                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].NumeroConta != null) _transacao3.NumContaBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].NumeroConta;
-                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoConta != null) _transacao3.DigContaBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoConta;
-                                    String tipoValor2 = envio.Titulos[i].Rateio.Beneficiarios[i].ContasBancarias[i].TipoValor;
-                                    if (tipoValor1 == "1") _transacao3.ValorPercBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].ValorOuPercentualRateio * 1000;
-                                    else if (tipoValor1 == "2") _transacao3.ValorPercBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].ValorOuPercentualRateio * 100;
+                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].CodigoAgencia != null) _transacao3.CodAgBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].CodigoAgencia;
+                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoAgencia != null) _transacao3.DigAgBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoAgencia;
+                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].NumeroConta != null) _transacao3.NumContaBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].NumeroConta;
+                                    if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoConta != null) _transacao3.DigContaBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoConta;
+                                    String tipoValor2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].TipoValor;
+                                    if (i.Equals(1) && tipoValor2 == "1") _transacao3.ValorPercBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].ValorOuPercentualRateio * 1000;
+                                    else if (i.Equals(1) && tipoValor2 == "2") _transacao3.ValorPercBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].ValorOuPercentualRateio * 100;
                                     if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].Nome != null) _transacao3.NomeBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].Nome;
                                     if (i.Equals(1) && lerEnvioTitulo.Rateio.Beneficiarios[i].QuantDiasCredito != null) _transacao3.DiasCreditoBenficiario2 = lerEnvioTitulo.Rateio.Beneficiarios[i].QuantDiasCredito;
                                     #endregion
 
                                     #region 3
-                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].CodigoAgencia != null) _transacao3.CodAgBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].CodigoAgencia;
-                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoAgencia != null) _transacao3.DigAgBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoAgencia;
-                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].NumeroConta != null) _transacao3.NumContaBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].NumeroConta;
-                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoConta != null) _transacao3.DigContaBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].DigitoConta;
-                                    String tipoValor3 = envio.Titulos[i].Rateio.Beneficiarios[0].ContasBancarias[0].TipoValor;
-                                    if (tipoValor1 == "1") _transacao3.ValorPercBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].ValorOuPercentualRateio * 1000;
-                                    else if (tipoValor1 == "2") _transacao3.ValorPercBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[i].ValorOuPercentualRateio * 100;
+                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].CodigoAgencia != null) _transacao3.CodAgBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].CodigoAgencia;
+                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoAgencia != null) _transacao3.DigAgBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoAgencia;
+                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].NumeroConta != null) _transacao3.NumContaBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].NumeroConta;
+                                    if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoConta != null) _transacao3.DigContaBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].DigitoConta;
+                                    String tipoValor3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].TipoValor;
+                                    if (i.Equals(2) && tipoValor3 == "1") _transacao3.ValorPercBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].ValorOuPercentualRateio * 1000;
+                                    else if (i.Equals(2) && tipoValor3 == "2") _transacao3.ValorPercBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].ContasBancarias[0].ValorOuPercentualRateio * 100;
                                     if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].Nome != null) _transacao3.NomeBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].Nome;
                                     if (i.Equals(2) && lerEnvioTitulo.Rateio.Beneficiarios[i].QuantDiasCredito != null) _transacao3.DiasCreditoBenficiario3 = lerEnvioTitulo.Rateio.Beneficiarios[i].QuantDiasCredito;
                                     #endregion
@@ -239,7 +239,7 @@ namespace hubbancario
                     #endregion
 
                     #region tag 7/7 para protesto por negativação
-                    if (lerEnvioTitulo.TipoOcorrencia.Equals("23") || lerEnvioTitulo.TipoOcorrencia.Equals("23"))
+                    if (lerEnvioTitulo.TipoOcorrencia == "23")
                     {
                         if (lerEnvioTitulo.Avalista != null && !(lerEnvioTitulo.Avalista).Equals(""))
                         {

@@ -215,7 +215,7 @@ namespace hubbancario_welvolia.modelo.recebimentos._400
         }
 
         [PropertyData(PropertyDataAttribute.NumeroDefault.Posicao67, PropertyDataAttribute.TamanhoDefault.Tamanho4, PropertyDataAttribute.NumeroDefault.Complementar0)]
-		[MapAttribute("PercMulta")]
+		[MapAttribute("PercMulta", "PercMultaSpecified", 2)]
 		public string PercMulta
         {
             get => _PercMulta;

@@ -146,7 +146,7 @@ namespace hubbancario_welvolia.modelo.recebimentos._400
 			}
 		}
 
-		[PropertyData(347, 13, ComplementEnum.None)]
+		[PropertyData(347, 13, ComplementEnum.None, "Double")]
 		public string ValorDesconto2
 		{
 			get

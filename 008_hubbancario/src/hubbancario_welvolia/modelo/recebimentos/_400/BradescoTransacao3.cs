@@ -114,7 +114,7 @@ set { codigoCalculoRateio = value; }
 } 
 
 private string tipoValor;
-[Map("Rateio.TipoValor")]
+[Map("Rateio.Beneficiarios.ContasBancarias.TipoValor")]
 [PropertyData(31, 1)]
 public string TipoValor
 {
