@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using hubbancario_welvolia;
 using hubbancario_welvolia.modelo;
 using hubbancario_welvolia.modelo.recebimentos;
-using hubbancario_welvolia.modelo.retorno;
 
 namespace hubbancario_welvolia.modelo.recebimentos._400
 {
@@ -115,7 +114,7 @@ set { codigoCalculoRateio = value; }
 } 
 
 private string tipoValor;
-[Map("Rateio.TipoValor")]
+[Map("Rateio.Beneficiarios.ContasBancarias.TipoValor")]
 [PropertyData(31, 1)]
 public string TipoValor
 {
