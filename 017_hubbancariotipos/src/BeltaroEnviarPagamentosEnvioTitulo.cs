@@ -20,7 +20,7 @@ namespace hubbancariotipos {
         
         private string avisoFavorecidoField;
         
-        private BeltaroEnviarPagamentosEnvioTituloBancoFavorecido bancoFavorecidoField;
+        private BeltaroConsultarPagamentosRespostaTituloBancoFavorecido bancoFavorecidoField;
         
         private string codigoBarrasField;
         
@@ -48,7 +48,7 @@ namespace hubbancariotipos {
         
         private string dataVencimentoField;
         
-        private BeltaroEnviarPagamentosEnvioTituloFavorecido favorecidoField;
+        private BeltaroConsultarPagamentosRespostaTituloFavorecido favorecidoField;
         
         private string movimentoField;
         
@@ -130,7 +130,7 @@ namespace hubbancariotipos {
         
         private bool valorRealFieldSpecified;
         
-        private BeltaroEnviarPagamentosEnvioTituloTributo tributoField;
+        private BeltaroConsultarPagamentosRespostaTituloTributo tributoField;
         
         private string identificacaoLanctoField;
         
@@ -160,21 +160,21 @@ namespace hubbancariotipos {
         
         private bool valorInssFieldSpecified;
         
-        private BeltaroEnviarPagamentosEnvioTituloSubstituta substitutaField;
+        private BeltaroConsultarPagamentosRespostaTituloSubstituta substitutaField;
         
         private string autenticacaoField;
         
         private string autenticacaoProtocoloField;
         
-        private BeltaroEnviarPagamentosEnvioTituloDemonstrativoPagamento[] demonstrativosPagamentosField;
+        private BeltaroConsultarPagamentosRespostaTituloDemonstrativoPagamento[] demonstrativosPagamentosField;
         
         private BeltaroEnviarPagamentosEnvioTituloNotaFiscal[] notasFiscaisField;
         
-        private BeltaroEnviarPagamentosEnvioTituloComplemento[] complementosField;
+        private BeltaroEnviarPagamentosEnvioComplemento[] complementosField;
         
-        private BeltaroEnviarPagamentosEnvioTituloOcorrencia[] ocorrenciasField;
+        private BeltaroEnviarPagamentosEnvioOcorrencia[] ocorrenciasField;
         
-        private BeltaroEnviarPagamentosEnvioTituloRejeicao[] rejeicoesField;
+        private BeltaroEnviarPagamentosEnvioOcorrencia[] rejeicoesField;
         
         /// <remarks/>
         public BeltaroEnviarPagamentosEnvioTituloEmpresa Empresa {
@@ -227,7 +227,7 @@ namespace hubbancariotipos {
         }
         
         /// <remarks/>
-        public BeltaroEnviarPagamentosEnvioTituloBancoFavorecido BancoFavorecido {
+        public BeltaroConsultarPagamentosRespostaTituloBancoFavorecido BancoFavorecido {
             get {
                 return this.bancoFavorecidoField;
             }
@@ -367,7 +367,7 @@ namespace hubbancariotipos {
         }
         
         /// <remarks/>
-        public BeltaroEnviarPagamentosEnvioTituloFavorecido Favorecido {
+        public BeltaroConsultarPagamentosRespostaTituloFavorecido Favorecido {
             get {
                 return this.favorecidoField;
             }
@@ -788,7 +788,7 @@ namespace hubbancariotipos {
         }
         
         /// <remarks/>
-        public BeltaroEnviarPagamentosEnvioTituloTributo Tributo {
+        public BeltaroConsultarPagamentosRespostaTituloTributo Tributo {
             get {
                 return this.tributoField;
             }
@@ -944,7 +944,7 @@ namespace hubbancariotipos {
         }
         
         /// <remarks/>
-        public BeltaroEnviarPagamentosEnvioTituloSubstituta Substituta {
+        public BeltaroConsultarPagamentosRespostaTituloSubstituta Substituta {
             get {
                 return this.substitutaField;
             }
@@ -975,7 +975,7 @@ namespace hubbancariotipos {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("DemonstrativoPagamento", IsNullable=false)]
-        public BeltaroEnviarPagamentosEnvioTituloDemonstrativoPagamento[] DemonstrativosPagamentos {
+        public BeltaroConsultarPagamentosRespostaTituloDemonstrativoPagamento[] DemonstrativosPagamentos {
             get {
                 return this.demonstrativosPagamentosField;
             }
@@ -997,7 +997,7 @@ namespace hubbancariotipos {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("Complemento", IsNullable=false)]
-        public BeltaroEnviarPagamentosEnvioTituloComplemento[] Complementos {
+        public BeltaroEnviarPagamentosEnvioComplemento[] Complementos {
             get {
                 return this.complementosField;
             }
@@ -1008,7 +1008,7 @@ namespace hubbancariotipos {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("Ocorrencia", IsNullable=false)]
-        public BeltaroEnviarPagamentosEnvioTituloOcorrencia[] Ocorrencias {
+        public BeltaroEnviarPagamentosEnvioOcorrencia[] Ocorrencias {
             get {
                 return this.ocorrenciasField;
             }
@@ -1019,7 +1019,7 @@ namespace hubbancariotipos {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("Rejeicao", IsNullable=false)]
-        public BeltaroEnviarPagamentosEnvioTituloRejeicao[] Rejeicoes {
+        public BeltaroEnviarPagamentosEnvioOcorrencia[] Rejeicoes {
             get {
                 return this.rejeicoesField;
             }

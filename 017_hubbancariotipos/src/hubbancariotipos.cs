@@ -518,13 +518,13 @@ namespace hubbancariotipos {
         
         private BeltaroConsultarPagamentosRespostaTituloDemonstrativoPagamento[] demonstrativosPagamentosField;
         
-        private BeltaroConsultarPagamentosRespostaTituloNotaFiscal[] notasFiscaisField;
+        private BeltaroConsultarRecebimentosRespostaTituloNotaFiscal[] notasFiscaisField;
         
-        private BeltaroConsultarPagamentosRespostaTituloComplemento[] complementosField;
+        private BeltaroConsultarPagamentosRespostaComplemento[] complementosField;
         
         private BeltaroConsultarPagamentosRespostaTituloOcorrencia[] ocorrenciasField;
         
-        private BeltaroConsultarPagamentosRespostaTituloRejeicao[] rejeicoesField;
+        private BeltaroConsultarPagamentosRespostaOcorrencia[] rejeicoesField;
         
         public BeltaroConsultarPagamentosRespostaTituloEmpresa Empresa {
             get {
@@ -1256,7 +1256,7 @@ namespace hubbancariotipos {
         }
         
         [System.Xml.Serialization.XmlArrayItemAttribute("NotaFiscal", IsNullable=false)]
-        public BeltaroConsultarPagamentosRespostaTituloNotaFiscal[] NotasFiscais {
+        public BeltaroConsultarRecebimentosRespostaTituloNotaFiscal[] NotasFiscais {
             get {
                 return this.notasFiscaisField;
             }
@@ -1266,7 +1266,7 @@ namespace hubbancariotipos {
         }
         
         [System.Xml.Serialization.XmlArrayItemAttribute("Complemento", IsNullable=false)]
-        public BeltaroConsultarPagamentosRespostaTituloComplemento[] Complementos {
+        public BeltaroConsultarPagamentosRespostaComplemento[] Complementos {
             get {
                 return this.complementosField;
             }
@@ -1286,7 +1286,7 @@ namespace hubbancariotipos {
         }
         
         [System.Xml.Serialization.XmlArrayItemAttribute("Rejeicao", IsNullable=false)]
-        public BeltaroConsultarPagamentosRespostaTituloRejeicao[] Rejeicoes {
+        public BeltaroConsultarPagamentosRespostaOcorrencia[] Rejeicoes {
             get {
                 return this.rejeicoesField;
             }
