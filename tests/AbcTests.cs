@@ -54,6 +54,32 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void EnviarRecebimentosEscreveValoresInteirosEAcimaDoLimiteDeInt()
+        {
+            // 250 without decimal places is written as 250.00; an invoice of 30 million fits its 15 digits.
+            string envio = Servico.Dados("abc/envio.xml").Replace("<ValorDocumento>1500.75</ValorDocumento>", "<ValorDocumento>250</ValorDocumento>")
+                .Replace("<Valor>1500.75</Valor>", "<Valor>30000000.00</Valor>");
+            var resposta = Servico.Resposta<BeltaroEnviarRecebimentosResposta>(Servico.Novo().BeltaroEnviarRecebimentos(envio));
+            string[] l = Servico.Linhas(resposta.Arquivo);
+
+            Assert.Equal("000000000025000", l[2].Substring(85, 15));
+            Assert.Equal("52NF123", l[8].Substring(17, 7));
+            Assert.Equal("000003000000000", l[8].Substring(34, 15));
+        }
+
+        [Fact]
+        public void ConsultarRecebimentosLeDescontoAcimaDoLimiteDeInt()
+        {
+            string[] retorno = Servico.Dados("abc/retorno.txt").Split('\n');
+            retorno[3] = retorno[3].Substring(0, 32) + "000002500000000" + retorno[3].Substring(47);
+            var envio = "<BeltaroConsultarRecebimentosEnvio><NumeroBanco>246</NumeroBanco><Arquivo>" +
+                        System.Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Join("\n", retorno))) + "</Arquivo></BeltaroConsultarRecebimentosEnvio>";
+            var r = Servico.Resposta<BeltaroConsultarRecebimentosResposta>(Servico.Novo().BeltaroConsultarRecebimentos(envio));
+
+            Assert.Equal(25000000.00m, r.Titulos[0].Descontos.Single().ValorDesconto);
+        }
+
+        [Fact]
         public void ConsultarRecebimentosSemArquivoRespondeErro()
         {
             var r = Servico.Resposta<BeltaroConsultarRecebimentosResposta>(Servico.Novo().BeltaroConsultarRecebimentos(

@@ -207,6 +207,17 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void DescontosSemCasasDecimaisSaemComoOsComCasas()
+        {
+            string envio = Dados("recebimentos.xml").Replace(">20.00</ValorDesconto>", ">20</ValorDesconto>").Replace(">10.00</ValorDesconto>", ">10</ValorDesconto>");
+            string[] l = Linhas(Servico.Novo().BeltaroEnviarRecebimentos(envio));
+
+            int i = Array.FindIndex(l, x => C(x, 111, 120).Trim() == "DOC1");
+            Assert.Equal("0502250000000002000", C(l[i], 174, 192));
+            Assert.Equal("50710022500000000000001000", C(l[i + 1], 1, 26));
+        }
+
+        [Fact]
         public void CarteiraAvalistaEConvenioLiderEscolhemOsCamposDoDetalhe()
         {
             string envio = Dados("recebimentos.xml")

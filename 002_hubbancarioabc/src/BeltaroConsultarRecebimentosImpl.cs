@@ -191,10 +191,9 @@ namespace hubbancario_abc
 
             if (loteDetailSegmentoU.ValorDesconto != null)
             {
-                // If parsing fails, valorDesconto is 0 and no discount is reported. Parsing fails
-                // on non-digits, and also on values above 2147483647, so a 15-digit field holding
-                // a larger amount is skipped.
-                Int32.TryParse(loteDetailSegmentoU.ValorDesconto.Trim(), out int valorDesconto);
+                // If parsing fails (non-digits), valorDesconto is 0 and no discount is reported;
+                // a long holds the whole 15-digit field.
+                Int64.TryParse(loteDetailSegmentoU.ValorDesconto.Trim(), out long valorDesconto);
 
                 if (valorDesconto > 0)
                 {

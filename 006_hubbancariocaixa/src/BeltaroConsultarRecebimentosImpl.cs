@@ -212,13 +212,13 @@ namespace hubbancario_caixa
             // Adds a discount only when the value's digits parse to more than zero, so a field of
             // all zeros gives no discount element.
             CaixaSegmentoU regSegmentoU = (CaixaSegmentoU)_LoteDetailSegmentoU;
-            int nValorValido = 0;
+            long nValorValido = 0;
 
             if (regSegmentoU.ValorDesconto != null)
             {
-                // A value that does not parse, such as one too long for an int, leaves
-                // nValorValido at 0, and then no discount is added.
-                int.TryParse(regSegmentoU.ValorDesconto.Trim(), out nValorValido);
+                // A value that does not parse leaves nValorValido at 0, and then no discount is
+                // added.
+                long.TryParse(regSegmentoU.ValorDesconto.Trim(), out nValorValido);
 
                 if (nValorValido > 0)
                 {

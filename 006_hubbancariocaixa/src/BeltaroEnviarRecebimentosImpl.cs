@@ -285,7 +285,7 @@ namespace hubbancario_caixa
                 {
                     if (!titulo.PercJuros.Equals(""))
                     {
-                        loteDetailSegmentoP.JurosDe1Dia = titulo.PercJuros.ToString();
+                        loteDetailSegmentoP.JurosDe1Dia = Convert.ToDecimal(titulo.PercJuros.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture).ToString("F2");
                     }
                     else
                     {

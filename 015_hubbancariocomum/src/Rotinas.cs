@@ -67,10 +67,10 @@ namespace hubbancariocomum
             int p_CasasDecimaisaux = Convert.ToInt32("1".PadRight(1 + p_CasasDecimais, '0'));
 
 
-            // The int cast truncates toward zero, so extra decimals are dropped, not rounded.
-            // Results outside the int range make the cast throw OverflowException. A negative
-            // value keeps its "-" at the front, and the zero padding goes to the left of it.
-            string Resultado = ((int)(p_Valor * p_CasasDecimaisaux)).ToString();
+            // The long cast truncates toward zero, so extra decimals are dropped, not rounded;
+            // it holds the 15 to 18 digits of the amount fields. A negative value keeps its "-"
+            // at the front, and the zero padding goes to the left of it.
+            string Resultado = ((long)(p_Valor * p_CasasDecimaisaux)).ToString();
 
             //completa os zeros a esquerda conform parametro "p_CompletaZeros" recebido
             Resultado = Resultado.PadLeft(p_CompletaZeros, '0');

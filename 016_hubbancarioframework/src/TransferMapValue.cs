@@ -36,7 +36,7 @@ namespace hubbancarioframework
                     if (string.IsNullOrEmpty(map.Name))
                         continue;
                     mapeado = true;
-                    valor = LeValor(origem, map);
+                    valor = LeValor(origem, map, Monetario(propriedade));
                     if (valor != null)
                         break;
                 }
@@ -49,9 +49,10 @@ namespace hubbancarioframework
         /// <summary>
         /// Reads the path: an array means its first element; a decimal whose Specified flag is
         /// false counts as absent, and otherwise becomes digits with CasasDecimais implied places
-        /// (or plain text without places); Tamanho cuts the text.
+        /// (or plain text without places, at least two for a "Double" field, so that 250 is
+        /// written as 250.00 is); Tamanho cuts the text.
         /// </summary>
-        private static object LeValor(object origem, MapAttribute map)
+        private static object LeValor(object origem, MapAttribute map, bool monetario)
         {
             object pai = null;
             object atual = origem;
@@ -74,12 +75,17 @@ namespace hubbancarioframework
                 PropertyInfo especificado = pai.GetType().GetProperty(flag);
                 if (especificado != null && especificado.PropertyType == typeof(bool) && !(bool)especificado.GetValue(pai, null))
                     return null;
-                decimal d = (decimal)atual;
+                decimal d = monetario ? (decimal)atual + 0.00m : (decimal)atual;
                 atual = map.CasasDecimais > 0 ? Digitos(d, map.CasasDecimais) : d.ToString(CultureInfo.InvariantCulture);
             }
             if (atual is string && map.Tamanho > 0 && ((string)atual).Length > map.Tamanho)
                 atual = ((string)atual).Substring(0, map.Tamanho);
             return atual;
+        }
+
+        private static bool Monetario(PropertyInfo propriedade)
+        {
+            return Attribute.GetCustomAttributes(propriedade, typeof(PropertyData), true).Any(d => ((PropertyData)d).DefaultType == "Double");
         }
 
         private static object PrimeiroElemento(object valor)

@@ -76,10 +76,10 @@ namespace hubbancario {
 
                         if (!(pDetalhes.ValorDesconto == null || pDetalhes.ValorDesconto.Equals(""))) {
 
-                            int vdesconto = 0;
+                            long vdesconto = 0;
                             // A value that fails to parse leaves vdesconto at 0, so no discount is
-                            // written; values past Int32 range are dropped this way too.
-                            Int32.TryParse(pDetalhes.ValorDesconto.Trim(), out vdesconto);
+                            // written.
+                            Int64.TryParse(pDetalhes.ValorDesconto.Trim(), out vdesconto);
 
                             if (vdesconto > 0) {
 

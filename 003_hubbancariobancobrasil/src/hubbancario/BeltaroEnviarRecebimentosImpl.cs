@@ -135,7 +135,7 @@ namespace hubbancario {
                             }
                         }
                         for (int i = 0; i < titulo.Descontos.Length; i++) {
-                            if ((i.Equals(0) && (!titulo.Descontos[i].Equals("")))) dadosDetalhes.ValorDesconto = titulo.Descontos[i].ValorDesconto.ToString();
+                            if ((i.Equals(0) && (!titulo.Descontos[i].Equals("")))) dadosDetalhes.ValorDesconto = titulo.Descontos[i].ValorDesconto.ToString("F2");
                         }
                     }
 
@@ -201,10 +201,10 @@ namespace hubbancario {
                         }
                         for (int i = 0; i < titulo.Descontos.Length; i++) {
                             if ((i.Equals(1) && (!titulo.Descontos[i].Equals("")) && (titulo.Descontos[i].ValorDesconto != null) && (!titulo.Descontos[i].ValorDesconto.Equals("")))) {
-                                dadosDetalhesDesconto.ValorSegDesc = titulo.Descontos[i].ValorDesconto.ToString();
+                                dadosDetalhesDesconto.ValorSegDesc = titulo.Descontos[i].ValorDesconto.ToString("F2");
                             }
                             if ((i.Equals(2) && (!titulo.Descontos[i].Equals("")) && (titulo.Descontos[i].ValorDesconto != null) && (!titulo.Descontos[i].ValorDesconto.Equals("")))) {
-                                dadosDetalhesDesconto.ValorTercDesc = titulo.Descontos[i].ValorDesconto.ToString();
+                                dadosDetalhesDesconto.ValorTercDesc = titulo.Descontos[i].ValorDesconto.ToString("F2");
                             }
                         }
 

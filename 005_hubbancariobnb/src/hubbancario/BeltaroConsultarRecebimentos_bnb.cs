@@ -47,10 +47,10 @@ namespace hubbancario
                         BeltaroConsultarRecebimentosRespostaTitulo pContainer = new BeltaroConsultarRecebimentosRespostaTitulo();
 
                         #region Precessando Descontos
-                        int temp;
+                        long temp;
                         if (pTransacao.DescontoConsedido != null && !pTransacao.DescontoConsedido.Equals(""))
                         {
-                            Int32.TryParse(pTransacao.DescontoConsedido.Trim(), out temp);
+                            Int64.TryParse(pTransacao.DescontoConsedido.Trim(), out temp);
                             if (temp > 0)
                             {
                                 pContainer.Descontos = new BeltaroConsultarRecebimentosRespostaTituloDesconto[1];

@@ -73,7 +73,7 @@ namespace hubbancario_itau
                 titulo.Descontos[0].DataDesconto = "0";
 
             LoteDetailSegmentoP.Data1oDesconto = titulo.Descontos[0].DataDesconto;
-            LoteDetailSegmentoP.Valor1oDesconto = titulo.Descontos[0].ValorDesconto.ToString();
+            LoteDetailSegmentoP.Valor1oDesconto = titulo.Descontos[0].ValorDesconto.ToString("F2");
 
             // Marked as specified after the amount is read, so an unset amount is still written to
             // the record as its default value.
@@ -106,7 +106,7 @@ namespace hubbancario_itau
                     titulo.Descontos[1].DataDesconto = "0";
 
                 LoteDetailSegmentoR.Data2Desconto = titulo.Descontos[1].DataDesconto;
-                LoteDetailSegmentoR.Valor2Desconto = titulo.Descontos[1].ValorDesconto.ToString();
+                LoteDetailSegmentoR.Valor2Desconto = titulo.Descontos[1].ValorDesconto.ToString("F2");
             }
 
             if (qtmax >= 3)
@@ -117,7 +117,7 @@ namespace hubbancario_itau
                     titulo.Descontos[2].DataDesconto = "0";
 
                 LoteDetailSegmentoR.Data3Desconto = titulo.Descontos[2].DataDesconto;
-                LoteDetailSegmentoR.Valor3Desconto = titulo.Descontos[2].ValorDesconto.ToString();
+                LoteDetailSegmentoR.Valor3Desconto = titulo.Descontos[2].ValorDesconto.ToString("F2");
             }
 
             // Only the first message goes to the payer; no message, or a null or empty one, becomes

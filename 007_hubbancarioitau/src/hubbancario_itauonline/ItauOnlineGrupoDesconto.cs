@@ -47,7 +47,7 @@ namespace hubbancario_itauonline
 
         private string _valor_desconto;
 
-        [MapAttribute("ValorDesconto")]
+        [MapAttribute("ValorDesconto", "", 2)]
         public string valor_desconto
         {
             get

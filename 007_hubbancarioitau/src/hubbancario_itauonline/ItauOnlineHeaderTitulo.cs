@@ -229,7 +229,7 @@ namespace hubbancario_itauonline
         /// "000000000012345". A null value throws here, and an input longer than 15 characters is
         /// kept as is.
         /// </summary>
-        [MapAttribute("ValorDocumento")]
+        [MapAttribute("ValorDocumento", "", 2)]
         public string valor_cobrado
         {
             get { return _valor_cobrado; }
@@ -404,7 +404,7 @@ namespace hubbancario_itauonline
         /// <summary>
         /// Padded to 15 digits like valor_cobrado, and a null value throws here as well.
         /// </summary>
-        [MapAttribute("ValorAbatimento")]
+        [MapAttribute("ValorAbatimento", "", 2)]
         public string valor_abatimento
         {
             get { return _valor_abatimento; }

@@ -48,7 +48,7 @@ namespace hubbancario_itauonline
             }
         }
 
-        [MapAttribute("ValorMoraJuros")]
+        [MapAttribute("ValorMoraJuros", "", 2)]
         public string valor_juros
         {
             get { return _valor_juros; }

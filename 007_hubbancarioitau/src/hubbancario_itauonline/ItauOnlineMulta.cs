@@ -41,7 +41,7 @@ namespace hubbancario_itauonline
             }
         }
 
-        [MapAttribute("ValorMulta")]
+        [MapAttribute("ValorMulta", "", 2)]
         public string valor_multa
         {
             get { return valor_multa_; }

@@ -73,12 +73,12 @@ namespace hubbancario
                         BeltaroConsultarRecebimentosRespostaTitulo hubTitulo = new BeltaroConsultarRecebimentosRespostaTitulo();
 
                         // A discount entry is created only when the field parses to a positive
-                        // Int32. Blank text, non-digits and values beyond Int32 range all leave
-                        // valorDesconto at 0, so no Descontos array is emitted.
+                        // number. Blank text and non-digits leave valorDesconto at 0, so no
+                        // Descontos array is emitted.
                         if (pTransacao1.ValorDesconto != null && !pTransacao1.ValorDesconto.Equals(""))
                         {
-                            Int32 valorDesconto = 0;
-                            Int32.TryParse(pTransacao1.ValorDesconto.Trim(), out valorDesconto);
+                            Int64 valorDesconto = 0;
+                            Int64.TryParse(pTransacao1.ValorDesconto.Trim(), out valorDesconto);
                             if (valorDesconto > 0)
                             {
                                 hubTitulo.Descontos = new BeltaroConsultarRecebimentosRespostaTituloDesconto[1];

@@ -154,9 +154,9 @@ namespace hubbancario
                         for (Int32 loop = 0; loop < lerEnvioTitulo.Descontos.Length; loop++)
                         {
                             if (loop.Equals(0) && !(lerEnvioTitulo.Descontos[loop]).Equals(""))
-                                _transacao2.ValorDesconto1 = (lerEnvioTitulo.Descontos[loop].ValorDesconto).ToString();
+                                _transacao2.ValorDesconto1 = (lerEnvioTitulo.Descontos[loop].ValorDesconto).ToString("F2");
                             if (loop.Equals(1) && !(lerEnvioTitulo.Descontos[loop]).Equals(""))
-                                _transacao2.ValorDesconto2 = (lerEnvioTitulo.Descontos[loop].ValorDesconto).ToString();
+                                _transacao2.ValorDesconto2 = (lerEnvioTitulo.Descontos[loop].ValorDesconto).ToString("F2");
                         }
                         arq.AppendLine(GeneratesArchiveString.GenerateString(_transacao2).ToString());
                         Log.WriteLine("Gravando Transacao 2...");

@@ -114,9 +114,9 @@ namespace hubbancario
                         }
                         if (_Titulo.Multa == "2")
                         {
-                            // The percentage gets "00", plus one more "0" outside currency "09".
-                            // For example, 2 becomes "200", or "2000" for another currency.
-                            _transacao.ValorTaxaMulta = _Titulo.PercMulta.ToString() + "00";
+                            // The percentage gets two implied places, plus one more "0" outside currency "09".
+                            // For example, 2 or 2.00 becomes "200", or "2000" for another currency.
+                            _transacao.ValorTaxaMulta = Rotinas.TrataCasasDecimais(_Titulo.PercMulta, 2, 0);
                             if (!_Titulo.CodMoeda.Trim().Equals("09"))
                                 _transacao.ValorTaxaMulta = _transacao.ValorTaxaMulta + "0";
                         }
