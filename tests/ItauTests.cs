@@ -106,6 +106,17 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void TituloComEmpresaSemConvenioGeraOArquivo()
+        {
+            // The J52 takes its payer from the title's Empresa, which here has no Convenio.
+            string resposta = Servico.Novo().BeltaroEnviarPagamentos(Dados("pagamentos.xml").Replace("<Titulo><TipoServico>20</TipoServico><CodigoBarras>",
+                "<Titulo><Empresa><Inscricao>55666777000188</Inscricao><NomeEmpresa>PAGADORA</NomeEmpresa></Empresa><TipoServico>20</TipoServico><CodigoBarras>"));
+
+            Assert.Contains("ARQUIVO GERADO COM SUCESSO.", resposta);
+            Assert.Equal("J000520055666777000188PAGADORA ", Col(Arquivo(resposta).Split('\n')[27], 14, 31));
+        }
+
+        [Fact]
         public void ConsultarPagamentosLeOcorrenciasPelaTabelaDoItau()
         {
             string resposta = Servico.Novo().BeltaroConsultarPagamentos(
@@ -119,6 +130,7 @@ namespace hubbancario.Tests
                 r.Element("Ocorrencias").Elements().Select(o => (string)o.Element("Codigo") + ":" + (string)o.Element("Descricao")));
             XElement[] titulos = r.Element("Titulos").Elements().ToArray();
             Assert.Equal(3, titulos.Length);
+            Assert.Equal(new[] { "00", "BD", "RJ" }, titulos.Select(t => (string)t.Element("Ocorrencia")));
             Assert.Equal("DOC002", (string)titulos[0].Element("TituloNaEmpresa"));
             Assert.Equal("PAGAMENTO EFETUADO", (string)titulos[0].Element("TextoOcorrencia"));
             Assert.Equal("1500.25", (string)titulos[1].Element("ValorTitulo"));

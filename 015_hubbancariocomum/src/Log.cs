@@ -5,7 +5,8 @@ using System.Reflection;
 namespace hubbancariocomum
 {
     /// <summary>
-    /// Log of the service, one file a day beside the assembly (hubbancario_yyyyMMdd.log); the
+    /// Log of the service, one file a day in the folder the assembly was loaded from (CodeBase:
+    /// the service's bin, not ASP.NET's shadow copy), hubbancario_yyyyMMdd.log; the
     /// service opens it for each call and closes it at the end. WriteLine does nothing while it is
     /// closed, so plugins may write at any time.
     /// </summary>
@@ -20,7 +21,7 @@ namespace hubbancariocomum
             {
                 if (arqWriter != null)
                     return;
-                string pasta = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                string pasta = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
                 try
                 {
                     arqWriter = File.AppendText(Path.Combine(pasta, "hubbancario_" + DateTime.Now.ToString("yyyyMMdd") + ".log"));

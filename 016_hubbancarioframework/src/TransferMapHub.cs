@@ -7,7 +7,7 @@ namespace hubbancarioframework
     /// <summary>
     /// The way back: copies each [Map] value of a parsed record onto the path of the answer object,
     /// creating the objects on the way (an array gets one element); paths that do not exist are
-    /// skipped.
+    /// skipped, and blank columns ("nothing here") leave the target as it is.
     /// </summary>
     public static class TransferMapHub
     {
@@ -22,7 +22,7 @@ namespace hubbancarioframework
                 if (maps.Length == 0 || propriedade.GetGetMethod() == null)
                     continue;
                 object valor = propriedade.GetValue(registro, null);
-                if (valor == null)
+                if (valor == null || (valor is string && ((string)valor).Trim().Length == 0))
                     continue;
                 foreach (MapAttribute map in maps)
                 {

@@ -349,6 +349,8 @@ namespace hubbancariobuild
                         tempEmpr.Convenio = tempConv;
                         envio.Titulos[i].Empresa = tempEmpr;
                     }
+                    if (envio.Titulos[i].Empresa.Convenio == null)
+                        envio.Titulos[i].Empresa.Convenio = new BeltaroEnviarPagamentosEnvioTituloEmpresaConvenio();
                 }
 
                 var lstTitulos = envio.Titulos
