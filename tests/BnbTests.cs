@@ -46,6 +46,7 @@ namespace hubbancario.Tests
             Assert.Equal("0000", Col(simples, 157, 4));                  // no instructions
             Assert.Equal("0000000000000000000", Col(simples, 174, 19));  // no discount
             Assert.Equal(new string(' ', 40), Col(simples, 352, 40));   // no message
+            Assert.Equal("0", Col(simples, 394, 1));                     // no CodMoeda: real
             Assert.Equal("000002", Col(simples, 395, 6));
 
             Assert.Equal("0123000045678902", Col(completo, 18, 16));     // agencia, conta, DV, multa

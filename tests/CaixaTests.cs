@@ -138,6 +138,22 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void EnviarRecebimentos400EscreveORateio()
+        {
+            string envio = Envio("1").Replace("<DataVencimento>10042025</DataVencimento>", "<DataVencimento>10042025</DataVencimento><IndPagamentoParcial>1</IndPagamentoParcial>")
+                .Replace("</Instrucoes>", "</Instrucoes><Rateio><CodigoCalculoRateio>1</CodigoCalculoRateio><Beneficiarios><Beneficiario><ContasBancarias><ContaBancaria>" +
+                    "<CodigoAgencia>1122</CodigoAgencia><DigitoAgencia>3</DigitoAgencia><NumeroConta>445566</NumeroConta><TipoValor>2</TipoValor>" +
+                    "<ValorOuPercentualRateio>100.00</ValorOuPercentualRateio></ContaBancaria></ContasBancarias><Parcela>1</Parcela>" +
+                    "<QuantDiasCredito>5</QuantDiasCredito><DataCreditoRateio>05072025</DataCreditoRateio></Beneficiario></Beneficiarios></Rateio>");
+            string[] l = Linhas(Servico.Novo().BeltaroEnviarRecebimentos(envio));
+
+            // Type 4 (partial payment) of the first title with its first beneficiary's rateio.
+            Assert.Equal("4", C(l[3], 1, 1));
+            Assert.Equal("12000000000010000104011223000000445566", C(l[3], 183, 38));
+            Assert.Equal("00000100505072025", C(l[3], 263, 17));
+        }
+
+        [Fact]
         public void VarianteEErros()
         {
             Assert.Equal(240, Linhas(Servico.Novo().BeltaroEnviarRecebimentos(Envio("2")))[0].Length);
@@ -161,6 +177,11 @@ namespace hubbancario.Tests
             Assert.Equal("06", V(t[0], "TipoOcorrencia"));
             Assert.Equal("1501.25", V(t[0], "ValorPago"));
             Assert.Equal("25.00", V(t[0], "Descontos/Desconto/ValorDesconto"));
+            Assert.Equal("443322", V(t[0], "Cedente/CodigoConvenio"));
+            // Movement 06 (liquidation): reasons described from group C, as its title line.
+            Assert.Equal(new[] { "02 Por Conta", "03 Liquidação no Guichê de Caixa em Dinheiro" },
+                t[0].Element("Rejeicoes").Elements().Select(o => V(o, "Codigo") + " " + V(o, "Descricao")));
+            Assert.Equal("Por Conta", V(t[0], "DescricaoMotivoRejeicaoComando"));
             // Movement 02 lists its codes as occurrences, others as rejections; blank pairs are skipped.
             Assert.Equal(new[] { "01 Código do Banco Inválido", "02 Código do Registro Detalhe Inválido" },
                 t[1].Element("Ocorrencias").Elements().Select(o => V(o, "Codigo") + " " + V(o, "Descricao")));

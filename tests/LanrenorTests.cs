@@ -60,6 +60,7 @@ namespace hubbancario.Tests
             Assert.Equal("211042024000000000000200", Col(l[4], 66, 89));
             Assert.Equal("MENSAGEM DOIS", Col(l[4], 140, 179).Trim());
             Assert.Equal("000007", Col(l[7], 18, 23));
+            Assert.Equal(new string(' ', 80), Col(l[8], 104, 183));             // lote 2 without messages: not lote 1's
             Assert.Equal("000004", Col(l[11], 18, 23));
             Assert.Equal("000002000013", Col(l[12], 18, 29));
         }
@@ -101,9 +102,9 @@ namespace hubbancario.Tests
             Assert.Equal("000000098765", (string)c.Element("ContaBancaria").Element("NumeroConta"));
             XElement[] t = r.Element("Titulos").Elements("Titulo").ToArray();
             Assert.Equal(2, t.Length);
-            Assert.Equal("0000000000000123456 3 1 DOC-A 10042024 1234.56 1.23 10.00 1233.33 2.50 15032024 18032024 01",
+            Assert.Equal("0000000000000123456 3 1 DOC-A 10042024 1234.56 1.23 10.00 1233.33 3.75 0.40 15032024 18032024 01",
                 string.Join(" ", new[] { "NossoNumero", "DigitoVerificadorNossoNumero", "Carteira", "NumeroDocumento", "DataVencimento", "ValorDocumento",
-                    "ValorMoraJuros", "ValorAbatimento", "ValorPago", "ValorOutrasDespesas", "DataOcorrencia", "DataCredito", "TipoRegistroServico" }
+                    "ValorMoraJuros", "ValorAbatimento", "ValorPago", "ValorDespesaCobranca", "ValorOutrasDespesas", "DataOcorrencia", "DataCredito", "TipoRegistroServico" }
                     .Select(n => ((string)t[0].Element(n)).Trim())));
             Assert.Equal("5.00", (string)t[0].Element("Descontos").Element("Desconto").Element("ValorDesconto"));
             Assert.Equal("MARIA DA SILVA", ((string)t[0].Element("Sacado").Element("Nome")).Trim());

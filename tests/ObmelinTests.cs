@@ -18,6 +18,7 @@ namespace hubbancario.Tests
             Assert.Equal("0850002300001P", l[10].Substring(0, 14));            // second batch: TipoRegistroServico 2
             Assert.Equal("BANCO OBMELIN", l[0].Substring(102, 13));
             Assert.Equal("000000000001000", l[2].Substring(150, 15));          // discount of 10 (no decimals in the XML)
+            Assert.Equal("0000998877", l[2].Substring(229, 10));               // the envio's Cedente/NumeroContrato
             Assert.Equal("3M3 IMPRESSA", l[5].Substring(17, 12));              // S3: Mensagens[3..] through the S3 hook
             Assert.Equal("M4 IMPRESSA", l[5].Substring(58, 11));
             Assert.Equal("Y", l[6].Substring(13, 1));                           // Y04: phone and SMS code 5 (on the due date)

@@ -52,6 +52,8 @@ namespace hubbancario.Tests
             Assert.Equal("0306940000000987651 123456              10 22DOC-A          10042024000000000123456", Col(l[2], 18, 100));
             Assert.Equal("02N15032024111042024000000000000123101042024000000000000500000000000000050000000000001000SEU-A", Col(l[2], 107, 200));
             Assert.Equal("1050   09", Col(l[2], 221, 229));
+            // Movement: DOC-A's TipoOcorrencia 06 in each of its segments, 01 for DOC-C without one.
+            Assert.Equal("06 06 06 06 01", string.Join(" ", new[] { 2, 3, 4, 5, 6 }.Select(i => Col(l[i], 16, 17))));
             Assert.Equal("1000098765432100MARIA DA SILVA", Col(l[3], 18, 47));
             Assert.Equal("01001000SAO PAULO      SP2099888777000166AVALISTA SA", Col(l[3], 129, 209).TrimEnd());
             Assert.Equal("001NNCORR", Col(l[3], 210, 232).Trim());

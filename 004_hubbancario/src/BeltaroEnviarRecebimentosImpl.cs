@@ -127,6 +127,8 @@ namespace hubbancario
             if (bPag)
             {
                 Servicos_TipoServico = "01";//Pagamento Fornecedor
+                Informacao1 = auxAlfa.PadRight(40, ' ');
+                Informacao2 = auxAlfa.PadRight(40, ' ');
                 if (envio.Titulos[i].Cedente != null)
                 {
                     atualizaEmpresaTitulo(envio.Titulos[i].Cedente);

@@ -267,8 +267,8 @@ namespace hubbancario
                             // NumeroContrato is written onto the header cedente. If there was no
                             // 04700000 line before this, Cedente is null and this line throws.
                             BeltaroConsultarRecebimentosResposta.Cedente.NumeroContrato = linha.Substring(188, 10);
-                            tit.ValorOutrasDespesasSpecified = true;
-                            tit.ValorOutrasDespesas = Rotinas.ConvertDecimal(linha.Substring(198, 15), 2);
+                            tit.ValorDespesaCobrancaSpecified = true;
+                            tit.ValorDespesaCobranca = Rotinas.ConvertDecimal(linha.Substring(198, 15), 2);
                             tit.MotivoRejeicaoComando = linha.Substring(213, 10);
 
                         }

@@ -156,9 +156,8 @@ namespace hubbancario_caixa
                             //motivo rejeição cobrança
                             if (iPosShow == 0)
                             {
-                                // Only the first pair sets the title-level description. It is
-                                // looked up under the movement's own flag, while each rejection
-                                // below is always looked up under flag "A".
+                                // Only the first pair sets the title-level description; it and
+                                // each rejection below are looked up under the movement's flag.
                                 titulo.DescricaoMotivoRejeicaoComando = Rotinas.RetornaNotasTecnicas("MotivoRejeicaoComando", zFlagMotivo, zRegRej, "hubbancario_notas.json");
 
                             }
@@ -168,7 +167,7 @@ namespace hubbancario_caixa
                             // itemRejeicao must stay below nElementos, or the write goes past the
                             // end of the array.
                             titulo.Rejeicoes[itemRejeicao].Codigo = zRegRej;
-                            titulo.Rejeicoes[itemRejeicao].Descricao = Rotinas.RetornaNotasTecnicas("MotivoRejeicaoComando", "A", zRegRej, "hubbancario_notas.json");
+                            titulo.Rejeicoes[itemRejeicao].Descricao = Rotinas.RetornaNotasTecnicas("MotivoRejeicaoComando", zFlagMotivo, zRegRej, "hubbancario_notas.json");
                             itemRejeicao++;
                         }
 

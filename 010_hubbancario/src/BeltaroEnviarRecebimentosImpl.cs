@@ -281,7 +281,7 @@ namespace hubbancario {
                 Log.WriteLine("Gravando Segmento P...");
                 registro = Empresa_CodigoBanco +
                     qtdLotes.ToString().PadLeft(4, '0').Substring(0, 4) + "3" +
-                    qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "P 01" +
+                    qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "P " + CodigoMovimento +
                     Empresa_CodigoAgencia.PadLeft(5, '0').Substring(0, 5) +
                     Empresa_CodigoAgenciaDV.PadRight(1, ' ').Substring(0, 1) +
                     Empresa_NumeroConta.PadLeft(12, '0').Substring(0, 12) +
@@ -385,7 +385,7 @@ namespace hubbancario {
 
                 Log.WriteLine("Gravando Segmento Q...");
                 registro = Empresa_CodigoBanco + qtdLotes.ToString().PadLeft(4, '0').Substring(0, 4) + "3" +
-                    qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "Q 01" +
+                    qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "Q " + CodigoMovimento +
                     PessoaSacado.PadLeft(1, '0').Substring(0, 1) +
                     InscricaoSacado.PadLeft(15, '0').Substring(0, 15) +
                     NomeSacado.PadRight(40, ' ').Substring(0, 40) +
@@ -514,7 +514,7 @@ namespace hubbancario {
 
                     Log.WriteLine("Gravando Segmento R...");
                     registro = Empresa_CodigoBanco + qtdLotes.ToString().PadLeft(4, '0').Substring(0, 4) + "3" +
-                        qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "R 01" +
+                        qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "R " + CodigoMovimento +
                         DC1.PadLeft(1, '0').Substring(0, 1) +
                         D1.PadLeft(8, '0').Substring(0, 8) +
                         V1.PadLeft(15, '0').Substring(0, 15) +
@@ -578,7 +578,7 @@ namespace hubbancario {
 
                     Log.WriteLine("Gravando Segmento S...");
                     registro = Empresa_CodigoBanco + qtdLotes.ToString().PadLeft(4, '0').Substring(0, 4) + "3" +
-                        qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "S 01" +
+                        qtdRegistroLote.ToString().PadLeft(5, '0').Substring(0, 5) + "S " + CodigoMovimento +
                         AVS.PadLeft(1, '0').Substring(0, 1);
 
                     if (AVS == "1" || AVS == "2") {

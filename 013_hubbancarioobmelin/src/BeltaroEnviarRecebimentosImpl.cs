@@ -110,6 +110,9 @@ namespace hubbancario_obmelin
 		public void LoteDetailSegmentoPMontagem(BeltaroEnviarRecebimentosEnvio envio, BeltaroEnviarRecebimentosEnvioTitulo titulo, LoteDetailSegmentoP _LoteDetailSegmentoP)
 		{
 			ObmelinSegmentoP segmentop = (ObmelinSegmentoP)_LoteDetailSegmentoP;
+			// The contract number is the envio's Cedente's; the title has none.
+			if (envio.Cedente != null)
+				segmentop.NumeroContrato = envio.Cedente.NumeroContrato;
 
 			// When no discounts are sent, three empty ones are created. Segment R, which runs
 			// later, reads the same array and so finds three entries.

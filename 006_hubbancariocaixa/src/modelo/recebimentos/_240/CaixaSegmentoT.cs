@@ -44,7 +44,7 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         /// default fill.
         /// </summary>
         [PropertyData(24, 6, ComplementEnum.Default)]
-        [Map("CodigoConvenio")]
+        [Map("Cedente.CodigoConvenio")]
         public string CodigoConvenio { get; set; }
 
         [PropertyData(39, 1, ComplementEnum.Default)]

@@ -193,14 +193,14 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         /// Informar o valor a ser distribuído a este beneficiário. O campo “Tipo de valor” indica se o montante do crédito é por percentual ou por valor
         /// </summary>
         [PropertyData(184, 1, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.TipoValor")]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.TipoValor")]
         public string TipoValor { get; set; }
 
         /// <summary>
         /// Informar o valor a ser distribuído a este beneficiário. O campo “Tipo de valor” indica se o montante do crédito é por percentual ou por valor.
         /// </summary>
         [PropertyData(185, 15, ComplementEnum.None, "Double")]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.ValorOuPercentualRateio", "ValorOuPercentualRateioSpecified", 2)]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.ValorOuPercentualRateio", "ValorOuPercentualRateioSpecified", 2)]
 
         public string ValorOuPercentualRateio { get; set; }
 
@@ -214,42 +214,42 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         /// Informar a agência do beneficiário que o pagamento será debitado
         /// </summary>
         [PropertyData(203, 5, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.CodigoAgencia")]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.CodigoAgencia")]
         public string CodigoAgencia { get; set; }
 
         /// <summary>
         /// Informar o dígito de verificação da agência
         /// </summary>
         [PropertyData(208, 1, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.DigitoAgencia")]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.DigitoAgencia")]
         public string DigitoAgenciaBeneficiario { get; set; }
 
         /// <summary>
         /// Informar a Conta corrente/Poupança do 
         /// </summary>
         [PropertyData(209, 12, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.NumeroConta")]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.NumeroConta")]
         public string NumeroConta { get; set; }
 
         /// <summary>
         /// Informar o dígito de verificação da conta
         /// </summary>
         [PropertyData(221, 1, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.DigitoConta")]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.DigitoConta")]
         public string DigitoConta { get; set; }
 
         /// <summary>
         /// Informar o dígito de verificação da Agência/Conta  
         /// </summary>
         [PropertyData(222, 1, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.DigitoAgenciaConta")]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.DigitoAgenciaConta")]
         public string DigitoAgenciaContaBeneficiario { get; set; }
 
         /// <summary>
         /// Informar o nome do beneficiário 
         /// </summary>
         [PropertyData(223, 40, ComplementEnum.None )]
-        [MapAttribute("Rateio.Beneficiario.ContasBancarias.NomeCliente")]
+        [MapAttribute("Rateio.Beneficiarios.ContasBancarias.NomeCliente")]
         public string NomeCliente { get; set; }
       
         /// <summary>
@@ -262,7 +262,7 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         /// IV - Código de Barras Próprio
         /// </summary>
         [PropertyData(263, 6, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.Parcela")]
+        [MapAttribute("Rateio.Beneficiarios.Parcela")]
         public string Parcela { get; set; }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         /// operam com a baixa por “Crédito em Conta”).
         /// </summary>
         [PropertyData(269, 3, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.QuantDiasCredito")]
+        [MapAttribute("Rateio.Beneficiarios.QuantDiasCredito")]
         public string QuantDiasCredito { get; set; }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         /// a conta 
         /// </summary>
         [PropertyData(272, 8, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.DataCreditoRateio")]
+        [MapAttribute("Rateio.Beneficiarios.DataCreditoRateio")]
         public string DataCreditoRateio { get; set; }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         /// Informar o nome da ocorrência cadastrada que corresponda ao motivo dessa movimentação informada para o crédito
         /// </summary>
         [PropertyData(280, 10, ComplementEnum.None)]
-        [MapAttribute("Rateio.Beneficiario.MotivoOcorrenciaRateio")]
+        [MapAttribute("Rateio.Beneficiarios.MotivoOcorrenciaRateio")]
         public string MotivoOcorrenciaRateio { get; set; }
 
 

@@ -334,9 +334,9 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         public string CodMoeda {
 			get
 			{
-				// Currency "09" (real) is written as the bank's "0". Null also becomes "0", and
-				// both cases are stored back into the field.
-				if (_CodMoeda != null)
+				// Currency "09" (real) is written as the bank's "0". Null or empty (no CodMoeda)
+				// also becomes "0", and both cases are stored back into the field.
+				if (!string.IsNullOrEmpty(_CodMoeda))
 				{
 					if (_CodMoeda == "09")//09	Moeda do plano Real (real efetivo)
 						_CodMoeda = "0";//	Real (R$)
