@@ -85,6 +85,16 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void TextoMensagemDoEnvioVaiParaCadaW()
+        {
+            string[] w = Remessa(Envio.Replace("<Titulos>", "<TextoMensagem>REMESSA MAIO</TextoMensagem><Titulos>"))
+                .Where(x => x.Length > 13 && x[7] == '3' && x[13] == 'W').ToArray();
+
+            Assert.NotEmpty(w);
+            Assert.All(w, x => Assert.Equal("REMESSA MAIO".PadRight(80), C(x, 97, 80)));
+        }
+
+        [Fact]
         public void EnviarPagamentosGravaEmNomeArquivoOuDevolveOErro()
         {
             string caminho = Path.Combine(Path.GetTempPath(), "belterel_remessa.rem");

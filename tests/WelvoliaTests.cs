@@ -83,6 +83,19 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void EnviarPagamentosEscreveBNaOrdemDoLeitorEWSemIdentificadorFgts()
+        {
+            string envio = File.ReadAllText(Dados("pagamentos.xml"))
+                .Replace("<ValorPagamento>1500.50</ValorPagamento>", "<ValorPagamento>1500.50</ValorPagamento><ValorDesconto>30.00</ValorDesconto><ValorAbatimento>5.50</ValorAbatimento>")
+                .Replace("<Identificador>1234567890123456</Identificador>", "");
+            string[] l = Linhas(Servico.Novo().BeltaroEnviarPagamentos(envio));
+
+            Assert.All(l.Take(18), x => Assert.Equal(240, x.Length));
+            Assert.Equal("000000000000550000000000003000", C(l[14], 151, 30));   // rebate, then discount
+            Assert.Equal(new string(' ', 52), C(l[3], 177, 52));                // W without FGTS identifier
+        }
+
+        [Fact]
         public void ConsultarPagamentosLeUmTituloPorSegmentoPrincipal()
         {
             XElement r = XDocument.Parse(Servico.Novo().BeltaroConsultarPagamentos(Consulta("BeltaroConsultarPagamentos", "0", "retorno240.txt"))).Root;

@@ -324,8 +324,8 @@ namespace hubbancario
                     EnderecoFavorecido_Estado +
                     DataVencimento +
                     ValorTitulo +
-                    ValorDesconto +
                     ValorAbatimento +
+                    ValorDesconto +
                     ValorMora +
                     ValorMulta +
                     TituloNoBanco +
@@ -1015,7 +1015,7 @@ namespace hubbancario
                 string CodigoSegmento = auxAlfa.PadRight(1, '1');
                 string MsgAviso = auxAlfa.PadRight(80, ' ');
                 string MsgComprovante = auxAlfa.PadRight(80, ' ');
-                string CampoEspecial = auxAlfa.PadRight(50, ' ');
+                string CampoEspecial = auxAlfa.PadRight(52, ' ');
                 string IdentificacaoAviso = "01";
                 string CodigoReceita = auxAlfa.PadRight(6, ' ');
                 string TipoIdentContrib = auxAlfa.PadRight(2, ' ');

@@ -231,6 +231,9 @@ namespace hubbancario_belterel.build._240
 
             sucesso = true;
 
+            if (envio.TextoMensagem != null)
+                ((BelterelLoteDetailSegmentoW)_LoteDetailSegmentoW).TextoMensagem = envio.TextoMensagem;
+
             return sucesso;
         }
 
