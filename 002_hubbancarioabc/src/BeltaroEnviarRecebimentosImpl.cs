@@ -557,7 +557,7 @@ namespace hubbancario_abc
             // Segment Y52 is included only when the first invoice has a non-blank number. A second
             // invoice on its own does not make it appear.
             if (titulo.NotasFiscais == null || (titulo.NotasFiscais.Length == 0) ||
-                titulo.NotasFiscais[0].NumeroNF.Trim().Equals(""))
+                titulo.NotasFiscais[0].NumeroNF == null || titulo.NotasFiscais[0].NumeroNF.Trim().Equals(""))
                 valido = false;
 
             return valido;
