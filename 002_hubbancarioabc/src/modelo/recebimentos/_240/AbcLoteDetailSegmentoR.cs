@@ -238,7 +238,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         {
             get
             {
-                if (_debitoBanco.Equals("237"))
+                if ("237".Equals(_debitoBanco))
                 {
                     return _debitoBanco;
                 }
@@ -261,7 +261,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
             {
                 // Tests the bank field, not the agency, so all five debit fields are shown or
                 // blanked together.
-                if (_debitoBanco.Equals("237"))
+                if ("237".Equals(_debitoBanco))
                 {
                     return _debitoAgencia;
                 }
@@ -282,7 +282,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         {
             get
             {
-                if (_debitoBanco.Equals("237"))
+                if ("237".Equals(_debitoBanco))
                 {
                     return _debitoDVAgencia;
                 }
@@ -303,7 +303,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         {
             get
             {
-                if (_debitoBanco.Equals("237"))
+                if ("237".Equals(_debitoBanco))
                 {
                     return _debitoNumeroConta;
                 }
@@ -324,7 +324,7 @@ namespace hubbancario_abc.modelo.recebimentos._240
         {
             get
             {
-                if (_debitoBanco.Equals("237"))
+                if ("237".Equals(_debitoBanco))
                 {
                     return _debitoDVConta;
                 }
