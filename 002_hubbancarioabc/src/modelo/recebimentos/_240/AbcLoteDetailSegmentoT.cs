@@ -76,8 +76,8 @@ namespace hubbancario_abc.modelo.recebimentos._240
         [PropertyData(14, 1, ComplementEnum.Brancos)]
         public string Segmento
         {
-            // Segment letter written at position 14 is the constant "Y".
-            get { return "Y"; }
+            // Segment letter written at position 14 is the constant "T".
+            get { return "T"; }
         }
 
         [PropertyData(15, 1, ComplementEnum.Brancos)]
