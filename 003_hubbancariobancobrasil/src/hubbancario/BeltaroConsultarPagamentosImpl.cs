@@ -111,10 +111,10 @@ namespace hubbancario {
                 titulo.Ocorrencias = new BeltaroConsultarPagamentosRespostaTituloOcorrencia[qtd_ocorrencia];
 
                 int x = 0;
-                // Second pass writes every pair, blank ones included, so a blank pair inside the
-                // trimmed length would index past the array sized above.
+                // Second pass writes only the non-blank pairs counted above.
                 for (int i = 0; i < LoteDetailSegmentoA.Ocorrencias.Trim().Count(); i = i + 2) {
                     string ss = LoteDetailSegmentoA.Ocorrencias.Substring(i, 2);
+                    if (ss.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[x] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[x].Codigo = ss;
@@ -150,6 +150,7 @@ namespace hubbancario {
                 int x = 0;
                 for (int i = 0; i < LoteDetailSegmentoJ.Ocorrencias.Trim().Count(); i = i + 2) {
                     string ss = LoteDetailSegmentoJ.Ocorrencias.Substring(i, 2);
+                    if (ss.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[x] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[x].Codigo = ss;
@@ -186,6 +187,7 @@ namespace hubbancario {
                 int x = 0;
                 for (int i = 0; i < LoteDetailSegmentoO.Ocorrencias.Trim().Count(); i = i + 2) {
                     string ss = LoteDetailSegmentoO.Ocorrencias.Substring(i, 2);
+                    if (ss.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[x] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[x].Codigo = ss;
@@ -218,6 +220,7 @@ namespace hubbancario {
                 int x = 0;
                 for (int i = 0; i < LoteDetailSegmentoN.Ocorrencias.Trim().Count(); i = i + 2) {
                     string ss = LoteDetailSegmentoN.Ocorrencias.Substring(i, 2);
+                    if (ss.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[x] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[x].Codigo = ss;
@@ -247,6 +250,7 @@ namespace hubbancario {
                 int x = 0;
                 for (int i = 0; i < LoteDetailSegmentoW.Ocorrencia.Trim().Count(); i = i + 2) {
                     string ss = LoteDetailSegmentoW.Ocorrencia.Substring(i, 2);
+                    if (ss.Trim().Equals("")) continue;
                     titulo.Ocorrencias[x] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[x].Codigo = ss;
                     titulo.Ocorrencias[x].Descricao = Rotinas.IdentificarOcorrencia(ss);
