@@ -50,6 +50,7 @@ namespace hubbancario
 			catch (Exception e)
 			{
 				Log.WriteLine("BeltaroEnviarPagamentos... " + e.Message);
+				throw;
 			}
 		}
 
