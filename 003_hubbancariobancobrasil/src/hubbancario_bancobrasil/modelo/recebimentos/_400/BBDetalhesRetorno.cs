@@ -89,8 +89,8 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
         /// <summary>
         /// Unparseable or zero input is stored and returned as "0". Otherwise "20" is inserted
         /// before the last two digits, e.g. "150324" becomes "15032024". That is eight characters
-        /// in a six-column field, and unlike the other date getters there is no padding first, so
-        /// an input shorter than six characters throws in Substring.
+        /// in a six-column field. A shorter input is first trimmed and padded with leading zeros to
+        /// six characters.
         /// </summary>
         [Map("DataBaixa")]
         [PropertyData(111, 6, ComplementEnum.ZERO_ESQUERDA)]
@@ -103,6 +103,8 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
 
             if (teste == 0)
                 _DataLiquidacao = "0";
+            else
+                _DataLiquidacao = _DataLiquidacao.Trim().PadLeft(6, '0');
 
             if (!(_DataLiquidacao.Trim().Equals("0")))
                 return _DataLiquidacao.Substring(0, 2) + _DataLiquidacao.Substring(2, 2) + "20" + _DataLiquidacao.Substring(4, 2);
@@ -129,6 +131,8 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
 
             if (teste == 0)
                 _DataVencimento = "0";
+            else
+                _DataVencimento = _DataVencimento.Trim().PadLeft(6, '0');
 
             if (!(_DataVencimento.Trim().Equals("0")))
                 return _DataVencimento.Substring(0, 2) + _DataVencimento.Substring(2, 2) + "20" + _DataVencimento.Substring(4, 2);
@@ -164,6 +168,8 @@ namespace hubbancario_bancobrasil.modelo.recebimentos._400
 
             if (teste == 0)
                 _DataCredito = "0";
+            else
+                _DataCredito = _DataCredito.Trim().PadLeft(6, '0');
 
             if (!(_DataCredito.Trim().Equals("0")))
                 return _DataCredito.Substring(0, 2) + _DataCredito.Substring(2, 2) + "20" + _DataCredito.Substring(4, 2);
