@@ -107,7 +107,7 @@ namespace hubbancario
                 string Ocorrencia = alfa.PadRight(10, ' ');
 
                 if (segA.TipoMovimento != null)
-                    if (!segA.TipoMovimento.Trim().Contains(""))
+                    if (segA.TipoMovimento.Trim() != "")
                         TipoMovimento = segA.TipoMovimento.PadLeft(1, ' ').Substring(0, 1);
                 if (segA.CodigoInstrucaoMovimento != null)
                     CodigoInstrucaoMovimento = segA.CodigoInstrucaoMovimento.PadLeft(2, '0').Substring(0, 2);
@@ -329,7 +329,7 @@ namespace hubbancario
                 string Ocorrencia = alfa.PadRight(10, ' ');
 
                 if (segJ.TipoServico != null)
-                    if (!segJ.TipoServico.Trim().Contains(""))
+                    if (segJ.TipoServico.Trim() != "")
                         TipoServico = segJ.TipoServico.PadLeft(1, ' ').Substring(0, 1);
                 if (segJ.Movimento != null)
                     Movimento = segJ.Movimento.PadLeft(2, '0').Substring(0, 2);
@@ -489,12 +489,12 @@ namespace hubbancario
                 string TituloNoBanco = alfa.PadRight(20, ' ');
                 string Ocorrencia = alfa.PadRight(10, ' ');
 
-                // This is called on the caller's value before the null check below. A null
-                // p_NomeConcessonaria would throw here, be caught, and leave no O line.
-                p_NomeConcessonaria = p_NomeConcessonaria.PadRight(30, ' ');
+                // A null p_NomeConcessonaria is left as is, so the name field keeps its blanks.
+                if (p_NomeConcessonaria != null)
+                    p_NomeConcessonaria = p_NomeConcessonaria.PadRight(30, ' ');
 
                 if (segO.TipoMovimento != null)
-                    if (!segO.TipoMovimento.Trim().Contains(""))
+                    if (segO.TipoMovimento.Trim() != "")
                         TipoServico = segO.TipoMovimento.PadLeft(1, ' ').Substring(0, 1);
                 if (segO.Movimento != null)
                     Movimento = segO.Movimento.PadLeft(2, '0').Substring(0, 2);
@@ -611,7 +611,7 @@ namespace hubbancario
 
 
                 if (envio.Titulos[idxTitulo].TipoMovimento != null)
-                    if (!envio.Titulos[idxTitulo].TipoMovimento.Trim().Contains(""))
+                    if (envio.Titulos[idxTitulo].TipoMovimento.Trim() != "")
                         TipoServico = envio.Titulos[idxTitulo].TipoMovimento.PadLeft(1, ' ').Substring(0, 1);
                 if (envio.Titulos[idxTitulo].Movimento != null)
                     Movimento = envio.Titulos[idxTitulo].Movimento.PadLeft(2, '0').Substring(0, 2);
@@ -638,8 +638,7 @@ namespace hubbancario
                     ValorPagamento = Rotinas.TrataCasasDecimais(envio.Titulos[idxTitulo].ValorPagamento, 2, 15);
 
                 // Tributo is read without a null check. A title reaching segment N without Tributo
-                // throws, is logged, and writes no N line, while the caller's counters have
-                // already advanced.
+                // throws, is logged and rethrown, so the run ends in the caller's error response.
                 if (envio.Titulos[idxTitulo].Tributo.Gps != null)
                 {
                     GPS = true;
@@ -824,6 +823,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -979,14 +979,18 @@ namespace hubbancario
         }
 
         /// <summary>
-        /// Applies a title-level company on top of the general one. When all six members are null
-        /// it returns and leaves the general values untouched. Otherwise it resets every field to
+        /// Applies a title-level company on top of the general one. When all six members are null,
+        /// counting a Convenio whose members are all null as absent, it returns and leaves the
+        /// general values untouched. Otherwise it resets every field to
         /// the defaults first, so general values the title does not repeat are lost.
         /// </summary>
         public void atualizaEmpresaTitulo(BeltaroEnviarPagamentosEnvioTituloEmpresa Empresa)
         {
             if ((Empresa.TipoInscricao == null) && (Empresa.Inscricao == null) && (Empresa.CodigoConvenio == null)
-                && (Empresa.Convenio == null) && (Empresa.NomeEmpresa == null) && (Empresa.Endereco == null))
+                && (Empresa.Convenio == null || (Empresa.Convenio.Agencia == null && Empresa.Convenio.DigitoAgencia == null
+                    && Empresa.Convenio.NumeroConta == null && Empresa.Convenio.DigitoConta == null
+                    && Empresa.Convenio.DigitoAgenciaConta == null && Empresa.Convenio.NumeroBanco == null))
+                && (Empresa.NomeEmpresa == null) && (Empresa.Endereco == null))
             {
                 return;
             }
@@ -1302,8 +1306,8 @@ namespace hubbancario
                 // inside OrderBy.
                 if (envio.Titulos[p].Empresa == null)
                 {
-                    // These placeholder objects have Convenio set. This keeps
-                    // atualizaEmpresaTitulo from taking its all-null early return for them.
+                    // These placeholder objects have an empty Convenio set, which
+                    // atualizaEmpresaTitulo treats as absent in its all-null early return.
                     BeltaroEnviarPagamentosEnvioTituloEmpresa empre = new BeltaroEnviarPagamentosEnvioTituloEmpresa();
                     BeltaroEnviarPagamentosEnvioTituloEmpresaConvenio conv = new BeltaroEnviarPagamentosEnvioTituloEmpresaConvenio();
 
@@ -1359,10 +1363,11 @@ namespace hubbancario
             // Totais de controle do arquivo
             qtdLotes = 1;
             // qtdLotes starts at 1 because the first batch header is written with the current
-            // value and there is no batch 0. qtdRegistrosArquivo and qtdTotalRegistrosLote are not
-            // reset here and only grow from whatever the instance already holds.
+            // value and there is no batch 0. The record counters below restart at zero.
             qtdContasConcil = 0;
             qtdRegistroLote = 0;
+            qtdRegistrosArquivo = 0;
+            qtdTotalRegistrosLote = 0;
             somaValores = 0;
             somaQtdMoeda = 0;
 
