@@ -33,7 +33,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         /// <summary>
         /// Codigo do servico 
         /// </summary>
-        [PropertyData(9, 2, ComplementEnum.Zero)]
+        [PropertyData(10, 2, ComplementEnum.Zero)]
         public string CodigoServico { get { return "01"; } }
 
 
