@@ -156,7 +156,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
 
         private string _ParametroTrans;
         [MapAttribute("ParametroTrans")]
-        [PropertyData(41, 6, ComplementEnum.CaracterRight)]
+        [PropertyData(45, 2, ComplementEnum.CaracterRight)]
         public string ParametroTrans
         {
             get { return _ParametroTrans; }
@@ -232,7 +232,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
 
         private string _TextoMensagem;
         [MapAttribute("TextoMensagem")]
-        [PropertyData(103, 30, ComplementEnum.CaracterRight)]
+        [PropertyData(103, 40, ComplementEnum.CaracterRight)]
         public string TextoMensagem
         {
             get { return _TextoMensagem; }
