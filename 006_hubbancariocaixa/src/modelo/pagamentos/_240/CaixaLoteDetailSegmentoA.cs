@@ -250,11 +250,11 @@ namespace hubbancario_caixa.modelo.pagamentos._240
                 int.TryParse(_DataVencimento.Trim(), out valor);
                 if (valor == 0)
                     _DataVencimento = "0";
-                // For an eight-character value, padding to 6 changes nothing, and the result keeps
-                // characters 0-1, 2-3 and 6-7. For example, "25122024" becomes "25" + "12" + "24"
-                // = "251224".
+                // The value is zero-padded to 8 characters, and the result keeps characters 0-1,
+                // 2-3 and 4-7. For example, "25122024" becomes "25" + "12" + "2024"
+                // = "25122024".
                 if (!_DataVencimento.Trim().Equals("0"))
-                    return _DataVencimento.PadLeft(6, '0').Substring(0, 2) + _DataVencimento.PadLeft(6, '0').Substring(2, 2) + _DataVencimento.PadLeft(6, '0').Substring(6, 2);
+                    return _DataVencimento.PadLeft(8, '0').Substring(0, 2) + _DataVencimento.PadLeft(8, '0').Substring(2, 2) + _DataVencimento.PadLeft(8, '0').Substring(4, 4);
                 else
                     return _DataVencimento;
             }
