@@ -20,7 +20,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         /// <summary>
         /// Fixed identifier written at column 18 to mark the record as J52.
         /// </summary>
-        private string _IdentificaRegistro = "J52";
+        private string _IdentificaRegistro = "52";
         private string _TipoInscricao;
         private string _Inscricao;
         private string _NomeEmpresa;
@@ -62,7 +62,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         public string TipoInscricao { get => _TipoInscricao; set => _TipoInscricao = value; }
         [hubbancarioframework.PropertyData(21, 15, hubbancarioframework.ComplementEnum.ZerosEsquerda), hubbancarioframework.Map("Empresa.Inscricao")]
         public string Inscricao { get => _Inscricao; set => _Inscricao = value; }
-        [hubbancarioframework.PropertyData(36, 40, hubbancarioframework.ComplementEnum.ZerosEsquerda), hubbancarioframework.Map("Empresa.NomeEmpresa")]
+        [hubbancarioframework.PropertyData(36, 40, hubbancarioframework.ComplementEnum.EspacosDireita), hubbancarioframework.Map("Empresa.NomeEmpresa")]
         public string NomeEmpresa { get => _NomeEmpresa; set => _NomeEmpresa = value; }
         /// <summary>
         /// The payee data comes from Favorecido, the same source segment B uses for its payee
@@ -72,7 +72,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         public string TipoInscricaoBeneciario { get => _TipoInscricaoBeneciario; set => _TipoInscricaoBeneciario = value; }
         [hubbancarioframework.PropertyData(77, 15, hubbancarioframework.ComplementEnum.ZerosEsquerda), hubbancarioframework.Map("Favorecido.Inscricao")]
         public string InscricaoBeneciario { get => _InscricaoBeneciario; set => _InscricaoBeneciario = value; }
-        [hubbancarioframework.PropertyData(92, 40, hubbancarioframework.ComplementEnum.ZerosEsquerda), hubbancarioframework.Map("NomeFavorecido")]
+        [hubbancarioframework.PropertyData(92, 40, hubbancarioframework.ComplementEnum.EspacosDireita), hubbancarioframework.Map("NomeFavorecido")]
         public string NomeFavorecido { get => _NomeFavorecido; set => _NomeFavorecido = value; }
         /// <summary>
         /// The drawer fields are bound to top-level model members, not to a nested party object.
@@ -81,7 +81,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         public string TipoInscricaoSacador { get => _TipoInscricaoSacador; set => _TipoInscricaoSacador = value; }
         [hubbancarioframework.PropertyData(133, 15, hubbancarioframework.ComplementEnum.ZerosEsquerda), hubbancarioframework.Map("InscricaoSacador")]
         public string InscricaoSacador { get => _InscricaoSacador; set => _InscricaoSacador = value; }
-        [hubbancarioframework.PropertyData(148, 40, hubbancarioframework.ComplementEnum.ZerosEsquerda), hubbancarioframework.Map("NomeSacador")]
+        [hubbancarioframework.PropertyData(148, 40, hubbancarioframework.ComplementEnum.EspacosDireita), hubbancarioframework.Map("NomeSacador")]
         public string NomeSacador { get => _NomeSacador; set => _NomeSacador = value; }
         /// <summary>
         /// The filler runs from column 188 with length 53, ending at column 240.
