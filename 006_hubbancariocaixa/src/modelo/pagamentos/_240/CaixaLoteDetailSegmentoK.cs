@@ -252,7 +252,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         }
 
         [PropertyData(120, 15, ComplementEnum.NUMERIC, "Double")]
-        [Map("QuantidadeMoeda", "QuantidadeMoedaSpecified", 2)]
+        [Map("ValorLancamento", "ValorLancamentoSpecified", 2)]
         public string ValorLancamento
         {
             get { return _valorLancamento; }
