@@ -70,7 +70,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         /// <summary>
         /// This getter returns a single "0" for an 18-column field.
         /// </summary>
-        [PropertyData(42, 18, ComplementEnum.STRING)]
+        [PropertyData(30, 18, ComplementEnum.STRING)]
         public string QtdeContasConciacao
         {
             get
@@ -80,9 +80,9 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         }
 
         /// <summary>
-        /// The closing blanks start at column 60 and are 180 wide.
+        /// The closing blanks start at column 48 and are 193 wide.
         /// </summary>
-        [PropertyData(60, 180, ComplementEnum.STRING)]
+        [PropertyData(48, 193, ComplementEnum.STRING)]
         public string Brancos2
         {
             get
