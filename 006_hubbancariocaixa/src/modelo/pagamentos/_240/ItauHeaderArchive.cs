@@ -32,7 +32,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         [PropertyData(8, 1, ComplementEnum.Zeros)]
         public string TipoDeRegistro
         {
-            get { return "O"; }
+            get { return "0"; }
         }
 
         [PropertyData(9, 9, ComplementEnum.Blank)]
@@ -202,7 +202,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
             get { return String.Empty; }
         }
 
-        [PropertyData(192, 10, ComplementEnum.Blank)]
+        [PropertyData(231, 10, ComplementEnum.Blank)]
         public string Brancos12
         {
             get { return String.Empty; }
