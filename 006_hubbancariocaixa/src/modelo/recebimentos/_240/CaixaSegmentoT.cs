@@ -76,10 +76,10 @@ namespace hubbancario_caixa.modelo.recebimentos._240
         public string DataVencimento { get; set; }
 
         /// <summary>
-        /// It is 13 columns wide, against 15 for the other amounts, which ends it at column 94.
-        /// Columns 95 to 96 have no field.
+        /// It is 15 columns wide, like the other amounts, which ends it at column 96.
+        /// BancoCobrador follows at column 97.
         /// </summary>
-        [PropertyData(82, 13, ComplementEnum.Default, "Double")]
+        [PropertyData(82, 15, ComplementEnum.Default, "Double")]
         [Map("ValorDocumento")]
         public string ValorDoTitulo { get; set; }
 
