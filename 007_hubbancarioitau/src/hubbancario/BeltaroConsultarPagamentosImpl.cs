@@ -286,11 +286,12 @@ namespace hubbancario
                 titulo.Ocorrencias = new BeltaroConsultarPagamentosRespostaTituloOcorrencia[nRegister];
 
                 int val_int = 0;               
-                // Second pass: each pair from the start of the field fills the next slot in order,
-                // blank or not. The count above must therefore equal the pairs visited here.
+                // Second pass: each non-blank pair from the start of the field fills the next slot in
+                // order, and blank pairs are skipped. The count above must therefore equal the pairs filled here.
                 for (int i = 0; i < LoteDetailSegmentoA.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string errors = LoteDetailSegmentoA.Ocorrencias.Substring(i, 2);
+                    if (errors.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[val_int] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[val_int].Codigo = errors;
@@ -312,7 +313,7 @@ namespace hubbancario
                 titulo.TextoOcorrencia = IdentificarOcorrencia(titulo.Ocorrencia);
 
                 // Array size is the number of non-blank pairs, and the fill loop below writes one
-                // slot per pair.
+                // slot per non-blank pair.
                 int nRegister = 0;
                 for (int i = 0; i < LoteDetailSegmentoB.Ocorrencias.Trim().Count(); i += 2)
                 {
@@ -328,6 +329,7 @@ namespace hubbancario
                 for (int i = 0; i < LoteDetailSegmentoB.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string errors = LoteDetailSegmentoB.Ocorrencias.Substring(i, 2);
+                    if (errors.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[val_int] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[val_int].Codigo = errors;
@@ -349,7 +351,7 @@ namespace hubbancario
                 titulo.TextoOcorrencia = IdentificarOcorrencia(titulo.Ocorrencia);
 
                 // Array size is the number of non-blank pairs, and the fill loop below writes one
-                // slot per pair.
+                // slot per non-blank pair.
                 int nRegister = 0;
                 for (int i = 0; i < LoteDetailSegmentoJ.Ocorrencias.Trim().Count(); i += 2)
                 {
@@ -365,6 +367,7 @@ namespace hubbancario
                 for (int i = 0; i < LoteDetailSegmentoJ.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string errors = LoteDetailSegmentoJ.Ocorrencias.Substring(i, 2);
+                    if (errors.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[val_int] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[val_int].Codigo = errors;
@@ -386,7 +389,7 @@ namespace hubbancario
                 titulo.TextoOcorrencia = IdentificarOcorrencia(titulo.Ocorrencia);
 
                 // Array size is the number of non-blank pairs, and the fill loop below writes one
-                // slot per pair.
+                // slot per non-blank pair.
                 int nRegister = 0;
                 for (int i = 0; i < LoteDetailSegmentoO.Ocorrencias.Trim().Count(); i += 2)
                 {
@@ -402,6 +405,7 @@ namespace hubbancario
                 for (int i = 0; i < LoteDetailSegmentoO.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string errors = LoteDetailSegmentoO.Ocorrencias.Substring(i, 2);
+                    if (errors.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[val_int] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[val_int].Codigo = errors;
@@ -423,7 +427,7 @@ namespace hubbancario
                 titulo.TextoOcorrencia = IdentificarOcorrencia(titulo.Ocorrencia);
 
                 // Array size is the number of non-blank pairs, and the fill loop below writes one
-                // slot per pair.
+                // slot per non-blank pair.
                 int nRegister = 0;
                 for (int i = 0; i < LoteDetailSegmentoN.Ocorrencias.Trim().Count(); i += 2)
                 {
@@ -439,6 +443,7 @@ namespace hubbancario
                 for (int i = 0; i < LoteDetailSegmentoN.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string errors = LoteDetailSegmentoN.Ocorrencias.Substring(i, 2);
+                    if (errors.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[val_int] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[val_int].Codigo = errors;
