@@ -8,6 +8,7 @@ using hubbancario_itauonline;
 using System.IO;
 using System.Xml.Serialization;
 using System.Text;
+using System.Globalization;
 
 namespace hubbancario
 {
@@ -123,10 +124,10 @@ namespace hubbancario
                     beltaroRecTitulo.CodMoeda = cs_online.sucessoResp[totalMensagens].moeda.sigla_moeda;
                     Decimal vlr_moeda = Convert.ToDecimal(0.0);
                     beltaroRecTitulo.QtdeMoedaSpecified = true;
-                    // TryParse uses the current culture and leaves 0 on failure. The Specified
+                    // TryParse uses the invariant culture and leaves 0 on failure. The Specified
                     // flag is already true, so an unparsable amount is emitted as 0 rather than
                     // omitted. The same applies to every amount below.
-                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].moeda.quantidade_moeda, out vlr_moeda);
+                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].moeda.quantidade_moeda, NumberStyles.Number, CultureInfo.InvariantCulture, out vlr_moeda);
                     beltaroRecTitulo.QtdeMoeda = vlr_moeda;
                     beltaroRecTitulo.CotacaoMoeda = cs_online.sucessoResp[totalMensagens].moeda.cotacao_moeda;
                     beltaroRecTitulo.DataVencimento = Rotinas.ConvertDataInvertida(cs_online.sucessoResp[totalMensagens].vencimento_titulo);
@@ -143,7 +144,7 @@ namespace hubbancario
                     beltaroRecTitulo.DataDocumento = Rotinas.ConvertDataInvertida(cs_online.sucessoResp[totalMensagens].data_emissao);
                     Decimal vlr_pago = Convert.ToDecimal(0.0);
                     beltaroRecTitulo.ValorPagoSpecified = true;
-                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_titulo, out vlr_pago);
+                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_titulo, NumberStyles.Number, CultureInfo.InvariantCulture, out vlr_pago);
                     beltaroRecTitulo.ValorPago = vlr_pago;
 
                     beltaroRecTitulo.Descontos = new BeltaroConsultarRecebimentosRespostaTituloDesconto[1];
@@ -151,28 +152,28 @@ namespace hubbancario
                     Decimal vlr_desconto = Convert.ToDecimal(0.0);
                     beltaroRecTitulo.Descontos[0] = new BeltaroConsultarRecebimentosRespostaTituloDesconto();
                     beltaroRecTitulo.Descontos[0].ValorDescontoSpecified = true;
-                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_desconto, out vlr_desconto);
+                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_desconto, NumberStyles.Number, CultureInfo.InvariantCulture, out vlr_desconto);
                     beltaroRecTitulo.Descontos[0].ValorDesconto = vlr_desconto;
                     
                     Decimal vlr_outras_desp = Convert.ToDecimal(0.0);
                     beltaroRecTitulo.ValorOutrasDespesasSpecified = true;
-                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_outra_deducao, out vlr_outras_desp);
+                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_outra_deducao, NumberStyles.Number, CultureInfo.InvariantCulture, out vlr_outras_desp);
                     beltaroRecTitulo.ValorOutrasDespesas = vlr_outras_desp;
                     Decimal vlr_outros_creditos = Convert.ToDecimal(0.0);
                     beltaroRecTitulo.ValorMoraJurosSpecified = true;
                     // Interest and fine amounts map to ValorMoraJuros, despite the variable name.
-                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_juro_multa, out vlr_outros_creditos);
+                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_juro_multa, NumberStyles.Number, CultureInfo.InvariantCulture, out vlr_outros_creditos);
                     beltaroRecTitulo.ValorMoraJuros = vlr_outros_creditos;
 
                     
                     Decimal vlr_doc = Convert.ToDecimal(0.0);
                     beltaroRecTitulo.ValorOutrosCreditosSpecified = true;
                     // This is the "other additions" amount, mapped to ValorOutrosCreditos.
-                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_outro_acrescimo, out vlr_doc);
+                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_outro_acrescimo, NumberStyles.Number, CultureInfo.InvariantCulture, out vlr_doc);
                     beltaroRecTitulo.ValorOutrosCreditos = vlr_doc;
                     Decimal vlr_documento = Convert.ToDecimal(0.0);
                     beltaroRecTitulo.ValorDocumentoSpecified = true;
-                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_total_cobrado, out vlr_documento);
+                    Decimal.TryParse(cs_online.sucessoResp[totalMensagens].valor_total_cobrado, NumberStyles.Number, CultureInfo.InvariantCulture, out vlr_documento);
                     beltaroRecTitulo.ValorDocumento = vlr_documento;
 
                     if (cs_online.sucessoResp[totalMensagens].lista_texto_informacao_cliente_beneficiario != null)
