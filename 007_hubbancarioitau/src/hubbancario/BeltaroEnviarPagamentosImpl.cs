@@ -56,9 +56,9 @@ namespace hubbancario
             }
             catch (Exception exc1)
             {
-                // Exceptions are logged and not rethrown, so the caller gets resposta as it stood
-                // when the failure happened.
+                // Exceptions are logged and rethrown, so the caller learns that the build failed.
                 Log.WriteLine("BeltaroEnviarPagamentos... " + exc1.Message);
+                throw;
             }
         }
 
