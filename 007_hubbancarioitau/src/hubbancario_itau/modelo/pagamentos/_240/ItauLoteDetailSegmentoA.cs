@@ -230,7 +230,7 @@ namespace hubbancario_itau.modelo.pagamentos._240
         {
             get
             {
-                return "0";
+                return "0000000";
             }
         }
 
