@@ -48,8 +48,8 @@ namespace hubbancario_itauonline
         }
 
         /// <summary>
-        /// This maps the same key as valor_minimo_recebimento, and it too keeps its value only when
-        /// the type is "V".
+        /// This maps the same key as valor_minimo_recebimento, and it keeps its value only when
+        /// a type other than "V" is set.
         /// </summary>
         [MapAttribute("ValorMinimoRecebimento")]
         public string percentual_minimo_recebimento
@@ -57,7 +57,7 @@ namespace hubbancario_itauonline
             get { return _percentual_minimo_recebimento; }
             set
             {
-                if (tipo_valor_percentual_recebimento == "V")
+                if (tipo_valor_percentual_recebimento != null && tipo_valor_percentual_recebimento != "V")
                     _percentual_minimo_recebimento = value;
                 else
                     _percentual_minimo_recebimento = String.Empty;
@@ -78,7 +78,8 @@ namespace hubbancario_itauonline
         }
 
         /// <summary>
-        /// This shares its key with valor_maximo_recebimento and applies the same "V" test.
+        /// This shares its key with valor_maximo_recebimento and keeps its value only when a type
+        /// other than "V" is set.
         /// </summary>
         [MapAttribute("ValorMaximoRecebimento")]
         public string percentual_maximo_recebimento
@@ -86,7 +87,7 @@ namespace hubbancario_itauonline
             get { return _percentual_maximo_recebimento; }
             set
             {
-                if (tipo_valor_percentual_recebimento == "V")
+                if (tipo_valor_percentual_recebimento != null && tipo_valor_percentual_recebimento != "V")
                     _percentual_maximo_recebimento = value;
                 else
                     _percentual_maximo_recebimento = String.Empty;
