@@ -520,7 +520,7 @@ namespace hubbancario
                                             try
                                             {
 
-                                                Convert.ToDateTime(linhas.Substring(204, 2) + "/" + linhas.Substring(206, 2) + "/" + linhas.Substring(210, 4));
+                                                Convert.ToDateTime(linhas.Substring(204, 2) + "/" + linhas.Substring(206, 2) + "/" + linhas.Substring(208, 4));
                                                 ConversaoValida = true;
 
                                             }
