@@ -283,7 +283,7 @@ namespace hubbancario_bradescoonline
                 if (!_dtEmissaoTitulo.Trim().Equals(""))
                     return _dtEmissaoTitulo.PadLeft(8, '0').Substring(0, 2) + "." + _dtEmissaoTitulo.PadLeft(8, '0').Substring(2, 2) + "." + _dtEmissaoTitulo.PadLeft(8, '0').Substring(4, 4);
                 else
-                    return _dtVencimentoTitulo;
+                    return _dtEmissaoTitulo;
             }
 
             set
@@ -445,16 +445,17 @@ namespace hubbancario_bradescoonline
                 if (!_percentualJuros.Equals("0"))
                 {
                     // The position of the dot splits the integer part from the decimals.
-                    int ind = _percentualJuros.IndexOf(".");
-                    string inteiro = _percentualJuros.Substring(0, ind);
-                    string decimais = _percentualJuros.Substring(ind + 1);
+                    string valor = _percentualJuros.Contains(".") ? _percentualJuros : _percentualJuros + ".";
+                    int ind = valor.IndexOf(".");
+                    string inteiro = valor.Substring(0, ind);
+                    string decimais = valor.Substring(ind + 1);
 
                     inteiro = inteiro.PadLeft(3, '0');
                     // The decimals are padded on the right so their value stays the same. For
                     // example, "5" becomes "50000".
                     decimais = decimais.PadRight(5, '0');
-                    // The reformatted value replaces the stored one.
-                    _percentualJuros = inteiro + decimais;
+                    // The reformatted value is returned and the stored one is kept.
+                    return inteiro + decimais;
                 }
                 return _percentualJuros;
             }
