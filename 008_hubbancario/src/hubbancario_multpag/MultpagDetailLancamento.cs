@@ -59,7 +59,7 @@ namespace hubbancario_multpag
         [PropertyData(22, 9)]
         public string Razao { get => _razao; set => _razao = value; }
 
-        [Map("Extato.Empresa.Convenio.ContaCorrente.NumeroConta")]
+        [Map("Extrato.Empresa.Convenio.ContaCorrente.NumeroConta")]
         [PropertyData(31, 10)]
         public string Conta { get => _conta; set => _conta = value; }
 
@@ -138,7 +138,7 @@ namespace hubbancario_multpag
         /// Bound to positions 190..191, the same place TipoServico sits in the closing-balance
         /// layout.
         /// </summary>
-        [Map("Extrato.DataLancamento")]
+        [Map("Extrato.TipoServico")]
         [PropertyData(190, 2, ComplementEnum.LeftEmpty)]
         public string TipoServico { get => _tiposervico; set => _tiposervico = value; }
 
