@@ -49,7 +49,7 @@ namespace hubbancario_multpag
         [PropertyData(22, 9)]
         public string Razao { get => _razao; set => _razao = value; }
 
-        [Map("Extato.Empresa.Convenio.ContaCorrente.NumeroConta")]
+        [Map("Extrato.Empresa.Convenio.ContaCorrente.NumeroConta")]
         [PropertyData(31, 10)]
         public string Conta { get => _conta; set => _conta = value; }
 
