@@ -539,7 +539,7 @@ namespace hubbancario_welvolia.modelo.recebimentos._400
 			set { _NroProtocolo = value; }
 		}
 
-		[PropertyData(381, 15, ComplementEnum.LeftAlignWithBlank)]
+		[PropertyData(381, 14, ComplementEnum.LeftAlignWithBlank)]
 		public string Brancos4
 		{
 			get
@@ -549,9 +549,7 @@ namespace hubbancario_welvolia.modelo.recebimentos._400
 		}
 
 		/// <summary>
-		/// Reads "1" until it is set. A set ignores the value given and stores contador + 1, which
-		/// is "2" while contador keeps its initial 1. Because of checked, an int overflow throws
-		/// OverflowException instead of wrapping.
+		/// Reads "1" until it is set. A set stores the value given.
 		/// </summary>
 		[PropertyData(395, 6, ComplementEnum.None)]
 		public string NumeroDoRegistro
@@ -562,7 +560,7 @@ namespace hubbancario_welvolia.modelo.recebimentos._400
 			}
 			set
 			{
-				_numeroDoRegistro = checked(contador + 1).ToString();
+				_numeroDoRegistro = value;
 			}
 		}
 
