@@ -81,7 +81,7 @@ namespace hubbancario_santander.modelo.pagamentos._240
         /// <summary>
         /// Brancos
         /// </summary>
-        [hubbancarioframework.PropertyData(POSICAO_INICIAL: 175, LENGTH: 55, TYPE: hubbancarioframework.ComplementEnum.DIREITA)]
+        [hubbancarioframework.PropertyData(POSICAO_INICIAL: 175, LENGTH: 56, TYPE: hubbancarioframework.ComplementEnum.DIREITA)]
         public new string Brancos { get { return string.Empty; } }
     }
 }
