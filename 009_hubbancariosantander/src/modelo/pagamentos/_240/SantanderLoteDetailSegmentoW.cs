@@ -124,10 +124,10 @@ public class SantanderLoteDetailSegmentoW : hubbancariomodelo.pagamentos._240.Lo
     }
     
     /// <summary>
-    /// Columns 177 to 226 are filled by the object held here, whose own PropertyData starts at 177;
-    /// the W1 layout fits this 50-column span.
+    /// Columns 177 to 228 are filled by the object held here, whose own PropertyData starts at 177;
+    /// the W1 layout fits this 52-column span.
     /// </summary>
-    [PropertyData(177, 50, ComplementEnum.RA)]
+    [PropertyData(177, 52, ComplementEnum.RA)]
     public object _loteDetailSegmentoW1
     {
         get
