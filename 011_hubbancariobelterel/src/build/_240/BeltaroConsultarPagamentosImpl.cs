@@ -105,8 +105,7 @@ namespace hubbancario_belterel.build._240
                 titulo.Ocorrencia = loteDetailSegmentoA.Ocorrencia;
 
                 // The first pass sizes the array by counting pairs that are not blank. The second
-                // pass fills one slot per pair, so a blank pair before the end leaves too few
-                // slots.
+                // pass skips blank pairs as well, so it fills exactly those slots.
                 int ocorrenciasNovas = 0;
                 for (int i = 0; i < loteDetailSegmentoA.Ocorrencia.Trim().Count(); i += 2)
                 {
@@ -121,6 +120,10 @@ namespace hubbancario_belterel.build._240
                 for (int i = 0; i < loteDetailSegmentoA.Ocorrencia.Trim().Count(); i += 2)
                 {
                     string codigoOcorrencia = loteDetailSegmentoA.Ocorrencia.Substring(i, 2);
+                    if (codigoOcorrencia.Trim().Equals(""))
+                    {
+                        continue;
+                    }
 
                     titulo.Ocorrencias[Ocorrencia] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[Ocorrencia].Codigo = codigoOcorrencia;
@@ -159,6 +162,10 @@ namespace hubbancario_belterel.build._240
                 for (int i = 0; i < loteDetailSegmentoJ.Ocorrencia.Trim().Count(); i += 2)
                 {
                     string codigoOcorrencia = loteDetailSegmentoJ.Ocorrencia.Substring(i, 2);
+                    if (codigoOcorrencia.Trim().Equals(""))
+                    {
+                        continue;
+                    }
 
                     titulo.Ocorrencias[Ocorrencia] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[Ocorrencia].Codigo = codigoOcorrencia;
@@ -197,6 +204,10 @@ namespace hubbancario_belterel.build._240
                 for (int i = 0; i < loteDetailSegmentoO.Ocorrencia.Trim().Count(); i += 2)
                 {
                     string codigoOcorrencia = loteDetailSegmentoO.Ocorrencia.Substring(i, 2);
+                    if (codigoOcorrencia.Trim().Equals(""))
+                    {
+                        continue;
+                    }
 
                     titulo.Ocorrencias[Ocorrencia] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
                     titulo.Ocorrencias[Ocorrencia].Codigo = codigoOcorrencia;
