@@ -35,6 +35,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         private string _nomeContribuinte;
         private string _dataPagamento;
         private string _valorPagamento;
+        private string _ocorrencia;
         /// <summary>
         /// Declared as object so a DARF, simplified DARF or GPS tax layout can be placed here; each
         /// of those starts at position 111 like this field.
@@ -207,9 +208,10 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(231, TamanhoOcorrencias.V10, ComplementEnum.Complement)]
         public string Ocorrencia
         {
-            // Fixed text that is padded to ten columns, so it does not carry the return code read
-            // back from a file.
-            get { return Convert.ToString("G059"); }
+            // Padded to ten columns; left empty on sending, it holds the return codes read back
+            // from a file.
+            get { return this._ocorrencia; }
+            set { this._ocorrencia = value; }
         }
 
         /// <summary>
