@@ -146,8 +146,8 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(231, TamanhoOcorrencias.V10, ComplementEnum.Complement)]
         public string Ocorrencia
         {
-            // Fixed text, so a return code read from a file is not kept here.
-            get { return Convert.ToString("G059"); }
+            // Written as blanks, so a return code read from a file is not kept here.
+            get { return string.Empty; }
         }
     }
 }
