@@ -38,7 +38,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
         }
 
 
-        [PropertyData(9, 2, ComplementEnum.RemessaRetorno)]
+        [PropertyData(10, 2, ComplementEnum.RemessaRetorno)]
         public string CodigoServico
         {
             get
