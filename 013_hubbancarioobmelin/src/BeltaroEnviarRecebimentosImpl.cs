@@ -381,9 +381,9 @@ namespace hubbancario_obmelin
 			ObmelinSegmentoY04 segmentoy04 = (ObmelinSegmentoY04)_LoteDetailSegmentoY04;
 
 			Boolean retorno = true;
-			if(segmentoy04.Telefone != null && segmentoy04.EMail != null)
+			if(segmentoy04.Telefone != null || segmentoy04.EMail != null)
 			{
-				if(!segmentoy04.Telefone.Trim().Equals("") || !segmentoy04.EMail.Trim().Equals(""))
+				if((segmentoy04.Telefone != null && !segmentoy04.Telefone.Trim().Equals("")) || (segmentoy04.EMail != null && !segmentoy04.EMail.Trim().Equals("")))
 				{
 					if(titulo.Sacado.TipoMensagemSMS == null || titulo.Sacado.TipoMensagemSMS.Equals(""))
 					{
