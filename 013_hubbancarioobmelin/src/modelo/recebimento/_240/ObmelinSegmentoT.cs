@@ -103,11 +103,11 @@ namespace hubbancario_obmelin.modelo.recebimento._240
         /// conversion when mapped.
         /// </summary>
         [Map("ValorDocumento")]
-        [PropertyData(82, 13, ComplementEnum.Zeros, "Double")]
+        [PropertyData(82, 15, ComplementEnum.Zeros, "Double")]
         public string ValorDoTitulo { get; set; }
 
         /// <summary>
-        /// Positions 70 to 73 and 95 to 96 have no property, so those gaps are skipped.
+        /// Positions 70 to 73 have no property, so that gap is skipped.
         /// </summary>
         [Map("BancoCobrador")]
         [PropertyData(97, 3, ComplementEnum.Zeros)]
