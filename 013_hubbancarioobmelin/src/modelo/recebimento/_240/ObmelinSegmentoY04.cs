@@ -5,7 +5,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
     using hubbancarioframework;
 
     /// <summary>
-    /// Optional Y segment carrying payer contact data, identified by the code "03".
+    /// Optional Y segment carrying payer contact data, identified by the code "04".
     /// </summary>
     public class ObmelinSegmentoY04 : LoteDetailSegmentoY04
     {
@@ -52,7 +52,7 @@ namespace hubbancario_obmelin.modelo.recebimento._240
         [PropertyData(18, 2, ComplementEnum.Zeros)]
         public string IdentificacaoRegistroOpcional
         {
-            get { return "03"; }
+            get { return "04"; }
         }
 
         [Map("Sacado.EMail")]
