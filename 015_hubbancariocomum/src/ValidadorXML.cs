@@ -6,7 +6,9 @@ namespace hubbancariocomum
 {
     public class ValidadorXml
     {
+        [ThreadStatic]
         static bool valido;
+        [ThreadStatic]
         static string erros;
         public static void ValidaXML(string xsdNamespace, string xsdFilename, XmlDocument xml)
         {
