@@ -198,7 +198,7 @@ namespace hubbancariotipos
             string retorno = "";
             try
             {
-                if (paramFilial.Complemento != null)
+                if (paramFilial != null && paramFilial.Complemento != null)
                 {
                     foreach (Complemento parametro in paramFilial.Complemento)
                     {
