@@ -16,7 +16,7 @@ namespace hubbancariows
     public class IntegradorHubBancario : System.Web.Services.WebService
     {
         private const string VERSAO = " v3.2 11/11/2021";
-        private Object objLock = new Object();
+        private static readonly Object objLock = new Object();
         private string CNPJ_Cliente = "";
 
         private string vertical = "Automotivo";
