@@ -16,42 +16,48 @@ namespace WelvoRia
             {
                 Log.Abrir("1.0");
 
-                // A missing required argument ends the whole host process with exit code -1, not
-                // just this call; the finally block does not run after Environment.Exit.
+                // A missing required argument puts the message in resp and ends this call; the
+                // finally block still closes the log.
                 if (CNPJ_Cliente == null)
                 {
-                    Log.Write("Parâmetro CNPJ do cliente inválido!");
-                    System.Environment.Exit(-1);
+                    resp = "Parâmetro CNPJ do cliente inválido!";
+                    Log.Write(resp);
+                    return;
                 }
 
                 if (produto == null)
                 {
-                    Log.Write("Parâmetro produto inválido!");
-                    System.Environment.Exit(-1);
+                    resp = "Parâmetro produto inválido!";
+                    Log.Write(resp);
+                    return;
                 }
 
                 if (vertical == null)
                 {
-                    Log.Write("Parâmetro vertical inválido!");
-                    System.Environment.Exit(-1);
+                    resp = "Parâmetro vertical inválido!";
+                    Log.Write(resp);
+                    return;
                 }
 
                 if (processo == null)
                 {
-                    Log.Write("Parâmetro processo inválido!");
-                    System.Environment.Exit(-1);
+                    resp = "Parâmetro processo inválido!";
+                    Log.Write(resp);
+                    return;
                 }
 
                 if (versao == null)
                 {
-                    Log.Write("Parâmetro versao inválido!");
-                    System.Environment.Exit(-1);
+                    resp = "Parâmetro versao inválido!";
+                    Log.Write(resp);
+                    return;
                 }
 
                 if (ambiente == null)
                 {
-                    Log.Write("Parâmetro ambiente inválido!");
-                    System.Environment.Exit(-1);
+                    resp = "Parâmetro ambiente inválido!";
+                    Log.Write(resp);
+                    return;
                 }
 
                 //Carga da Parametrizacao
