@@ -140,12 +140,11 @@ namespace hubbancario_santander.build._240
 
                 int contador = 0;
 
-                // Second pass writes every pair in the same range, blank ones too. If any pair
-                // counted in the first pass was blank, contador would go past the array and throw
-                // IndexOutOfRangeException. The sizes match only when no pair in range is blank.
+                // Second pass skips the blank pairs as well, so it fills exactly the counted slots.
                 for (int i = 0; i < LoteDetailSegmentoA.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string ocorrencia = LoteDetailSegmentoA.Ocorrencias.Substring(i, 2);
+                    if (ocorrencia.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[contador] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
 
@@ -194,6 +193,7 @@ namespace hubbancario_santander.build._240
                 for (int i = 0; i < LoteDetailSegmentoJ.Ocorrencia.Trim().Count(); i += 2)
                 {
                     string ocorrencia = LoteDetailSegmentoJ.Ocorrencia.Substring(i, 2);
+                    if (ocorrencia.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[contador] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
 
@@ -231,6 +231,7 @@ namespace hubbancario_santander.build._240
                 for (int i = 0; i < LoteDetailSegmentoI.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string ocorrencia = LoteDetailSegmentoI.Ocorrencias.Substring(i, 2);
+                    if (ocorrencia.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[contador] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
 
@@ -271,6 +272,7 @@ namespace hubbancario_santander.build._240
                 for (int i = 0; i < LoteDetailSegmentoO.Ocorrencia.Trim().Count(); i += 2)
                 {
                     string ocorrencia = LoteDetailSegmentoO.Ocorrencia.Substring(i, 2);
+                    if (ocorrencia.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[contador] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
 
@@ -311,6 +313,7 @@ namespace hubbancario_santander.build._240
                 for (int i = 0; i < LoteDetailSegmentoN.Ocorrencia.Trim().Count(); i += 2)
                 {
                     string ocorrencia = LoteDetailSegmentoN.Ocorrencia.Substring(i, 2);
+                    if (ocorrencia.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[contador] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
 
@@ -351,6 +354,7 @@ namespace hubbancario_santander.build._240
                 for (int i = 0; i < LoteDetailSegmentoW.Ocorrencia.Trim().Count(); i += 2)
                 {
                     string ocorrencia = LoteDetailSegmentoW.Ocorrencia.Substring(i, 2);
+                    if (ocorrencia.Trim().Equals("")) continue;
 
                     titulo.Ocorrencias[contador] = new BeltaroConsultarPagamentosRespostaTituloOcorrencia();
 
