@@ -23,8 +23,7 @@ namespace hubbancario_santander.build._240
         private const string VERSAO = "v1 - 21/08/2019";
 
         /// <summary>
-        /// Like the query path, errors are only logged. resposta is left as it stood when the
-        /// exception was thrown.
+        /// Errors are logged and rethrown, so the caller learns that the build failed.
         /// </summary>
         public void BeltaroEnviarPagamentos(BeltaroEnviarPagamentosEnvio envio, ref string resposta)
         {
@@ -63,6 +62,7 @@ namespace hubbancario_santander.build._240
             catch (Exception e)
             {
                 Log.WriteLine("BeltaroEnviarPagamentos... " + e.Message);
+                throw;
             }
         }
 

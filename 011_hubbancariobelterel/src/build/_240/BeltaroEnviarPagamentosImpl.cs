@@ -17,7 +17,7 @@ namespace hubbancario_belterel.build._240
         const string VERSAO = "v1 - 14/02/2018";
 
         /// <summary>
-        /// As on the return side, errors are only logged and the caller gets no exception.
+        /// Errors are logged and rethrown, so the caller learns that the build failed.
         /// </summary>
         public void BeltaroEnviarPagamentos(BeltaroEnviarPagamentosEnvio envio, ref string resposta)
         {
@@ -47,6 +47,7 @@ namespace hubbancario_belterel.build._240
             catch (Exception e)
             {
                 hubbancariocomum.Log.WriteLine("BeltaroEnviarPagamentos... " + e.Message);
+                throw;
             }
         }
 
