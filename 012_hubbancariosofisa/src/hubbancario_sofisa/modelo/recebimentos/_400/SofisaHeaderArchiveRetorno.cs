@@ -137,7 +137,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 
             set
             {
-                this._numeroDoRegistro = (contador + 1).ToString();
+                this._numeroDoRegistro = value;
             }
         }
 

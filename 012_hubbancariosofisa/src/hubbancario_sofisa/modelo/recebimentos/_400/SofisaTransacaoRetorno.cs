@@ -723,13 +723,9 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 			{
 				return _numeroDoRegistro;
 			}
-			// The assigned value is discarded. The stored text is always contador + 1, so with
-			// contador at 1 any assignment stores "2".
 			set
 			{
-				// checked makes an int.MaxValue counter throw OverflowException instead of
-				// wrapping to a negative number.
-				_numeroDoRegistro = checked(contador + 1).ToString();
+				_numeroDoRegistro = value;
 			}
 		}
 
