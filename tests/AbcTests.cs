@@ -68,6 +68,15 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void NotaFiscalSemNumeroGeraORemessaSemY52()
+        {
+            string envio = Servico.Dados("abc/envio.xml").Replace("<NumeroNF>NF123</NumeroNF>", "");
+            var resposta = Servico.Resposta<BeltaroEnviarRecebimentosResposta>(Servico.Novo().BeltaroEnviarRecebimentos(envio));
+
+            Assert.Equal("PQRSYYYPQRS", string.Concat(Servico.Linhas(resposta.Arquivo).Skip(2).Take(11).Select(x => x[13])));
+        }
+
+        [Fact]
         public void ConsultarRecebimentosLeDescontoAcimaDoLimiteDeInt()
         {
             string[] retorno = Servico.Dados("abc/retorno.txt").Split('\n');

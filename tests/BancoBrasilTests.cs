@@ -162,6 +162,16 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void ConsultarPagamentosPulaOParEmBrancoEntreOcorrencias()
+        {
+            string arquivo = Servico.Dados("bancobrasil/retorno240.ret").Replace("BDAG      ", "BD  AG    ");
+            XDocument x = XDocument.Parse(Servico.Novo().BeltaroConsultarPagamentos("<BeltaroConsultarPagamentosEnvio><NumeroBanco>001</NumeroBanco><Arquivo>" +
+                Convert.ToBase64String(Encoding.UTF8.GetBytes(arquivo)) + "</Arquivo></BeltaroConsultarPagamentosEnvio>"));
+
+            Assert.Equal(new[] { "BD Inclusão Efetuada com Sucesso", "AG Agência/Conta Corrente/DV Inválido" }, Codigos(Titulo(x, "TituloNaEmpresa", "PAG002")));
+        }
+
+        [Fact]
         public void ArquivoDeRetornoAusenteDevolveOErro()
         {
             string pagamentos = Servico.Novo().BeltaroConsultarPagamentos(

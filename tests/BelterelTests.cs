@@ -49,6 +49,7 @@ namespace hubbancario.Tests
             Assert.Equal("92000000RS", C(l[5], 118, 10));
             Assert.Equal("000006000000000000020000", C(l[30], 18, 24));
             Assert.Equal("000006000032", C(l[31], 18, 12));
+            Assert.All(l.Where(x => x[13] == 'N' || x[13] == 'W'), x => Assert.Equal("", C(x, 231, 10).Trim()));  // occurrences are for the return
         }
 
         [Fact]

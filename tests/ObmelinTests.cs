@@ -22,6 +22,7 @@ namespace hubbancario.Tests
             Assert.Equal("3M3 IMPRESSA", l[5].Substring(17, 12));              // S3: Mensagens[3..] through the S3 hook
             Assert.Equal("M4 IMPRESSA", l[5].Substring(58, 11));
             Assert.Equal("Y", l[6].Substring(13, 1));                           // Y04: phone and SMS code 5 (on the due date)
+            Assert.Equal("04", l[6].Substring(17, 2));
             Assert.Equal("199999900001010", l[6].Substring(69, 15));
             Assert.Equal("53", l[7].Substring(17, 2));                          // Y53: partial payment with a maximum value
             Assert.Equal("000000000150075", l[7].Substring(24, 15));

@@ -34,6 +34,14 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void RegistroSemProdutoRespondeSemEncerrarOProcesso()
+        {
+            string resp = "";
+            new global::WelvoRia.WelvoRia().EnvioRegistra("11222333000181", null, "Varejo", "BeltaroEnviarRecebimentos", "v", "h", "", Servico.Receptor + "registra", ref resp);
+            Assert.Equal("Parâmetro produto inválido!", resp);
+        }
+
+        [Fact]
         public void ChamadaChegaAoReceptorDeRegistros()
         {
             Servico.Novo().BeltaroEnviarRecebimentos(
