@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the hub and serves it on 127.0.0.1 until Ctrl-C: the stand-ins of stubs/ (127.0.0.1:8090),
-# the ASP.NET application 018_hubbancariows on Mono's FastCGI server (127.0.0.1:9000) and nginx in
+# the ASP.NET application hubbancariows on Mono's FastCGI server (127.0.0.1:9000) and nginx in
 # front of it (http://127.0.0.1:8080/IntegradorHubBancario.asmx).
 set -euo pipefail
 raiz=$(cd "$(dirname "$0")" && pwd)
@@ -12,7 +12,7 @@ mkdir -p "$run/tmp"
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 
 mono "$raiz/stubs/bin/Debug/stubs.exe" http://127.0.0.1:8090/ >"$run/stubs.log" 2>&1 &
-fastcgi-mono-server4 /applications=/:"$raiz/018_hubbancariows" /socket=tcp:127.0.0.1:9000 >"$run/fastcgi.log" 2>&1 &
+fastcgi-mono-server4 /applications=/:"$raiz/hubbancariows" /socket=tcp:127.0.0.1:9000 >"$run/fastcgi.log" 2>&1 &
 
 cat >"$run/nginx.conf" <<CONF
 $([ "$(id -u)" = 0 ] && echo "user root;")
@@ -30,7 +30,7 @@ http {
     client_max_body_size 50m;
     server {
         listen 127.0.0.1:8080;
-        root $raiz/018_hubbancariows;
+        root $raiz/hubbancariows;
         location / {
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
