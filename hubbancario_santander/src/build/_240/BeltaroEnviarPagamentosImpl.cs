@@ -147,30 +147,30 @@ namespace hubbancario_santander.build._240
             {
                 // Two decimal places in a 15-character field. The exact padding is left to
                 // TrataCasasDecimais.
-                LoteDetailSegmentoJ.ValorDesconto = Rotinas.TrataCasasDecimais(titulo.ValorDesconto + titulo.ValorAbatimento, (int)2, (int)15);
+                LoteDetailSegmentoJ.ValorDesconto = Rotinas.TrataCasasDecimais(titulo.ValorDesconto + titulo.ValorAbatimento, 2, 15);
             }
             else
             {
                 if (titulo.ValorAbatimento > 0)
                 {
-                    LoteDetailSegmentoJ.ValorDesconto = Rotinas.TrataCasasDecimais(titulo.ValorAbatimento, (int)2, (int)15);
+                    LoteDetailSegmentoJ.ValorDesconto = Rotinas.TrataCasasDecimais(titulo.ValorAbatimento, 2, 15);
                 }
                 else
-                    LoteDetailSegmentoJ.ValorDesconto = Rotinas.TrataCasasDecimais(titulo.ValorDesconto, (int)2, (int)15);
+                    LoteDetailSegmentoJ.ValorDesconto = Rotinas.TrataCasasDecimais(titulo.ValorDesconto, 2, 15);
             }
 
             if (titulo.ValorMulta > 0 && titulo.ValorMora > 0)
             {
-                LoteDetailSegmentoJ.ValorMora = Rotinas.TrataCasasDecimais(titulo.ValorMulta + titulo.ValorMora, (int)2, (int)15);
+                LoteDetailSegmentoJ.ValorMora = Rotinas.TrataCasasDecimais(titulo.ValorMulta + titulo.ValorMora, 2, 15);
             }
             else
             {
                 if (titulo.ValorMulta > 0)
                 {
-                    LoteDetailSegmentoJ.ValorMora = Rotinas.TrataCasasDecimais(titulo.ValorMulta, (int)2, (int)15);
+                    LoteDetailSegmentoJ.ValorMora = Rotinas.TrataCasasDecimais(titulo.ValorMulta, 2, 15);
                 }
                 else
-                    LoteDetailSegmentoJ.ValorMora = Rotinas.TrataCasasDecimais(titulo.ValorMora, (int)2, (int)15);
+                    LoteDetailSegmentoJ.ValorMora = Rotinas.TrataCasasDecimais(titulo.ValorMora, 2, 15);
             }
             
         }

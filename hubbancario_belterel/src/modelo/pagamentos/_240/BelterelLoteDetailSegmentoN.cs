@@ -57,7 +57,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         public string CodigoDoBanco
         {
             // Fixed bank code; it is written on every record whatever the mapped payment says.
-            get { return Convert.ToString("748"); }
+            get { return "748"; }
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         public string TipoDeRegistro
         {
             // Fixed as a detail record, so this class is only ever written as type 3.
-            get { return Convert.ToString("3"); }
+            get { return "3"; }
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         {
             // Fixed code that marks this block as a normal DARF; the simplified and GPS layouts
             // use other codes at the same column.
-            get { return Convert.ToString("16"); }
+            get { return "16"; }
         }
 
         [MapAttribute("Tributo.Darf.PeriodoApuracao")]

@@ -26,7 +26,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(111, TamanhoOcorrencias.V6)]
         public string CodigoReceitaTributo
         {
-            get { return Convert.ToString("6106"); }
+            get { return "6106"; }
         }
 
 
@@ -53,7 +53,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(133, TamanhoOcorrencias.V2, ComplementEnum.Complement)]
         public string TipoDeRegistro
         {
-            get { return Convert.ToString("18"); }
+            get { return "18"; }
         }
 
 

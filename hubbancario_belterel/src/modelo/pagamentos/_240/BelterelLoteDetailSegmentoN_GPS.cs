@@ -55,7 +55,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(133, TamanhoOcorrencias.V2, ComplementEnum.Complement)]
         public string TipoDeRegistro
         {
-            get { return Convert.ToString("17"); }
+            get { return "17"; }
         }
 
 

@@ -50,7 +50,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         public string CodigoDoBanco
         {
             // Fixed bank code in columns 1 to 3 of every O record.
-            get { return Convert.ToString("748"); }
+            get { return "748"; }
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(8, TamanhoOcorrencias.V1)]
         public string TipoDeRegistro
         {
-            get { return Convert.ToString("3"); }
+            get { return "3"; }
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         {
             // Fixed segment letter at column 14, which tells O records apart from N records in the
             // same file.
-            get { return Convert.ToString("O"); }
+            get { return "O"; }
         }
 
         /// <summary>

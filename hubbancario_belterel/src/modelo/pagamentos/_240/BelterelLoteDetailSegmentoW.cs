@@ -31,7 +31,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(1, TamanhoOcorrencias.V3)]
         public string CodigoDoBanco
         {
-            get { return Convert.ToString("748"); }
+            get { return "748"; }
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(8, TamanhoOcorrencias.V1)]
         public string TipoDeRegistro
         {
-            get { return Convert.ToString("3"); }
+            get { return "3"; }
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(14, TamanhoOcorrencias.V1, ComplementEnum.Complement)]
         public string Segmento
         {
-            get { return Convert.ToString("W"); }
+            get { return "W"; }
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         {
             // Always the first box, so a title that needs more boxes cannot be expressed with this
             // class.
-            get { return Convert.ToString("0"); }
+            get { return "0"; }
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace hubbancario_belterel.modelo.pagamentos._240
         [PropertyData(16, TamanhoOcorrencias.V1, ComplementEnum.Complement)]
         public string Identifica12
         {
-            get { return Convert.ToString("0"); }
+            get { return "0"; }
         }
 
         /// <summary>
