@@ -36,7 +36,7 @@ namespace hubbancariows
                 Directory.SetCurrentDirectory(localPath);
               
                 hubbancariocomum.Log.Open();
-                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroEnviarPagamentos ENVIO\r\n" + envio);
+                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO " + VERSAO + " BeltaroEnviarPagamentos ENVIO\r\n" + envio);
                 if (envio != null && !envio.Trim().Equals(""))
                 {
                     try
@@ -75,7 +75,7 @@ namespace hubbancariows
                 string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
-                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroConsultarPagamentos ENVIO\r\n" + envio);
+                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO " + VERSAO + " BeltaroConsultarPagamentos ENVIO\r\n" + envio);
                 if (envio != null && envio.Trim().Length > 0)
                 {
                     try
@@ -110,7 +110,7 @@ namespace hubbancariows
                 string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
-                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroEnviarRecebimentos ENVIO\r\n" + envio);
+                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO " + VERSAO + " BeltaroEnviarRecebimentos ENVIO\r\n" + envio);
 
                 if (envio != null && envio.Trim().Length > 0)
                 {
@@ -147,7 +147,7 @@ namespace hubbancariows
                 string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
-                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroConsultarRecebimentos ENVIO\r\n" + envio);
+                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO " + VERSAO + " BeltaroConsultarRecebimentos ENVIO\r\n" + envio);
                 if (envio != null && envio.Trim().Length > 0)
                 {
                     try
@@ -184,7 +184,7 @@ namespace hubbancariows
                 string localPath = Path.GetDirectoryName(uri.LocalPath);
                 Directory.SetCurrentDirectory(localPath);
                 hubbancariocomum.Log.Open();
-                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO  v3.2 11/11/2021 BeltaroConsultarExtrato ENVIO\r\n" + envio);
+                hubbancariocomum.Log.WriteLine("INTEGRADOR_HUBBANCARIO " + VERSAO + " BeltaroConsultarExtrato ENVIO\r\n" + envio);
                 if (envio != null && envio.Trim().Length > 0)
                 {
                     try
