@@ -85,6 +85,5 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
         /// NumeroDoRegistro returns this until its setter runs.
         /// </summary>
         private string _numeroDoRegistro = "1";
-        private int contador = 1;
     }
 }

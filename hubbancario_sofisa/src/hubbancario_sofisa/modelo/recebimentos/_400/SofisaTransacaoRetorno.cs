@@ -23,10 +23,6 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
 		/// Reads as "1" until NumeroDoRegistro is assigned.
 		/// </summary>
 		private string _numeroDoRegistro = "1";
-		/// <summary>
-		/// The only input to the NumeroDoRegistro setter; nothing shown here changes it after this.
-		/// </summary>
-		private int contador = 1;
 
 		[PropertyData(1, 1, ComplementEnum.Zero)]
 		public string CodigoRegistro

@@ -564,8 +564,6 @@ namespace hubbancario_welvolia.modelo.recebimentos._400
 			}
 		}
 
-		int contador = 1;
-
 		public BradescoTransacao1Retorno()
 		{
 
