@@ -27,7 +27,7 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         /// reaches position 400.
         /// </summary>
         [PropertyData(3, 7, data: ComplementEnum.Esquerda)]
-        public string LiberalCorresponRemessa
+        public string LiteralCorresponRemessa
         {
             get { return string.Empty; }
         }

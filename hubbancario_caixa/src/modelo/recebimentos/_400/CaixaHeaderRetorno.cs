@@ -23,7 +23,7 @@ namespace hubbancario_caixa.modelo.Recebimentos._400
         }
 
         [PropertyData(3, 7, data: ComplementEnum.Esquerda)]
-        public string LiberalCorresponRemessa
+        public string LiteralCorresponRemessa
         {
             get { return string.Empty; }
         }

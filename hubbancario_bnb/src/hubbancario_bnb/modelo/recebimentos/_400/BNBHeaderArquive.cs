@@ -40,7 +40,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         /// Literal de serviço 
         /// </summary>
         [PropertyData(12, 15, ComplementEnum.EspaçoDireita)]
-        public string LiberalServico { get { return "COBRANCA"; } }
+        public string LiteralServico { get { return "COBRANCA"; } }
 
 
         /// <summary>

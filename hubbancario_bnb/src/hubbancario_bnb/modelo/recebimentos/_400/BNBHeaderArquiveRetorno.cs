@@ -41,7 +41,7 @@ namespace hubbancario_bnb.modelo.recebimentos._400
         /// Literal do servico
         /// </summary>
         [PropertyData(12, 15, ComplementEnum.EspaçoDireita)]
-        public string LiberalServico { get { return "COBRANCA"; } }
+        public string LiteralServico { get { return "COBRANCA"; } }
 
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace hubbancario_sofisa.modelo.recebimentos._400
         }
 
         [PropertyData(12, 15, ComplementEnum.LiteralCompleto)]
-        public string LiberalServico
+        public string LiteralServico
         {
             get
             {
