@@ -175,6 +175,7 @@ namespace hubbancario.Tests
 
             Assert.Equal(3, t.Length);
             Assert.Equal("06", V(t[0], "TipoOcorrencia"));
+            Assert.Equal("1500.50", V(t[0], "ValorDocumento"));               // T 82-96
             Assert.Equal("1501.25", V(t[0], "ValorPago"));
             Assert.Equal("25.00", V(t[0], "Descontos/Desconto/ValorDesconto"));
             Assert.Equal("443322", V(t[0], "Cedente/CodigoConvenio"));
