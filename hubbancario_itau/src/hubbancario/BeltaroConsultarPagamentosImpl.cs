@@ -287,7 +287,8 @@ namespace hubbancario
 
                 int val_int = 0;               
                 // Second pass: each non-blank pair from the start of the field fills the next slot in
-                // order, and blank pairs are skipped. The count above must therefore equal the pairs filled here.
+                // order, and blank pairs are skipped. The count above must therefore equal the pairs
+                // filled here.
                 for (int i = 0; i < LoteDetailSegmentoA.Ocorrencias.Trim().Count(); i += 2)
                 {
                     string errors = LoteDetailSegmentoA.Ocorrencias.Substring(i, 2);
