@@ -37,14 +37,14 @@ namespace hubbancario.Tests
             Assert.Equal("01REMESSA01COBRANCA       01230000456789", l[0].Substring(0, 40));
             Assert.Equal("004B. DO NORDESTE 251224012", Col(l[0], 77, 27));
 
-            // Titles sorted by TipoCobranca: "1" (no optional groups) before "6".
+            // Titles sorted by TipoCobranca: "1" (no optional groups but a discount without date) before "6".
             string simples = l[1], completo = l[2];
             Assert.Equal("0000000000", Col(simples, 71, 10));            // TipoCobranca 1: no contract
             Assert.Equal("1", Col(simples, 108, 1));
             Assert.Equal("00", Col(simples, 109, 2));                    // no occurrence
             Assert.Equal("19", Col(simples, 148, 2));                    // especie 99 -> 19
             Assert.Equal("0000", Col(simples, 157, 4));                  // no instructions
-            Assert.Equal("0000000000000000000", Col(simples, 174, 19));  // no discount
+            Assert.Equal("0000000000000000000", Col(simples, 174, 19));  // a discount without date: none
             Assert.Equal(new string(' ', 40), Col(simples, 352, 40));   // no message
             Assert.Equal("0", Col(simples, 394, 1));                     // no CodMoeda: real
             Assert.Equal("000002", Col(simples, 395, 6));

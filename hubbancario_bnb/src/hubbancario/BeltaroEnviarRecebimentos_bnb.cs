@@ -79,7 +79,8 @@ namespace hubbancario
                         t.Descontos[0] = new BeltaroEnviarRecebimentosEnvioTituloDesconto();
                     }
                     
-                    if (t.Descontos[0].DataDesconto == null)
+                    // A null, blank, zero or non-numeric discount date is no date, as in BNBTransacao's dates.
+                    if (!int.TryParse(t.Descontos[0].DataDesconto, out int dataDesconto) || dataDesconto == 0)
                         tr.DataDesconto = "0";
 
                     if (t.Descontos[0].ValorDesconto == 0)
