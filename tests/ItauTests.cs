@@ -187,7 +187,7 @@ namespace hubbancario.Tests
             Assert.Equal("5.00", (string)t[0].Element("Descontos").Element("Desconto").Element("ValorDesconto"));
             Assert.Equal(new[] { "06:LIQUIDAÇÃO NORMAL", "B1:OUTROS BANCOS - PELO CÓDIGO DE BARRAS" },
                 t[0].Element("Ocorrencias").Elements().Select(o => (string)o.Element("Codigo") + ":" + (string)o.Element("Descricao")));
-            // Rejected entry: the occurrence and each error code, described from the notes.
+            // Rejected entry: the occurrence and each error code, described from the notes; a blank slot adds none.
             Assert.Null(t[1].Element("Ocorrencias"));
             Assert.Equal(new[] { "03:ENTRADA REJEITADA", "08:NOME DO PAGADOR - NÃO INFORMADO OU DESLOCADO", "11:CEP - CEP NÃO NUMÉRICO OU CEP INVÁLIDO" },
                 t[1].Element("Rejeicoes").Elements().Select(o => (string)o.Element("Codigo") + ":" + (string)o.Element("Descricao")));

@@ -74,8 +74,9 @@ namespace hubbancario_itau
                     LoteDetailSegmentoT.CodigoOcorrencia.Trim().Equals("79"))
                 {
                     // Array size is counted before filling: one entry for the occurrence code and
-                    // one for each two-character slot of Erros (blank when the bank sends none).
-                    // Erros is assumed to have even length, or Substring throws at the last slot.
+                    // one for each two-character slot of Erros (blank when the bank sends none); a
+                    // blank slot is skipped and leaves its cell empty. Erros is assumed to have
+                    // even length, or Substring throws at the last slot.
                     int QtdErrosOcorrencias = 1 + LoteDetailSegmentoT.Erros.Length / 2;
 
                     titulo.Rejeicoes = new BeltaroConsultarRecebimentosRespostaTituloRejeicao[QtdErrosOcorrencias];
@@ -91,12 +92,11 @@ namespace hubbancario_itau
                         posicao = posicao + 1;
                     }
 
-                    // The blank test here uses the untrimmed two-character slice, so an inner "  "
-                    // passes and becomes an entry.
+                    // A blank two-character slot, such as an inner "  ", adds no entry.
                     for (int i = 0; i < LoteDetailSegmentoT.Erros.Length; i = i + 2)
                     {
                         string erro = LoteDetailSegmentoT.Erros.Substring(i, 2);
-                        if (!erro.Equals(""))
+                        if (!erro.Trim().Equals(""))
                         {
                             titulo.Rejeicoes[posicao] = new BeltaroConsultarRecebimentosRespostaTituloRejeicao();
                             titulo.Rejeicoes[posicao].Codigo = erro;
@@ -149,7 +149,7 @@ namespace hubbancario_itau
                     for (int i = 0; i < LoteDetailSegmentoT.Erros.Length; i = i + 2)
                     {
                         string errorOcorrencia = LoteDetailSegmentoT.Erros.Substring(i, 2);
-                        if (!errorOcorrencia.Equals(""))
+                        if (!errorOcorrencia.Trim().Equals(""))
                         {
                             titulo.Ocorrencias[posicao] = new BeltaroConsultarRecebimentosRespostaTituloOcorrencia();
                             titulo.Ocorrencias[posicao].Codigo = errorOcorrencia;
