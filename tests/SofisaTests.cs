@@ -107,7 +107,7 @@ namespace hubbancario.Tests
             Assert.Equal("637", (string)r.Element("Cedente").Element("Banco").Element("Codigo"));
 
             XElement[] t = r.Element("Titulos").Elements("Titulo").ToArray();
-            Assert.Equal(4, t.Length);
+            Assert.Equal(5, t.Length);
             Assert.Equal("104", (string)t[0].Element("Cedente").Element("ContaBancaria").Element("Carteira"));
             Assert.Equal("0000012345", (string)t[0].Element("NossoNumero"));
             Assert.Equal("09", (string)t[0].Element("CodMoeda"));             // 1 -> 09
@@ -127,6 +127,9 @@ namespace hubbancario.Tests
 
             Assert.Equal(3m, (decimal)t[3].Element("Descontos").Element("Desconto").Element("ValorDesconto"));
             Assert.Equal("Entrada Confirmada", (string)t[3].Element("Ocorrencias").Element("Ocorrencia").Element("Descricao"));
+            // A blank occurrence code: a title with no occurrence and no rejection.
+            Assert.Null(t[4].Element("Ocorrencias"));
+            Assert.Null(t[4].Element("Rejeicoes"));
         }
 
         [Fact]
@@ -135,7 +138,7 @@ namespace hubbancario.Tests
             Func<string, XElement> consulta = nome => XElement.Parse(Servico.Novo().BeltaroConsultarRecebimentos(
                 "<BeltaroConsultarRecebimentosEnvio><NumeroBanco>637</NumeroBanco><NomeArquivo>" + nome + "</NomeArquivo></BeltaroConsultarRecebimentosEnvio>"));
 
-            Assert.Equal(4, consulta(Dados("retorno.txt")).Element("Titulos").Elements("Titulo").Count());
+            Assert.Equal(5, consulta(Dados("retorno.txt")).Element("Titulos").Elements("Titulo").Count());
             XElement r = consulta(Dados("naoexiste.txt"));
             Assert.StartsWith("Erro: ", (string)r.Element("ListaMensagemRetorno").Element("Mensagem"));
             Assert.Empty(r.Element("Titulos").Elements());

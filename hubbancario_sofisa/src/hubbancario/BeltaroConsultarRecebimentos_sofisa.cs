@@ -110,9 +110,9 @@ namespace hubbancario
 
                         #region [Ocorrencias Rejeição]
 
-                        // TipoOcorrencia is only assigned when CodigoOcorrencia is not blank. A
-                        // blank code therefore leaves Trim() here to act on an unset value.
-                        if (_Titulo.TipoOcorrencia.Trim().Equals("03") || _Titulo.TipoOcorrencia.Trim().Equals("15") || _Titulo.TipoOcorrencia.Trim().Equals("16"))
+                        // TipoOcorrencia is only assigned when CodigoOcorrencia is not blank; a
+                        // blank code leaves it unset, and the title has no rejections.
+                        if (_Titulo.TipoOcorrencia != null && (_Titulo.TipoOcorrencia.Trim().Equals("03") || _Titulo.TipoOcorrencia.Trim().Equals("15") || _Titulo.TipoOcorrencia.Trim().Equals("16")))
                         {
                             //Comando Recusado
                             if (pTransacao.RetornoErros != null && !pTransacao.RetornoErros.Trim().Equals(""))
