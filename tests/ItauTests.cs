@@ -242,6 +242,24 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void EnviarRecebimentosOnlineSemRespostaDoBancoAcusaCadaTitulo()
+        {
+            // The boleto endpoint of the settings on a port where nothing listens.
+            string parametros = "integrador_hubbancario.xml", original = File.ReadAllText(parametros);
+            File.WriteAllText(parametros, Regex.Replace(original, "(<operacao>boleto</operacao><ambiente>1</ambiente><endpointhomo>)[^<]*", "${1}http://127.0.0.1:1/itau/boleto"));
+            try
+            {
+                string[] erros = Mensagens(Servico.Novo().BeltaroEnviarRecebimentos(Dados("online.xml"))).Skip(2).ToArray();
+
+                Assert.Equal(new[] { "NF1001", "NF1002", "NF1003" }, erros.Select(m => Regex.Match(m, "^Erro: Doc.: (NF\\d+) - .").Groups[1].Value));
+            }
+            finally
+            {
+                File.WriteAllText(parametros, original);
+            }
+        }
+
+        [Fact]
         public void ConsultarRecebimentosOnlineSemArquivoDevolveErro()
         {
             string resposta = Servico.Novo().BeltaroConsultarRecebimentos(

@@ -636,6 +636,11 @@ namespace hubbancario
                         }
                     }
                 }            
+                else
+                {
+                    // No answer from the bank (a refused connection, a timeout): the title is not registered.
+                    listErroResp.Add(new ItauOnlineRespostaErro() { mensagem = "Doc.: " + documento + " - " + ex.Message });
+                }
             }
             return retorno;
         }
