@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
 
@@ -93,6 +94,18 @@ namespace hubbancario.Tests
             Assert.All(l.Take(18), x => Assert.Equal(240, x.Length));
             Assert.Equal("000000000000550000000000003000", C(l[14], 151, 30));   // rebate, then discount
             Assert.Equal(new string(' ', 52), C(l[3], 177, 52));                // W without FGTS identifier
+        }
+
+        [Fact]
+        public void EnviarPagamentosDeTributoSemOGrupoTributoAcusaOErro()
+        {
+            // The GPS title (form 17) without its Tributo group.
+            string envio = Regex.Replace(File.ReadAllText(Dados("pagamentos.xml")), "<Tributo><CodigoReceitaTributo>2100.*?</Tributo>", "");
+
+            XElement r = XElement.Parse(Servico.Novo().BeltaroEnviarPagamentos(envio));
+
+            Assert.StartsWith("Erro: ", (string)r.Element("ListaMensagemRetorno").Element("Mensagem"));
+            Assert.Null(r.Element("Arquivo"));
         }
 
         [Fact]

@@ -227,6 +227,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -338,6 +339,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -416,6 +418,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -516,6 +519,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -594,6 +598,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -675,6 +680,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -997,6 +1003,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -1081,6 +1088,7 @@ namespace hubbancario
             catch (Exception ex)
             {
                 Log.WriteLine(ex.Message);
+                throw;
             }
         }
 
