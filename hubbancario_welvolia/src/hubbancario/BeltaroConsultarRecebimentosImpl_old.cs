@@ -175,6 +175,10 @@ namespace hubbancario
                     if (strLinha.Substring(0, 1) == "3")
                     {
                         //REGISTRO IDENTIFICADOR 3
+                        titulo.Rateio = new BeltaroConsultarRecebimentosRespostaTituloRateio();
+                        titulo.Rateio.Beneficiarios = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario[3];
+                        for (int b = 0; b < 3; b++)
+                            titulo.Rateio.Beneficiarios[b] = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiario { ContasBancarias = new[] { new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancaria { Banco = new BeltaroConsultarRecebimentosRespostaTituloRateioBeneficiarioContaBancariaBanco() } } };
                         titulo.Rateio.NossoNumero = strLinha.Substring(17, 12);
                         titulo.Rateio.CodigoCalculoRateio = strLinha.Substring(29, 1);
 
@@ -223,6 +227,9 @@ namespace hubbancario
                         if (strLinha.Substring(384, 8) != "        " && strLinha.Substring(384, 8) != "00000000")
                             titulo.Rateio.Beneficiarios[2].DataCreditoRateio = strLinha.Substring(384, 8);
                         titulo.Rateio.Beneficiarios[2].MotivoOcorrenciaRateio = strLinha.Substring(392, 2);
+
+                        //ADICIONA
+                        listTitulos.Add(titulo);
                     }
                 }
 
