@@ -442,7 +442,7 @@ namespace hubbancariocomum
             
             for(int i=0; i< iRecOcorrenciasRetornoTipoTrasnferencia;i++)
             {   
-                if (OcorrenciasRetornoTipoTrasnferencia[i, 0].Contains(sOcorrencia))
+                if (OcorrenciasRetornoTipoTrasnferencia[i, 0].Equals(sOcorrencia))
                 {
                     Retorno = OcorrenciasRetornoTipoTrasnferencia[i, 1];
                     break;
