@@ -149,7 +149,7 @@ namespace hubbancario_caixa.modelo.pagamentos._240
         }
 
         [PropertyData(158, 6, ComplementEnum.Blank)]
-        [Map("Empresa.NomeEmpresa")]
+        [Map("NumeroArquivo")]
         public string NSA { get; set; }
 
         [PropertyData(164, 3, ComplementEnum.Zeros)]
