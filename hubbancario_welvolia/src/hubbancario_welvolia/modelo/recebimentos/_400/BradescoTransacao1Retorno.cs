@@ -116,7 +116,7 @@ namespace hubbancario_welvolia.modelo.recebimentos._400
 			set { _NumeroControleParticipante = value; }
 		}
 
-		[PropertyData(63, 7, ComplementEnum.None)]
+		[PropertyData(63, 8, ComplementEnum.None)]
 		public string Zeros2
 		{
 			get
