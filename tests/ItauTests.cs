@@ -260,6 +260,28 @@ namespace hubbancario.Tests
         }
 
         [Fact]
+        public void EnviarRecebimentosOnlineUsaAsCredenciaisDaFilialDoCnpjDoCedente()
+        {
+            // The general branch (empty CNPJ) holds a wrong secret; the cedente's branch the right one, and another CNPJ's comes last.
+            string parametros = "integrador_hubbancario.xml", original = File.ReadAllText(parametros);
+            string filial = "<filial><cnpj>{0}</cnpj><banco>341</banco><plugin>itau</plugin><ambiente>h</ambiente><Complemento><Nome>client_id</Nome><Valor>hubbancario-itau</Valor></Complemento>" +
+                "<Complemento><Nome>client_secret</Nome><Valor>{1}</Valor></Complemento><Complemento><Nome>itau-chave</Nome><Valor>chave-itau</Valor></Complemento></filial>";
+            File.WriteAllText(parametros, original.Replace("<Valor>segredo-itau</Valor>", "<Valor>errado</Valor>").Replace("</parametros>",
+                string.Format(filial, "11222333000181", "segredo-itau") + string.Format(filial, "99888777000166", "outro") + "</parametros>"));
+            try
+            {
+                string resposta = Servico.Novo().BeltaroEnviarRecebimentos(Dados("online.xml"));
+
+                Assert.Equal("Erro: Doc.: NF1003 - Titulo nao registrado - Campo: cpf_cnpj_pagador - Mensagem: Documento do pagador obrigatorio - Valor: ", Mensagens(resposta).Last());
+                Assert.Contains("\"sucessoResp\":[{", Arquivo(resposta));
+            }
+            finally
+            {
+                File.WriteAllText(parametros, original);
+            }
+        }
+
+        [Fact]
         public void ConsultarRecebimentosOnlineSemArquivoDevolveErro()
         {
             string resposta = Servico.Novo().BeltaroConsultarRecebimentos(

@@ -233,10 +233,11 @@ namespace hubbancario
                 }
                 else if (parametros.filial != null)
                 {
-                    //Procura por client_id e client_secret 
+                    //Procura por client_id e client_secret na filial do CNPJ do cedente, ou na geral (cnpj vazio) quando ele não tem uma
+                    string cnpjFilial = parametros.filial.Any(f => f.banco == "341" && f.cnpj == envio.Cedente.NumeroCPFCGC) ? envio.Cedente.NumeroCPFCGC : "";
                     for (int i = 0; i < parametros.filial.Length; i++)
                     {
-                        if (parametros.filial[i].banco == "341")
+                        if (parametros.filial[i].banco == "341" && parametros.filial[i].cnpj == cnpjFilial)
                         {
                             for (int z = 0; z < parametros.filial[i].Complemento.Length; z++)
                             {
